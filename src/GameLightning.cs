@@ -1,0 +1,25 @@
+using UnityEngine;
+
+public class GameLightning : GameEffect
+{
+	public float MaxDistance;
+
+	public float ThresholdByNormal = 0.05f;
+
+	public Light Light;
+
+	public string Explosion;
+
+	public void Fire(GameActor target)
+	{
+		Vector3 vector = target.transform.position + new Vector3(0f, target.Height(), 0f);
+		// The explosion faces back toward this lightning's origin.
+		Singleton<EffectManager>.Instance.ActiveEffect(parent, Explosion, vector, Quaternion.LookRotation(-base.transform.forward));
+		float num = Vector3.Distance(base.transform.position, vector);
+		Vector3 localScale = base.transform.localScale;
+		// The beam is stretched along z to the target distance, so a mesh of unit length reaches
+		// the target exactly.
+		localScale.z = num;
+		base.transform.localScale = localScale;
+	}
+}

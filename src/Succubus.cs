@@ -1,0 +1,98 @@
+using System;
+using UnityEngine;
+
+/// <summary>
+/// Same mode switching as the Reaper: 70 of 100 rolls pick a 12-unit ranged skill, and zero stamina
+/// forces melee.
+/// </summary>
+public class Succubus : MonsterPawn
+{
+  private bool isRangedAttack = true;
+  private float attackModeChangeTime = 2f;
+
+  public override float GetAttackDist()
+  {
+    return this.isRangedAttack ? 12f : this.AttackDist + this.Statistics[StatisticsKey.AttackDist];
+  }
+
+  public override void MyUpdate()
+  {
+    base.MyUpdate();
+    // Holding the timer at 3 seconds while out of stamina delays the next mode roll until stamina
+    // has come back.
+    if ((double) this.stamina <= 0.0)
+    {
+      this.isRangedAttack = false;
+      this.attackModeChangeTime = 3f;
+      return;
+    }
+    this.attackModeChangeTime -= Time.deltaTime;
+    if ((double) this.attackModeChangeTime > 0.0)
+      return;
+    this.attackModeChangeTime = UnityEngine.Random.Range(1f, 3f);
+    if (UnityEngine.Random.Range(0, 100) < 70)
+      this.isRangedAttack = true;
+    else
+      this.isRangedAttack = false;
+  }
+
+  public override void Attack()
+  {
+    if ((UnityEngine.Object) this.targetPawn == (UnityEngine.Object) null)
+    {
+      this.PlayIdle();
+    }
+    else
+    {
+      Vector3 position1 = this.targetPawn.transform.position;
+      Vector3 position2 = this.transform.position;
+      Vector3 vector3_1 = position1 - position2;
+      vector3_1.y = 0.0f;
+      // A dot product below 0.6 puts the target outside roughly 53 degrees of forward, so the pawn
+      // goes back to targeting instead of attacking.
+      if ((double) Vector3.Dot(vector3_1.normalized, this.transform.forward) < 0.600000023841858)
+      {
+        this.CurrState = GameActor.PawnStates.Targetting;
+      }
+      else
+      {
+        if (!this.isRangedAttack)
+        {
+          Vector3 vector3_2 = new Vector3(this.targetPawn.transform.position.x - this.transform.position.x, 0.0f, this.targetPawn.transform.position.z - this.transform.position.z);
+          this.transform.rotation = Quaternion.LookRotation(vector3_2);
+          // Running or storming targets get the forward-moving "F" attack; the PlayerPawn cast
+          // fails for any other non-running target.
+          if (this.targetPawn.CurrState == GameActor.PawnStates.Run || (this.targetPawn as PlayerPawn).isStorm)
+          {
+            this.PlayAttack(GameActor.PawnStates.Attack, "F");
+            this.bq = 1f;
+            this.isAttackMove = true;
+          }
+          else
+          {
+            this.PlayAttack(GameActor.PawnStates.Attack, "");
+            this.bq = 0.0f;
+          }
+          this.stamina -= 1.25f;
+        }
+        else if (!this.IsObstacle(this.targetPawn.transform.position, this.GetAttackDist(), this.targetPawn.HalfHeight))
+        {
+          Vector3 vector3_3 = new Vector3(this.targetPawn.transform.position.x - this.transform.position.x, 0.0f, this.targetPawn.transform.position.z - this.transform.position.z);
+          this.transform.rotation = Quaternion.LookRotation(vector3_3);
+          this.PlaySkill("Skill");
+          // The ranged skill costs half of a melee swing (0.625 against 1.25 stamina).
+          this.stamina -= 0.625f;
+          this.bq = 0.0f;
+        }
+        else
+        {
+          // If the ranged line is blocked or too far, the pawn closes in, but does not restart a
+          // run that is already going.
+          if (this.CurrState == GameActor.PawnStates.Run)
+            return;
+          this.PlayRun(this.targetPawn.transform.position);
+        }
+      }
+    }
+  }
+}

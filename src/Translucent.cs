@@ -1,0 +1,64 @@
+public class Translucent : UnityEngine.MonoBehaviour
+{
+	[System.Serializable]
+	public class ObjectInfo
+	{
+		public UnityEngine.GameObject Obj;
+
+		[UnityEngine.HideInInspector]
+		public System.Collections.Generic.List<UnityEngine.Material> OriginMats = new System.Collections.Generic.List<UnityEngine.Material>();
+	}
+
+	public System.Collections.Generic.List<ObjectInfo> ObjectInfos;
+
+	public UnityEngine.Material TranslucentMat;
+
+	/// <summary>
+	/// Each Obj must have a MeshRenderer. Without TranslucentMat, the renderer is hidden and later
+	/// shown again instead of having its materials swapped.
+	/// </summary>
+	public void Clairvoyance(bool value)
+	{
+		if (value)
+		{
+			for (int i = 0; i < ObjectInfos.Count; i++)
+			{
+				UnityEngine.MeshRenderer component = ObjectInfos[i].Obj.GetComponent<UnityEngine.MeshRenderer>();
+				if (TranslucentMat != null)
+				{
+					// Originals are captured only once, so repeated true calls don't store the
+					// translucent material as an original.
+					if (ObjectInfos[i].OriginMats.Count == 0)
+					{
+						for (int j = 0; j < component.materials.Length; j++)
+						{
+							ObjectInfos[i].OriginMats.Add(component.materials[j]);
+						}
+					}
+					// All submesh materials are replaced by one material.
+					component.materials = new UnityEngine.Material[1] { TranslucentMat };
+				}
+				else
+				{
+					component.enabled = false;
+				}
+			}
+			return;
+		}
+		for (int k = 0; k < ObjectInfos.Count; k++)
+		{
+			UnityEngine.MeshRenderer component2 = ObjectInfos[k].Obj.GetComponent<UnityEngine.MeshRenderer>();
+			if (TranslucentMat != null)
+			{
+				if (ObjectInfos[k].OriginMats.Count > 0)
+				{
+					component2.materials = ObjectInfos[k].OriginMats.ToArray();
+				}
+			}
+			else
+			{
+				component2.enabled = true;
+			}
+		}
+	}
+}
