@@ -23,7 +23,7 @@ public class Basilisk : MonsterPawn
         else
         {
             Singleton<EffectManager>.Instance.ActiveEffect(this, AttachEffectInfos[index].EffectName, AttachEffectInfos[index].AttachPoint, Vector3.zero, EffectManager.FollowingType.StartTransform);
-            CalculateDamage(targetPawn);
+            CalculateDamage(new GameActor[] { targetPawn });
         }
     }
 }

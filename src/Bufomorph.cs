@@ -64,7 +64,7 @@ public class Bufomorph : MonsterPawn
         {
             // 혀 공격 성공 효과음 재생
             Singleton<SoundManager>.Instance.PlayFX(TongueHitSound);
-            CalculateDamage(targetPawn);
+            CalculateDamage(new GameActor[] { targetPawn });
         }
     }
 
@@ -74,7 +74,7 @@ public class Bufomorph : MonsterPawn
         // 사망 효과 발생
         Singleton<EffectManager>.Instance.ActiveEffect(this, "DeathBoom", transform, Vector3.zero, EffectManager.FollowingType.StartPosition);
         // 플레이어 피격
-        Singleton<PlayerInfo>.Instance.Player.Hit(this, 1000);
+        Singleton<PlayerInfo>.Instance.Player.Hit(this, 1000, 1f);
         // The base is called last so that the effect and the player hit happen while the pawn is
         // still alive.
         base.PlayDeath(isRemove);

@@ -163,7 +163,7 @@ public class DarknessWarlord : MonsterPawn
         // 공격 범위 확인
         if (targetDot > 0.91f && dist < 12.0f)
         {
-            CalculateDamage(targetPawn);
+            CalculateDamage(new GameActor[] { targetPawn });
         }
     }
 }

@@ -140,7 +140,7 @@ public class DemonButcher : MonsterPawn
         // 기본 + 근접 공격 범위 확인
         if ((targetDot > 0.9f && dist < 10.8f) || attackDist <= 3.5f)
         {
-            CalculateDamage(targetPawn);
+            CalculateDamage(new GameActor[] { targetPawn });
         }
     }
 

@@ -86,7 +86,7 @@ public class Drackmahre : MonsterPawn
                         // are unchanged between hits.
                         Statistics[StatisticsKey.AttackPower] += 12;
                         Statistics[StatisticsKey.KnockBack_Attack] = 2.0f;
-                        CalculateDamage(actors[i]);
+                        CalculateDamage(new GameActor[] { actors[i] });
                         Statistics[StatisticsKey.KnockBack_Attack] = 0;
                         Statistics[StatisticsKey.AttackPower] -= 12;
                         moveHits.Add(actors[i] as GamePawn);
@@ -159,7 +159,7 @@ public class Drackmahre : MonsterPawn
                                 // only counts if its edge is within 5 m.
                                 if (Vector3.Distance(actors[i].transform.position, transform.position) - actors[i].Radius <= 5.0f)
                                 {
-                                    CalculateDamage(actors[i]);
+                                    CalculateDamage(new GameActor[] { actors[i] });
                                 }
                             }
                         }

@@ -295,6 +295,7 @@ public class GameInfo : MonoBehaviour
         }
 
         ingame = Singleton<GUIController>.Instance.OpenWindow(WindowKey.Ingame) as Window_Ingame;
+        Singleton<GUIController>.Instance.OpenWindow(WindowKey.SystemMessage);
 
         // 퀘스트창을 연다.
         if (Singleton<PlayerInfo>.Instance.ingameData.QuestIndex + 1 < GameData.Quests.Count)

@@ -2094,7 +2094,7 @@ public class GamePawn : GameActor
                 return;
             }
 
-            float consumption = GameData.StatisticValue(skillIndex, skillLevel, StatisticsKey.ManaConsumption);
+            float consumption = GameData.StatisticValue(skillIndex, skillLevel, StatisticsKey.ManaConsumption, true);
             if (consumption > currMP)
             {
                 return;
@@ -2182,7 +2182,7 @@ public class GamePawn : GameActor
             return;
         }
 
-        float consumption = GameData.StatisticValue(skillIndex, skillLevel, StatisticsKey.ManaConsumption);
+        float consumption = GameData.StatisticValue(skillIndex, skillLevel, StatisticsKey.ManaConsumption, true);
         if (consumption > currMP)
         {
             //GUI 출력
@@ -2269,7 +2269,7 @@ public class GamePawn : GameActor
             return;
         }
 
-        float consumption = GameData.StatisticValue(skillIndex, skillLevel, StatisticsKey.ManaConsumption);
+        float consumption = GameData.StatisticValue(skillIndex, skillLevel, StatisticsKey.ManaConsumption, true);
         if (consumption > currMP)
         {
             //GUI 출력

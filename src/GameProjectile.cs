@@ -646,7 +646,7 @@ public class GameProjectile : GameEffect
             {
                 if (IsSkill)
                 {
-                    target.AddBuff(SkillIndex, SkillLevel);
+                    target.AddBuff(SkillIndex, SkillLevel, false);
                 }
                 else
                 {

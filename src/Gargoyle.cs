@@ -79,7 +79,7 @@ public class Gargoyle : MonsterPawn
                         EffectManager.FollowingType.StartTransform);
                 }
 
-                CalculateDamage(targetPawn);
+                CalculateDamage(new GameActor[] { targetPawn });
 
                 isTargetSkillAttack = true;
             }

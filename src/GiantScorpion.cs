@@ -107,7 +107,7 @@ public class GiantScorpion : MonsterPawn
             }
         }
 
-        CalculateDamage(targetPawn);
+        CalculateDamage(new GameActor[] { targetPawn });
     }
     #endregion
 }

@@ -171,7 +171,7 @@ public class Gorgon : MonsterPawn
                     EffectManager.FollowingType.StartTransform);
             }
 
-            CalculateDamage(targetPawn);
+            CalculateDamage(new GameActor[] { targetPawn });
         }
         else
         {

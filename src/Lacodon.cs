@@ -59,7 +59,7 @@ public class Lacodon : MonsterPawn
                     EffectManager.FollowingType.StartTransform);
             }
 
-            CalculateDamage(targetPawn);
+            CalculateDamage(new GameActor[] { targetPawn });
         }
         else
         {

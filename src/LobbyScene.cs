@@ -57,6 +57,9 @@ public class LobbyScene : SceneBase
             Singleton<GUIController>.Instance.RegistWindow<WindowBase>("DragIcon", WindowKey.DragIcon, false);
             Singleton<GUIController>.Instance.RegistWindow<Window_Teleportation>("Teleportation", WindowKey.Teleportation, false);
             Singleton<GUIController>.Instance.RegistWindow<Window_Quest>("Quest", WindowKey.Quest, false);
+            Singleton<GUIController>.Instance.RegistWindow<Window_Settings>("Settings", WindowKey.Settings, false);
+            Singleton<GUIController>.Instance.RegistWindow<Window_MessageBox>("MessageBox", WindowKey.MessageBox, false);
+            Singleton<GUIController>.Instance.RegistWindow<Window_SystemMessage>("SystemMessage", WindowKey.SystemMessage, false);
 
             // Set before the save load so a second lobby visit skips this whole block.
             PlayerInfo.IsInit = true;

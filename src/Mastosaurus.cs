@@ -165,7 +165,7 @@ public class Mastosaurus : MonsterPawn
         }
         //타격 처리
         Singleton<EffectManager>.Instance.ActiveEffect(this, AttachEffectInfos[index].EffectName, AttachEffectInfos[index].AttachPoint, Vector3.zero, EffectManager.FollowingType.StartTransform);
-        CalculateDamage(targetPawn);
+        CalculateDamage(new GameActor[] { targetPawn });
     }
 
     public override void OnAttackRange(int index)
@@ -190,7 +190,7 @@ public class Mastosaurus : MonsterPawn
         // attach point.
         if ((dot > 0.2f && dist < 3.25f) || effect_dist <= 2.0f)
         {
-            CalculateDamage(targetPawn);
+            CalculateDamage(new GameActor[] { targetPawn });
         }
     }
 }

@@ -107,7 +107,7 @@ public class Minotaur : MonsterPawn
             {
                 Singleton<EffectManager>.Instance.ActiveEffect(this, AttachEffectInfos[index].EffectName, targetPawn.transform, new Vector3(0.0f, targetPawn.HalfHeight, 0.0f), EffectManager.FollowingType.StartTransform);
             }
-            CalculateDamage(targetPawn);
+            CalculateDamage(new GameActor[] { targetPawn });
         }
         else
         {

@@ -26,6 +26,11 @@ public class MonsterPawn : GamePawn
     /// </summary>
     [HideInInspector]
     public GameInfo.MonsterAreaInfo AreaInfo;
+    /// <summary>
+    /// How long a special attack keeps the skill state, set by each monster's attack.
+    /// </summary>
+    [HideInInspector]
+    public float keepingTime;
 
     [HideInInspector]
     public Vector3 startPosition;

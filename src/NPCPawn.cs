@@ -51,7 +51,7 @@ public class NPCPawn : GamePawn
     {
         base.MyUpdate();
 
-        if (CurrState == AIState.AIState_Normal)
+        if (CurrState == PawnStates.Idle)
         {
             randomMoveTimer -= Time.deltaTime;
 

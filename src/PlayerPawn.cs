@@ -187,7 +187,7 @@ public class PlayerPawn : GamePawn
             if(this.magicSheldTimer >= GameData.SkillBases[this.magicSheldIndex].Cooltime)
             {
                 this.magicSheldTimer -= GameData.SkillBases[this.magicSheldIndex].Cooltime;
-                AddBuff(this.magicSheldIndex, Singleton<PlayerInfo>.Instance.ingameData.SkillLevels[(int)this.magicSheldIndex]);
+                AddBuff(this.magicSheldIndex, Singleton<PlayerInfo>.Instance.ingameData.SkillLevels[(int)this.magicSheldIndex], true);
             }
         }
 

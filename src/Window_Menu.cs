@@ -11,6 +11,7 @@ public class Window_Menu : WindowBase
 	private Text tExit;
 	private Text tBackGame;
 	private Text tLobby;
+    private Text tSettings;
     private Coroutine updateCoroutine;
     private Dropdown dropdown;
     private Slider soundVolume;
@@ -25,6 +26,7 @@ public class Window_Menu : WindowBase
         tExit = FindChildByTreePath(this.transform, "Bg", "Exit", "Text").GetComponent<Text>();
         tLobby = FindChildByTreePath(this.transform, "Bg", "Lobby", "Text").GetComponent<Text>();
         tBackGame = FindChildByTreePath(this.transform, "Bg", "Continue", "Text").GetComponent<Text>();
+        tSettings = FindChildByTreePath(this.transform, "Bg", "Settings", "Text").GetComponent<Text>();
 
         FindChildByTreePath(this.transform, "AllBack").GetComponent<Button>().onClick.AddListener(delegate()
         {
@@ -44,6 +46,11 @@ public class Window_Menu : WindowBase
         FindChildByTreePath(this.transform, "Bg", "Exit").GetComponent<Button>().onClick.AddListener(delegate ()
         {
             OnExit();
+        });
+
+        FindChildByTreePath(this.transform, "Bg", "Settings").GetComponent<Button>().onClick.AddListener(delegate ()
+        {
+            OnSettings();
         });
 
         tSoundVolume = FindChildByTreePath(this.transform, "Bg", "SoundVolume", "Text").GetComponent<Text>();
@@ -130,6 +137,7 @@ public class Window_Menu : WindowBase
 		tLobby.text = Localize_Base.Word (LocalizeKey.ExitGame);
 		tExit.text = Localize_Base.Word (LocalizeKey.Logout);
 		tBackGame.text = Localize_Base.Word (LocalizeKey.ReturnToGame);
+        tSettings.text = Localize_Base.Word(LocalizeKey.Setting);
         tSoundVolume.text = Localize_Base.Word(LocalizeKey.SoundVolume);
     }
 
@@ -139,6 +147,13 @@ public class Window_Menu : WindowBase
 
         Singleton<GUIController> .Instance.CloseWindow (WindowKey.Menu);
 	}
+
+    void OnSettings()
+    {
+        Singleton<SoundManager>.Instance.PlayFX("Click", 1);
+
+        Singleton<GUIController>.Instance.OpenWindow(WindowKey.Settings);
+    }
 
 	void OnLobby()
 	{

@@ -205,7 +205,7 @@ public class Window_Quest : WindowBase
             questReward.SetActive(false);
             questDialogue.SetActive(true);
 
-            if (GameData.Quests[questIndex + 1].Dialogues[index].Type == DialoguesType.Character) //캐릭터1
+            if (GameData.Quests[questIndex + 1].Dialogues[index].Type == DialoguesType.Leader) //캐릭터1
             {
                 dialogueIcons[0].SetActive(true); //리더 악마
                 dialogueIcons[1].SetActive(false);   //쿨쿨 귀신

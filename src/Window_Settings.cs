@@ -103,6 +103,8 @@ public class Window_Settings : WindowBase
         PlayerPrefs.SetFloat("SoundVolume", PlayerInfo.SoundVolume);
         PlayerPrefs.SetFloat("MousesSensitivity", PlayerInfo.MousesSensitivity);
         PlayerPrefs.SetInt("LanguageKey", (int)PlayerInfo.CurrLanguage);
+        PlayerPrefs.SetInt("BackgroundSound", System.Convert.ToInt32(PlayerInfo.IsBackgroundSound));
+        PlayerPrefs.SetInt("EffectSound", System.Convert.ToInt32(PlayerInfo.IsEffectSound));
 
         // Volume is kept as 0 to 100 but AudioListener.volume takes 0 to 1, so 50 becomes 0.5.
         AudioListener.volume = PlayerInfo.SoundVolume / 100;
