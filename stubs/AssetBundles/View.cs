@@ -3,7 +3,7 @@
 // components on it, each by its type name, with field values in brackets where the asset needs them:
 //   Bg/SoundVolume/Controller: Slider(maxValue=100)
 // Missing levels of a path are made as plain game objects; "inactive" as a component name leaves the
-// object inactive. Lines starting with # are comments.
+// object inactive and "layer=N" puts it on layer N. Lines starting with # are comments.
 using System;
 using System.Linq;
 using System.Reflection;
@@ -79,6 +79,11 @@ namespace AssetBundles
             if (typeName == "inactive")
             {
                 go.SetActive(false);
+                return;
+            }
+            if (typeName.StartsWith("layer="))
+            {
+                go.layer = int.Parse(typeName.Substring(6));
                 return;
             }
             Type type = FindType(typeName);

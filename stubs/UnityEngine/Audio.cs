@@ -12,11 +12,21 @@ namespace UnityEngine
         public float volume = 1f;
         public bool loop;
         public bool playOnAwake = true;
-        public bool isPlaying { get; private set; }
+        bool playing;
+        int startFrame;
+        float startTime;
+
+        /// <summary>A clip plays from the frame it starts until its length has passed, or on while it loops.</summary>
+        public bool isPlaying
+        {
+            get { return playing && clip != null && (loop || Time.frameCount == startFrame || Time.time - startTime < clip.length); }
+        }
 
         public void Play()
         {
-            isPlaying = clip != null;
+            playing = true;
+            startFrame = Time.frameCount;
+            startTime = Time.time;
         }
 
         public void PlayDelayed(float delay)
@@ -26,7 +36,7 @@ namespace UnityEngine
 
         public void Stop()
         {
-            isPlaying = false;
+            playing = false;
         }
     }
 

@@ -86,6 +86,34 @@ namespace UnityEngine
             }
         }
 
+        /// <summary>
+        /// A script's serialized fields are never null, as the engine's serializer makes them: empty
+        /// strings, arrays and lists, and new instances of serializable classes.
+        /// </summary>
+        public static void InitSerialized(object target, int depth = 0)
+        {
+            for (Type t = target.GetType(); t != null && t.Assembly != engine && t != typeof(object); t = t.BaseType)
+            {
+                foreach (FieldInfo field in t.GetFields(Fields))
+                {
+                    if (field.IsInitOnly || !(field.IsPublic || field.IsDefined(typeof(SerializeField))) || field.GetValue(target) != null
+                        || field.FieldType.IsValueType || typeof(Object).IsAssignableFrom(field.FieldType) || !Serializable(field.FieldType))
+                        continue;
+                    if (field.FieldType == typeof(string))
+                        field.SetValue(target, "");
+                    else if (field.FieldType.IsArray)
+                        field.SetValue(target, Array.CreateInstance(field.FieldType.GetElementType(), 0));
+                    else if (depth < 7 && field.FieldType.GetConstructor(Type.EmptyTypes) != null)
+                    {
+                        object value = Activator.CreateInstance(field.FieldType);
+                        if (!field.FieldType.IsGenericType)
+                            InitSerialized(value, depth + 1);
+                        field.SetValue(target, value);
+                    }
+                }
+            }
+        }
+
         static bool Serializable(Type type)
         {
             if (type.IsPrimitive || type.IsEnum || type == typeof(string) || typeof(Object).IsAssignableFrom(type))

@@ -215,6 +215,7 @@ namespace UnityEngine
                 return tf;
             }
             Component c = (Component)Activator.CreateInstance(type);
+            Cloning.InitSerialized(c);
             c.Attach(this);
             components.Add(c);
             Host.ComponentAdded(c);

@@ -30,6 +30,14 @@ public static class Play
                 list.Clear();
     }
 
+    /// <summary>The gui bundle alone, as GameEngine and LobbyScene load it, for tests of single windows.</summary>
+    public static void LoadGui()
+    {
+        AssetBundles.AssetBundleManager.SetSourceAssetBundleDirectory("/AssetBundles/" + AssetBundles.Utility.GetPlatformName() + "/");
+        AssetBundles.AssetBundleManager.Initialize();
+        AssetBundles.AssetBundleManager.LoadAssetBundleAsync("gui");
+    }
+
     /// <summary>Starts the game as the engine does and runs frames until the lobby is open.</summary>
     public static void ToLobby()
     {
