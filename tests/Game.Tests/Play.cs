@@ -13,10 +13,17 @@ using Xunit;
 /// </summary>
 public static class Play
 {
+    /// <summary>A new player with an empty save folder.</summary>
     public static void Reset()
     {
-        Host.Reset();
         Application.persistentDataPath = Path.Combine(Path.GetTempPath(), "game-tests", Guid.NewGuid().ToString("N"));
+        Restart();
+    }
+
+    /// <summary>The player closed and opened again: what was saved stays.</summary>
+    public static void Restart()
+    {
+        Host.Reset();
         Steamworks.LeaderboardStore.Reset();
         PlayerInfo.IsInit = false;
         PlayerInfo.IsPause = false;
