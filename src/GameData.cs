@@ -383,10 +383,9 @@ public class GameData : MonoBehaviour
         // Replaces any earlier drop array for this pawn, so a second call for the same type
         // overwrites the first.
         DropInfos[type] = new DropInfo[length];
-        // Entries are typed by loop index counting from zero, not from minLevel. Min is value / 4
-        // in integer division.
+        // Entries are typed from minLevel on. Min is value / 4 in integer division.
         for (int i = 0; i < length; ++i)
-            DropInfos[type][i] = new DropInfo((PriceType)i, value / 4, value);
+            DropInfos[type][i] = new DropInfo((PriceType)((int)minLevel + i), value / 4, value);
     }
     /// <summary>
     /// Needs PawnStatInfos[type] to exist, so the matching PawnStatInfo must be registered in

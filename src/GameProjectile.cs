@@ -24,10 +24,11 @@ public class GameProjectile : GameEffect
     [HideInInspector]
     public List<GameActor> PierceTargets = new List<GameActor>();
     /// <summary>
-    /// Only ever set by the Fire overload that copies another projectile; the other overloads keep
-    /// the value it already has.
+    /// Set by the shooter before Fire, or copied from another projectile by the Fire overload that
+    /// takes one.
     /// </summary>
-    private bool IsPierce = false;
+    [HideInInspector]
+    public bool IsPierce = false;
 
 
     /// <summary>

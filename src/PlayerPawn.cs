@@ -890,7 +890,7 @@ public class PlayerPawn : GamePawn
             {
                 projectile.IsSkill = false;
                 projectile.isCritical = isCritical;
-                projectile.isCritical = isPierce;
+                projectile.IsPierce = isPierce;
                 projectile.Fire(this.targetPawn);
             }
         }
@@ -991,7 +991,7 @@ public class PlayerPawn : GamePawn
                 {
                     projectile.IsSkill = false;
                     projectile.isCritical = isCritical;
-                    projectile.isCritical = isPierce;
+                    projectile.IsPierce = isPierce;
                     projectile.Fire(null);
                 }
             }

@@ -1165,7 +1165,7 @@ public class Window_Ingame : WindowBase
 	public void AddPoint(GameActor unit)
 	{
 		GameObject original;
-		if (unit.PawnType == PawnType.DianaMover)
+		if (unit.PawnType == PawnType.Ghost)
 		{
 			original = AssetBundleManager.LoadAsset<GameObject>("gui", "MyPoint");
 		}

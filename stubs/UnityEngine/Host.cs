@@ -351,7 +351,8 @@ namespace UnityEngine
         /// <summary>Runs a coroutine up to its next wait; a nested IEnumerator runs at once in its place.</summary>
         static void Advance(Coroutine c)
         {
-            if (c.done || Waiting(c))
+            // What yielded in this frame goes on in the next one, as in the player.
+            if (c.done || c.yieldFrame == Time.frameCount || Waiting(c))
                 return;
             c.waitFor = null;
             while (!c.done)
@@ -382,6 +383,7 @@ namespace UnityEngine
                     continue;
                 }
                 c.waitFor = current;
+                c.yieldFrame = Time.frameCount;
                 if (current is WaitForSeconds wait)
                     c.resumeTime = Time.time + wait.seconds;
                 return;

@@ -59,6 +59,7 @@ namespace UnityEngine
         internal bool done;
         internal object waitFor;
         internal float resumeTime;
+        internal int yieldFrame = -1;
     }
 
     public sealed class WaitForSeconds : YieldInstruction

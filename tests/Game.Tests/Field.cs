@@ -1,0 +1,84 @@
+using System;
+using System.Collections.Generic;
+using System.Reflection;
+using UnityEngine;
+using UnityEngine.SceneManagement;
+
+/// <summary>
+/// What a field scene would hold, built when the scene loads: the GameInfo with the player's start
+/// point, a monster area ahead of it and the defence points, the PlayerController with the main
+/// camera; the pawns come from the test data bundle.
+/// </summary>
+public static class Field
+{
+    public static GameInfo Info
+    {
+        get { return PlayerInfo.GameInfo; }
+    }
+
+    public static PlayerPawn Player
+    {
+        get { return Singleton<PlayerInfo>.Instance.Player; }
+    }
+
+    /// <summary>From the lobby into the field of the key, as the Teleportation window does.</summary>
+    public static void Start(SceneKey key)
+    {
+        Play.ToLobby();
+        foreach (KeyValuePair<PawnType, GameData.PawnStatInfo> pawn in GameData.PawnStatInfos)
+        {
+            pawn.Value.BundleName = "testpawns";
+        }
+        AssetBundles.AssetBundleManager.LoadAssetBundleAsync("testpawns");
+        AssetBundles.AssetBundleManager.LoadAssetBundleAsync("effects");
+
+        SceneManager.sceneLoaded += Build;
+        Singleton<GameEngine>.Instance.ChangedScene(key);
+        Play.Until(() => PlayerInfo.GameInfo != null && Player != null);
+        SceneManager.sceneLoaded -= Build;
+    }
+
+    static void Build(Scene scene, LoadSceneMode mode)
+    {
+        GameInfo info = new GameObject("GameInfo").AddComponent<GameInfo>();
+        info.StartPlayerPoints = Point(info.transform, "StartPoint", Vector3.zero);
+
+        Transform area = Point(info.transform, "Area", new Vector3(0, 0, 30));
+        ExposureArea exposure = area.gameObject.AddComponent<ExposureArea>();
+        exposure.Collider = area.gameObject.AddComponent<BoxCollider>();
+        Transform spawns = Point(area, "SpawnPoints", area.position);
+        Point(spawns, "Spawn1", new Vector3(2, 0, 30));
+        Point(spawns, "Spawn2", new Vector3(-2, 0, 30));
+        info.MonsterAreaInfos.Add(new GameInfo.MonsterAreaInfo
+        {
+            Area = exposure,
+            SpawnTimer = 2,
+            MaxSpawnCount = 4,
+            BursCount = 2,
+            PawnTypes = new PawnType[] { PawnType.Kobold },
+        });
+
+        info.DefensePointParent = Point(info.transform, "DefensePoints", Vector3.zero);
+        Point(info.DefensePointParent, "North", new Vector3(0, 0, 40));
+        Point(info.DefensePointParent, "South", new Vector3(0, 0, -40));
+
+        GameObject controller = new GameObject("PlayerController");
+        controller.AddComponent<PlayerController>();
+        Point(controller.transform, "Main Camera", new Vector3(0, 8, -10)).gameObject.AddComponent<Camera>();
+    }
+
+    public static Transform Point(Transform parent, string name, Vector3 position)
+    {
+        Transform point = new GameObject(name).transform;
+        point.SetParent(parent);
+        point.position = position;
+        return point;
+    }
+
+    /// <summary>The area's trigger, as the engine's physics sends it when the player walks in.</summary>
+    public static void EnterArea(int index)
+    {
+        ExposureArea area = Info.MonsterAreaInfos[index].Area;
+        typeof(ExposureArea).GetMethod("OnTriggerEnter", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(area, new object[] { Player.GetComponent<Collider>() });
+    }
+}

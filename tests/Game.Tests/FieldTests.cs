@@ -1,0 +1,88 @@
+using UnityEngine;
+using Xunit;
+
+/// <summary>The field start and the player's control (jobs 8, 9, 18, 20).</summary>
+public class FieldTests
+{
+    public FieldTests()
+    {
+        Play.Reset();
+    }
+
+    [Theory]
+    [InlineData(SceneKey.Castle, false, "Castle")]
+    [InlineData(SceneKey.MeadowOfWind_Swarm, true, "Defense1")]
+    public void TheFieldStartsWithItsWindowsThePlayerAndItsMusic(SceneKey key, bool defence, string music)
+    {
+        Field.Start(key);
+
+        Assert.NotNull(Play.Window(WindowKey.Ingame));
+        Assert.NotNull(Play.Window(WindowKey.Quest));
+        Assert.NotNull(Play.Window(WindowKey.SystemMessage));
+        Assert.Equal(Vector3.zero, Field.Player.transform.position);
+        Assert.NotNull(WindowBase.FindChildByTreePath(Play.Window(WindowKey.Ingame).transform, "Minimap", "MyPoint(Clone)"));
+        Assert.Equal(defence, PlayerInfo.IsDefense);
+        Assert.Contains("PlayBGM  name = " + music, Debug.Lines);
+        Assert.DoesNotContain(Debug.Lines, line => line.StartsWith("Exception") || line.StartsWith("Error"));
+    }
+
+    [Fact]
+    public void AHeldMovementKeyMovesThePlayerAlongTheView()
+    {
+        Field.Start(SceneKey.Castle);
+
+        Input.SetKey(KeyCode.W, true);
+        Play.Frames(30);
+        Input.SetKey(KeyCode.W, false);
+
+        Assert.True(Field.Player.transform.position.z > 1f, Field.Player.transform.position.ToString());
+        Assert.Equal(0f, Field.Player.transform.position.x, 3);
+    }
+
+    [Fact]
+    public void ASkillHotkeyCastsTheEquippedSkillAndWithoutManaAMessageFades()
+    {
+        Field.Start(SceneKey.Castle);
+        Singleton<PlayerInfo>.Instance.ingameData.SkillLevels[16] = 1;
+        int mana = Field.Player.currMP;
+
+        Input.SetKey(KeyCode.E, true);
+        Play.Frames(1);
+        Input.SetKey(KeyCode.E, false);
+
+        Assert.True(Field.Player.skillDelayTimes.ContainsKey(16));
+        Assert.Equal(mana - 50, Field.Player.currMP);
+
+        Field.Player.skillDelayTimes.Clear();
+        Field.Player.currMP = 0;
+        Singleton<PlayerInfo>.Instance.ingameData.SkillLevels[16] = 1;
+        PlayerInfo.GameInfo.PC.SkillUse(1);
+        Transform messages = WindowBase.FindChildByTreePath(Play.Window(WindowKey.SystemMessage).transform, "Messages");
+        Assert.Equal(Localize_Message.Message(LocalizeKey.ManaConsumption), messages.GetChild(0).GetComponent<UnityEngine.UI.Text>().text);
+        Assert.True(messages.GetChild(0).gameObject.activeSelf);
+        Play.Frames(60 * 8);
+        Assert.False(messages.GetChild(0).gameObject.activeSelf);
+    }
+
+    [Fact]
+    public void EscapeOpensTheMenuButNotDuringAQuestDialogue()
+    {
+        Field.Start(SceneKey.Castle);
+        PlayerInfo.GameInfo.PC.IsQuest = true;
+        Press(KeyCode.Escape);
+        Assert.Null(Play.Window(WindowKey.Menu));
+
+        PlayerInfo.GameInfo.PC.IsQuest = false;
+        Press(KeyCode.Escape);
+        Assert.NotNull(Play.Window(WindowKey.Menu));
+        Assert.True(PlayerInfo.IsPause);
+    }
+
+    static void Press(KeyCode key)
+    {
+        Input.SetKey(key, true);
+        Play.Frames(1);
+        Input.SetKey(key, false);
+        Play.Frames(1);
+    }
+}
