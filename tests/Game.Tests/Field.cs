@@ -6,8 +6,8 @@ using UnityEngine.SceneManagement;
 
 /// <summary>
 /// What a field scene would hold, built when the scene loads: the GameInfo with the player's start
-/// point, a monster area ahead of it and the defence points, the PlayerController with the main
-/// camera; the pawns come from the test data bundle.
+/// point, a monster area ahead of it, the defence points and a portal, the PlayerController with
+/// the main camera; the pawns come from the test data bundle.
 /// </summary>
 public static class Field
 {
@@ -61,6 +61,8 @@ public static class Field
         info.DefensePointParent = Point(info.transform, "DefensePoints", Vector3.zero);
         Point(info.DefensePointParent, "North", new Vector3(0, 0, 40));
         Point(info.DefensePointParent, "South", new Vector3(0, 0, -40));
+
+        Point(info.transform, "Portal", new Vector3(10, 0, 0)).gameObject.AddComponent<Portal>();
 
         GameObject controller = new GameObject("PlayerController");
         controller.AddComponent<PlayerController>();

@@ -78,6 +78,25 @@ public class FieldTests
         Assert.True(PlayerInfo.IsPause);
     }
 
+    [Fact]
+    public void TheCastlePortalOpensTeleportationWhereOnlyUnlockedMapsLead()
+    {
+        Field.Start(SceneKey.Castle);
+        Singleton<PlayerInfo>.Instance.ingameData.StageIndex = 1;
+        Play.Frames(1);
+
+        Field.Player.transform.position = new Vector3(10, 0, 0.5f);
+        Play.Until(() => Play.Window(WindowKey.Teleportation) != null, 60);
+        WindowBase teleportation = Play.Window(WindowKey.Teleportation);
+        Assert.False(WindowBase.FindChildByTreePath(teleportation.transform, "BG", "Scroll View", "Viewport", "Content", "Map0", "Mask", "Disable").gameObject.activeSelf);
+        Assert.True(WindowBase.FindChildByTreePath(teleportation.transform, "BG", "Scroll View", "Viewport", "Content", "Map1", "Mask", "Disable").gameObject.activeSelf);
+
+        Play.Click(teleportation, "BG", "Scroll View", "Viewport", "Content", "Map1", "BG");
+        Assert.Equal(SceneKey.Castle, Singleton<GameEngine>.Instance.CurrSceneKey);
+        Play.Click(teleportation, "BG", "Scroll View", "Viewport", "Content", "Map0", "BG");
+        Assert.Equal(SceneKey.MeadowOfWind_Infested, Singleton<GameEngine>.Instance.CurrSceneKey);
+    }
+
     static void Press(KeyCode key)
     {
         Input.SetKey(key, true);
