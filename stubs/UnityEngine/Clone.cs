@@ -17,6 +17,8 @@ namespace UnityEngine
 
         public static Object Clone(Object original, Transform parent)
         {
+            if (original == null)
+                throw new ArgumentException("The Object you want to instantiate is null.");
             GameObject source = original is Component c ? c.gameObject : original as GameObject;
             if (source == null)
                 return original;

@@ -6,8 +6,8 @@ using UnityEngine.SceneManagement;
 
 /// <summary>
 /// What a field scene would hold, built when the scene loads: the GameInfo with the player's start
-/// point, a monster area ahead of it, the defence points and a portal, the PlayerController with
-/// the main camera; the pawns come from the test data bundle.
+/// point, a monster area ahead of it, the defence points, a portal and the leader (Warlock), the
+/// PlayerController with the main camera; the pawns come from the test data bundle.
 /// </summary>
 public static class Field
 {
@@ -21,10 +21,13 @@ public static class Field
         get { return Singleton<PlayerInfo>.Instance.Player; }
     }
 
-    /// <summary>From the lobby into the field of the key, as the Teleportation window does.</summary>
-    public static void Start(SceneKey key)
+    /// <summary>From the lobby into the field of the key, as the Teleportation window does; progress
+    /// may be set first.</summary>
+    public static void Start(SceneKey key, Action<IngameData> progress = null)
     {
         Play.ToLobby();
+        if (progress != null)
+            progress(Singleton<PlayerInfo>.Instance.ingameData);
         foreach (KeyValuePair<PawnType, GameData.PawnStatInfo> pawn in GameData.PawnStatInfos)
         {
             pawn.Value.BundleName = "testpawns";
@@ -32,14 +35,17 @@ public static class Field
         AssetBundles.AssetBundleManager.LoadAssetBundleAsync("testpawns");
         AssetBundles.AssetBundleManager.LoadAssetBundleAsync("effects");
 
+        // Every field loaded from here on holds these objects.
+        SceneManager.sceneLoaded -= Build;
         SceneManager.sceneLoaded += Build;
         Singleton<GameEngine>.Instance.ChangedScene(key);
         Play.Until(() => PlayerInfo.GameInfo != null && Player != null);
-        SceneManager.sceneLoaded -= Build;
     }
 
-    static void Build(Scene scene, LoadSceneMode mode)
+    public static void Build(Scene scene, LoadSceneMode mode)
     {
+        if (scene.name == GameData.SceneInfos[SceneKey.Lobby].SceneName)
+            return;
         GameInfo info = new GameObject("GameInfo").AddComponent<GameInfo>();
         info.StartPlayerPoints = Point(info.transform, "StartPoint", Vector3.zero);
 
@@ -63,6 +69,13 @@ public static class Field
         Point(info.DefensePointParent, "South", new Vector3(0, 0, -40));
 
         Point(info.transform, "Portal", new Vector3(10, 0, 0)).gameObject.AddComponent<Portal>();
+
+        info.NPC = Point(info.transform, "NPC", Vector3.zero).gameObject.AddComponent<NPCFactory>();
+        info.NPC.NPCAreaInfos.Add(new NPCFactory.NPCAreaInfo
+        {
+            PawnTypes = PawnType.Warlock,
+            SpawnPoint = Point(info.NPC.transform, "Leader", new Vector3(-10, 0, 0)),
+        });
 
         GameObject controller = new GameObject("PlayerController");
         controller.AddComponent<PlayerController>();

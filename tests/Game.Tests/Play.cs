@@ -24,6 +24,7 @@ public static class Play
     public static void Restart()
     {
         Host.Reset();
+        UnityEngine.SceneManagement.SceneManager.sceneLoaded -= Field.Build;
         Steamworks.LeaderboardStore.Reset();
         PlayerInfo.IsInit = false;
         PlayerInfo.IsPause = false;
