@@ -94,13 +94,13 @@ public class DarknessWarlord : MonsterPawn
                 Statistics[StatisticsKey.KnockBack_Defense] += 10;
                 if (targetPawn.CurrState == PawnStates.Run || (targetPawn as PlayerPawn).isStorm)
                 {
-                    PlaySkill("Attack1F");
+                    PlayAttack(PawnStates.Attack, "1F");
                     bq = 1.0f;
                     isAttackMove = true;
                 }
                 else
                 {
-                    PlaySkill("Attack1");
+                    PlayAttack(PawnStates.Attack, "1");
                     bq = 0.0f;
                 }
 
@@ -132,8 +132,8 @@ public class DarknessWarlord : MonsterPawn
         // increase.
         if (skillIndex == uint.MaxValue) return;
 
-        // The ranged skill presumably leaves a different state, so here the Attack state is taken
-        // to mean the +1 critical. If the states change, the power stat drifts.
+        // The critical plays as an attack and the ranged skill as a skill, so the state tells which
+        // bonus to undo.
         if (CurrState == PawnStates.Attack)
         {
             Statistics[StatisticsKey.AttackPower] -= 1;
