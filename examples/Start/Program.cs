@@ -16,7 +16,7 @@ public static class Program
 
         new GameObject("Launcher").AddComponent<Launcher>();
 
-        string shown = "";
+        string shown = "(none)";
         int frame = 0;
         for (; frame < frames && !Application.isQuitting; frame++)
         {

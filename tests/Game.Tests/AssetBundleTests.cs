@@ -1,0 +1,35 @@
+using System;
+using UnityEngine;
+using Xunit;
+
+/// <summary>The asset bundles: every window built from its view with its controls bound.</summary>
+public class AssetBundleTests
+{
+    public AssetBundleTests()
+    {
+        Play.Reset();
+    }
+
+    [Fact]
+    public void TheLobbyRegistersEveryWindowFromItsViewWithItsControlsBound()
+    {
+        Play.ToLobby();
+
+        foreach (WindowKey key in Enum.GetValues(typeof(WindowKey)))
+            if (key != WindowKey.None)
+                Assert.True(Singleton<GUIController>.Instance.GetWindow(key) != null, key + " is not registered");
+        Play.Click(Play.Window(WindowKey.Lobby), "Main", "Menu");
+        Assert.NotNull(Play.Window(WindowKey.Menu));
+        Assert.DoesNotContain(Debug.Lines, line => line.StartsWith("Exception") || line.StartsWith("Error"));
+    }
+
+    [Fact]
+    public void AnAssetThatIsNotInTheBundleIsNull()
+    {
+        Play.LoadGui();
+
+        Assert.NotNull(AssetBundles.AssetBundleManager.LoadAsset<GameObject>("gui", "Lobby"));
+        Assert.Null(AssetBundles.AssetBundleManager.LoadAsset<GameObject>("gui", "Nothing"));
+        Assert.Null(AssetBundles.AssetBundleManager.LoadAsset<GameObject>("effects", "Lobby"));
+    }
+}
