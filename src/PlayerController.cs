@@ -29,6 +29,8 @@ public class PlayerController : MonoBehaviour
         }
         transform.position = Singleton<PlayerInfo>.Instance.Player.transform.position;
         transform.rotation = Singleton<PlayerInfo>.Instance.Player.transform.rotation;
+        // Placed sounds are heard from the view.
+        Singleton<SoundManager>.Instance.AudioListener = transform;
     }
 
     public void MyUpdate()

@@ -90,7 +90,7 @@ namespace UnityEngine
                 .ToArray();
         }
 
-        /// <summary>The nearest collider whose body the ray passes through within maxDistance.</summary>
+        /// <summary>The nearest collider whose body the ray passes through within maxDistance; a body holding the ray's origin is not hit.</summary>
         public static bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance, int layerMask, QueryTriggerInteraction queryTriggerInteraction)
         {
             hitInfo = new RaycastHit();
@@ -101,7 +101,7 @@ namespace UnityEngine
                 float along = Vector3.Dot(toCenter, ray.direction);
                 float missSqr = toCenter.sqrMagnitude - along * along;
                 float extent = c.Extent;
-                if (missSqr > extent * extent)
+                if (missSqr > extent * extent || toCenter.sqrMagnitude < extent * extent)
                     continue;
                 float distance = Mathf.Max(0f, along - Mathf.Sqrt(extent * extent - missSqr));
                 if (distance > maxDistance || distance >= best || along < -extent)

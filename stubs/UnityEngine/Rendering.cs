@@ -41,6 +41,18 @@ namespace UnityEngine
             return properties.TryGetValue(name + "_ST", out value) ? (Vector2)value : Vector2.zero;
         }
 
+        public float GetFloat(string name)
+        {
+            object value;
+            return properties.TryGetValue(name, out value) ? Convert.ToSingle(value) : 0f;
+        }
+
+        public Vector4 GetVector(string name)
+        {
+            object value;
+            return properties.TryGetValue(name, out value) ? (Vector4)value : default(Vector4);
+        }
+
         public Material()
         {
         }
