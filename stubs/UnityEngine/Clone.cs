@@ -37,13 +37,11 @@ namespace UnityEngine
         {
             GameObject copy = new GameObject(source.name, false);
             copy.layer = source.layer;
-            copy.tag = source.tag;
             copy.SetActiveQuietly(source.activeSelf);
             if (source.transform is RectTransform rect)
             {
                 Host.SwapTransform(copy, new RectTransform());
                 ((RectTransform)copy.transform).sizeDelta = rect.sizeDelta;
-                ((RectTransform)copy.transform).anchoredPosition = rect.anchoredPosition;
             }
             copy.transform.localPosition = source.transform.localPosition;
             copy.transform.localRotation = source.transform.localRotation;

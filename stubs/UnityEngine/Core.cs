@@ -11,13 +11,11 @@ namespace UnityEngine
     {
         public static float timeScale = 1f;
         public static float deltaTime { get; private set; }
-        public static float unscaledDeltaTime { get; private set; }
         public static float time { get; private set; }
         public static int frameCount { get; private set; }
 
         internal static void Advance(float dt)
         {
-            unscaledDeltaTime = dt;
             deltaTime = dt * timeScale;
             time += deltaTime;
             frameCount++;
@@ -27,7 +25,6 @@ namespace UnityEngine
         {
             timeScale = 1f;
             deltaTime = 0f;
-            unscaledDeltaTime = 0f;
             time = 0f;
             frameCount = 0;
         }
@@ -47,16 +44,6 @@ namespace UnityEngine
         public static int Range(int min, int max)
         {
             return max <= min ? min : generator.Next(min, max);
-        }
-
-        public static float value
-        {
-            get { return (float)generator.NextDouble(); }
-        }
-
-        public static void InitState(int seed)
-        {
-            generator = new System.Random(seed);
         }
     }
 
@@ -91,11 +78,6 @@ namespace UnityEngine
     {
         public static int targetFrameRate;
         public static bool isQuitting { get; private set; }
-
-        public static string dataPath
-        {
-            get { return AppContext.BaseDirectory; }
-        }
 
         public static string streamingAssetsPath
         {
@@ -248,8 +230,6 @@ namespace UnityEngine
         static readonly HashSet<KeyCode> heldBefore = new HashSet<KeyCode>();
         static readonly Dictionary<string, float> axes = new Dictionary<string, float>();
 
-        public static Vector3 mousePosition;
-
         /// <summary>Host: press or release a key (or Mouse0, Mouse1) before the next frame.</summary>
         public static void SetKey(KeyCode key, bool down)
         {
@@ -269,8 +249,6 @@ namespace UnityEngine
         public static bool GetKeyDown(KeyCode key) { return held.Contains(key) && !heldBefore.Contains(key); }
         public static bool GetKeyUp(KeyCode key) { return !held.Contains(key) && heldBefore.Contains(key); }
         public static bool GetMouseButton(int button) { return GetKey(KeyCode.Mouse0 + button); }
-        public static bool GetMouseButtonDown(int button) { return GetKeyDown(KeyCode.Mouse0 + button); }
-        public static bool GetMouseButtonUp(int button) { return GetKeyUp(KeyCode.Mouse0 + button); }
 
         public static float GetAxis(string axisName)
         {
@@ -289,7 +267,6 @@ namespace UnityEngine
             held.Clear();
             heldBefore.Clear();
             axes.Clear();
-            mousePosition = Vector3.zero;
         }
     }
 

@@ -31,11 +31,6 @@ namespace UnityEngine
             Host.StopCoroutines(this, methodName);
         }
 
-        public void StopAllCoroutines()
-        {
-            Host.StopCoroutines(this, null);
-        }
-
         public void Invoke(string methodName, float time)
         {
             Host.Invoke(this, methodName, time);

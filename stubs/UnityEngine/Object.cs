@@ -88,13 +88,6 @@ namespace UnityEngine
             Host.ScheduleDestroy(obj, t);
         }
 
-        public static void DestroyImmediate(Object obj)
-        {
-            if (obj == null)
-                return;
-            Host.DestroyNow(obj);
-        }
-
         public static void DontDestroyOnLoad(Object obj)
         {
             Transform t = Host.TransformOf(obj);
@@ -132,7 +125,6 @@ namespace UnityEngine
         Transform tf;
 
         public int layer;
-        public string tag = "Untagged";
         public HideFlags hideFlags;
 
         public GameObject() : this("New Game Object")
@@ -141,12 +133,6 @@ namespace UnityEngine
 
         public GameObject(string name) : this(name, false)
         {
-        }
-
-        public GameObject(string name, params Type[] components) : this(name)
-        {
-            foreach (Type type in components)
-                AddComponent(type);
         }
 
         internal GameObject(string name, bool asset)
@@ -196,11 +182,6 @@ namespace UnityEngine
             active = value;
         }
 
-        public bool CompareTag(string value)
-        {
-            return tag == value;
-        }
-
         public T AddComponent<T>() where T : Component
         {
             return (T)AddComponent(typeof(T));
@@ -233,19 +214,6 @@ namespace UnityEngine
         public T GetComponent<T>()
         {
             return (T)(object)GetComponent(typeof(T));
-        }
-
-        public Component GetComponent(string type)
-        {
-            foreach (Component c in components)
-                if (c.GetType().Name == type && !c.destroyed)
-                    return c;
-            return null;
-        }
-
-        public T[] GetComponents<T>()
-        {
-            return components.Where(c => c is T && !c.destroyed).Cast<T>().ToArray();
         }
 
         public T GetComponentInChildren<T>()
@@ -313,16 +281,6 @@ namespace UnityEngine
             }
             return null;
         }
-
-        public static GameObject FindWithTag(string tag)
-        {
-            return Host.SceneGameObjects().FirstOrDefault(go => go.activeInHierarchy && go.tag == tag);
-        }
-
-        public static GameObject FindGameObjectWithTag(string tag)
-        {
-            return FindWithTag(tag);
-        }
     }
 
     public class Component : Object
@@ -350,20 +308,8 @@ namespace UnityEngine
             set { owner.name = value; }
         }
 
-        public string tag
-        {
-            get { return owner.tag; }
-            set { owner.tag = value; }
-        }
-
-        public bool CompareTag(string value)
-        {
-            return owner.CompareTag(value);
-        }
-
         public Component GetComponent(Type type) { return owner.GetComponent(type); }
         public T GetComponent<T>() { return owner.GetComponent<T>(); }
-        public T[] GetComponents<T>() { return owner.GetComponents<T>(); }
         public T GetComponentInChildren<T>() { return owner.GetComponentInChildren<T>(); }
         public T GetComponentInChildren<T>(bool includeInactive) { return owner.GetComponentInChildren<T>(includeInactive); }
         public T[] GetComponentsInChildren<T>() { return owner.GetComponentsInChildren<T>(); }

@@ -125,7 +125,6 @@ namespace UnityEngine
 
     public class Light : Behaviour
     {
-        public float intensity = 1f;
     }
 
     public class Camera : Behaviour
