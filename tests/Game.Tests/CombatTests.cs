@@ -10,19 +10,10 @@ public class CombatTests
         Field.Start(SceneKey.Castle);
     }
 
-    /// <summary>A monster of the type, as a defence wave spawns one.</summary>
-    public static MonsterPawn Spawn(PawnType type, Vector3 position)
-    {
-        MonsterPawn monster = Field.Info.CreateActor(type, position, Quaternion.identity) as MonsterPawn;
-        GameData.PawnStatistics(monster, 0);
-        Field.Info.ingame.AddUnit(monster);
-        return monster;
-    }
-
     /// <summary>A melee hit of 100 that lands unless the player dodges, and the player's armour.</summary>
     static MonsterPawn Attacker()
     {
-        MonsterPawn kobold = Spawn(PawnType.Kobold, new Vector3(0, 0, 1));
+        MonsterPawn kobold = Field.Spawn(PawnType.Kobold, new Vector3(0, 0, 1));
         foreach (StatisticsKey key in new[] { StatisticsKey.AttackPower, StatisticsKey.StunChance, StatisticsKey.InstantDeathChance, StatisticsKey.IgnoresDefense, StatisticsKey.MagicAttackDamage })
             kobold.Statistics[key] = 0;
         kobold.Statistics[StatisticsKey.AttackDamage] = 100;
@@ -72,7 +63,7 @@ public class CombatTests
     [Fact]
     public void ADebuffRaisesTheDamageTakenForItsTime()
     {
-        MonsterPawn kobold = Spawn(PawnType.Kobold, new Vector3(0, 0, 5));
+        MonsterPawn kobold = Field.Spawn(PawnType.Kobold, new Vector3(0, 0, 5));
 
         kobold.AddBuff(7, 1, false);
         Assert.Equal(0.15f, kobold.Statistics[StatisticsKey.ArmorBreak]);
@@ -85,7 +76,7 @@ public class CombatTests
     [Fact]
     public void AStunHoldsThePawnForItsTimeWhileAHitKnocksItBack()
     {
-        MonsterPawn kobold = Spawn(PawnType.Kobold, new Vector3(0, 0, 5));
+        MonsterPawn kobold = Field.Spawn(PawnType.Kobold, new Vector3(0, 0, 5));
         Field.Player.transform.rotation = Quaternion.identity;
 
         kobold.Stun(1f);
@@ -103,14 +94,14 @@ public class CombatTests
     [Fact]
     public void ADeadMonsterGoesBackToThePoolAndComesBackFromIt()
     {
-        MonsterPawn kobold = Spawn(PawnType.Kobold, new Vector3(0, 0, 5));
+        MonsterPawn kobold = Field.Spawn(PawnType.Kobold, new Vector3(0, 0, 5));
 
         kobold.Hit(Field.Player, kobold.currHP, 0f);
         Assert.Equal(GameActor.PawnStates.Death, kobold.CurrState);
         Play.Frames(60 * 5 + 5);
         Assert.False(kobold.gameObject.activeSelf);
 
-        MonsterPawn again = Spawn(PawnType.Kobold, new Vector3(3, 0, 3));
+        MonsterPawn again = Field.Spawn(PawnType.Kobold, new Vector3(3, 0, 3));
         Assert.Same(kobold, again);
         Assert.Equal(GameActor.PawnStates.Idle, again.CurrState);
         Assert.Equal((int)again.Statistics[StatisticsKey.Health], again.currHP);

@@ -81,8 +81,12 @@ public class EffectTests
         Assert.True(kobolds[0].currHP < hp);
         Assert.Equal(hp, kobolds[1].currHP);
 
-        // Once the first has come up to the player, a piercing arrow (defence left out) strikes it and the second once each.
-        Play.Until(() => kobolds[0].CurrState == GameActor.PawnStates.Attack, 300);
+        // With both held on the line again, a piercing arrow (defence left out) strikes each once.
+        for (int i = 0; i < kobolds.Length; i++)
+        {
+            kobolds[i].transform.position = new Vector3(0, 0, 8 + 4 * i);
+            kobolds[i].Stun(5f);
+        }
         int[] before = kobolds.Select(k => k.currHP).ToArray();
         player.Statistics[StatisticsKey.PierceChance] = 1;
         player.OnProjectile(0);

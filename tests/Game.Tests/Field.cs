@@ -82,6 +82,15 @@ public static class Field
         Point(controller.transform, "Main Camera", new Vector3(0, 8, -10)).gameObject.AddComponent<Camera>();
     }
 
+    /// <summary>A monster made as an area or a wave makes one, standing at the point and facing the player.</summary>
+    public static MonsterPawn Spawn(PawnType type, Vector3 position)
+    {
+        MonsterPawn monster = Info.CreateActor(type, position, Quaternion.LookRotation(Player.transform.position - position)) as MonsterPawn;
+        GameData.PawnStatistics(monster, 0);
+        Info.ingame.AddUnit(monster);
+        return monster;
+    }
+
     public static Transform Point(Transform parent, string name, Vector3 position)
     {
         Transform point = new GameObject(name).transform;

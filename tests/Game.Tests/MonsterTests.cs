@@ -16,15 +16,6 @@ public class MonsterTests
         Field.Start(SceneKey.MeadowOfWind_Infested);
     }
 
-    /// <summary>A monster made as an area makes one, standing at the point and facing the player.</summary>
-    public static MonsterPawn Spawn(PawnType type, Vector3 position)
-    {
-        MonsterPawn monster = Field.Info.CreateActor(type, position, Quaternion.LookRotation(Field.Player.transform.position - position)) as MonsterPawn;
-        GameData.PawnStatistics(monster, 0);
-        Field.Info.ingame.AddUnit(monster);
-        return monster;
-    }
-
     /// <summary>The prefab as the editor would have filled it: the effects its events name, where they come from.</summary>
     static GameObject Prefab(string name, string point, string effect)
     {
@@ -36,7 +27,7 @@ public class MonsterTests
     [Fact]
     public void AMonsterSpotsThePlayerRunsUpAndHitsOnItsSwingEvent()
     {
-        MonsterPawn kobold = Spawn(PawnType.Kobold, new Vector3(0, 0, 4));
+        MonsterPawn kobold = Field.Spawn(PawnType.Kobold, new Vector3(0, 0, 4));
 
         Play.Until(() => kobold.CurrState == GameActor.PawnStates.Attack, 120);
         Assert.Equal(Field.Player, kobold.targetPawn);
@@ -58,9 +49,9 @@ public class MonsterTests
     [Fact]
     public void AMonsterDoesNotSeeAPlayerBehindItOrBeyondItsSearchRange()
     {
-        MonsterPawn turned = Spawn(PawnType.Kobold, new Vector3(0, 0, 4));
+        MonsterPawn turned = Field.Spawn(PawnType.Kobold, new Vector3(0, 0, 4));
         turned.transform.rotation = Quaternion.LookRotation(Vector3.forward);
-        MonsterPawn far = Spawn(PawnType.Kobold, new Vector3(0, 0, -6));
+        MonsterPawn far = Field.Spawn(PawnType.Kobold, new Vector3(0, 0, -6));
 
         Play.Frames(120);
         Assert.Null(turned.targetPawn);
@@ -74,7 +65,7 @@ public class MonsterTests
         Transform body = prefab.transform.Find("Fly");
         prefab.GetComponent<GamePawn>().Fly = body;
         body.GetComponent<AIPawnWrap>().AIPawn = prefab.GetComponent<GamePawn>();
-        MonsterPawn harpy = Spawn(PawnType.Harpy, new Vector3(0, 0, 4.5f));
+        MonsterPawn harpy = Field.Spawn(PawnType.Harpy, new Vector3(0, 0, 4.5f));
 
         // Too far for a claw, near enough for a shot: it stays where it is and shoots.
         Play.Until(() => harpy.CurrState == GameActor.PawnStates.Attack, 120);
@@ -91,7 +82,7 @@ public class MonsterTests
     public void TheTitansSkillStrikesWithItsBonusWhichTheClipsEndTakesBack()
     {
         Prefab("EarthTitan", "Fist", "");
-        MonsterPawn titan = Spawn(PawnType.EarthTitan, new Vector3(0, 0, 4.2f));
+        MonsterPawn titan = Field.Spawn(PawnType.EarthTitan, new Vector3(0, 0, 4.2f));
         float power = titan.Statistics[StatisticsKey.AttackPower];
         // A hunter who can take a boss's blow.
         Field.Player.currHP = 20000;
@@ -115,7 +106,7 @@ public class MonsterTests
     [Fact]
     public void ADarknessWarlordsCriticalTakesBackOnlyItsOwnBonus()
     {
-        MonsterPawn warlord = Spawn(PawnType.DarknessWarlord, new Vector3(0, 0, 3));
+        MonsterPawn warlord = Field.Spawn(PawnType.DarknessWarlord, new Vector3(0, 0, 3));
         float power = warlord.Statistics[StatisticsKey.AttackPower];
 
         // In its first two seconds it swings close: a plain Attack2 or, three times in ten, the
@@ -135,7 +126,7 @@ public class MonsterTests
     [Fact]
     public void AMonsterThatChasesEightyUnitsFromItsSpawnGoesHome()
     {
-        MonsterPawn kobold = Spawn(PawnType.Kobold, new Vector3(0, 0, 4));
+        MonsterPawn kobold = Field.Spawn(PawnType.Kobold, new Vector3(0, 0, 4));
         Play.Until(() => kobold.targetPawn == Field.Player, 60);
 
         Field.Player.transform.position = new Vector3(0, 0, -200);
@@ -153,9 +144,9 @@ public class MonsterTests
     [Fact]
     public void AStruckMonsterCallsItsNeighboursWhoJoinAfterAMoment()
     {
-        MonsterPawn struck = Spawn(PawnType.Kobold, new Vector3(0, 0, 20));
-        MonsterPawn neighbour = Spawn(PawnType.Kobold, new Vector3(2, 0, 20));
-        MonsterPawn far = Spawn(PawnType.Kobold, new Vector3(-4, 0, 20));
+        MonsterPawn struck = Field.Spawn(PawnType.Kobold, new Vector3(0, 0, 20));
+        MonsterPawn neighbour = Field.Spawn(PawnType.Kobold, new Vector3(2, 0, 20));
+        MonsterPawn far = Field.Spawn(PawnType.Kobold, new Vector3(-4, 0, 20));
 
         struck.Hit(Field.Player, 1, 0);
         Assert.Equal(Field.Player, struck.targetPawn);

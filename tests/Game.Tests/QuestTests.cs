@@ -70,7 +70,7 @@ public class QuestTests
     public void AKillCountsTowardTheQuestAndItsDropsArePaidAndShown()
     {
         Field.Start(SceneKey.MeadowOfWind_Infested);
-        MonsterPawn kobold = CombatTests.Spawn(PawnType.Kobold, new Vector3(0, 0, 3));
+        MonsterPawn kobold = Field.Spawn(PawnType.Kobold, new Vector3(0, 0, 3));
         Transform numbers = WindowBase.FindChildByTreePath(Play.Window(WindowKey.Ingame).transform, "FontParent");
 
         kobold.Hit(Field.Player, kobold.currHP, 0f);

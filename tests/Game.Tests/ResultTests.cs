@@ -9,7 +9,7 @@ public class ResultTests
     {
         Play.Reset();
         Field.Start(SceneKey.MeadowOfWind_Infested);
-        MonsterPawn kobold = CombatTests.Spawn(PawnType.Kobold, new Vector3(0, 0, 2));
+        MonsterPawn kobold = Field.Spawn(PawnType.Kobold, new Vector3(0, 0, 2));
 
         Field.Player.Hit(kobold, Field.Player.currHP, 0f);
 
