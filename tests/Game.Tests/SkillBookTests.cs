@@ -11,33 +11,28 @@ public class SkillBookTests
         Play.Reset();
     }
 
-    static readonly string[] Book = { "Skills", "Scroll View", "Viewport", "Content" };
-
-    static void ClickSkill(WindowBase ingame, int skill)
+    /// <summary>In the Castle with the resources: the book opened, its first skill (the crossbow, +10 attack) upgraded.</summary>
+    static WindowBase UpgradeTheCrossbow(uint resources, out float attack)
     {
-        Play.Click(ingame, Book[0], Book[1], Book[2], Book[3], "Skill" + (skill + 1), "Bg");
-    }
-
-    static string Attack(WindowBase ingame)
-    {
-        return Play.Find<Text>(ingame, "Main", "AttackDamage", "Value").text;
+        Field.Start(SceneKey.Castle, progress => progress.Resources = resources);
+        WindowBase ingame = Play.Window(WindowKey.Ingame);
+        attack = Field.Player.Statistics[StatisticsKey.AttackDamage];
+        Play.Click(ingame, "Main", "Skills");
+        Play.Click(ingame, "Skills", "Scroll View", "Viewport", "Content", "Skill1", "Bg");
+        Play.Click(ingame, "Skills", "TooltipBg", "Upgrade", "Active");
+        return ingame;
     }
 
     [Fact]
     public void AnUpgradeSpendsRaisesRefreshesAndPostsTheScoreThatTheRankingShows()
     {
-        Field.Start(SceneKey.Castle, progress => progress.Resources = 5000);
-        WindowBase ingame = Play.Window(WindowKey.Ingame);
-        float attack = Field.Player.Statistics[StatisticsKey.AttackDamage];
-
-        Play.Click(ingame, "Main", "Skills");
-        ClickSkill(ingame, 0);
-        Play.Click(ingame, "Skills", "TooltipBg", "Upgrade", "Active");
+        float attack;
+        WindowBase ingame = UpgradeTheCrossbow(5000, out attack);
 
         Assert.Equal(1u, Singleton<PlayerInfo>.Instance.ingameData.SkillLevels[0]);
         Assert.Equal(4000u, Singleton<PlayerInfo>.Instance.ingameData.Resources);
         Assert.Equal(attack + 10, Field.Player.Statistics[StatisticsKey.AttackDamage]);
-        Assert.Equal(((int)((attack + 10) * (1 + Field.Player.Statistics[StatisticsKey.AttackPower]))).ToString(), Attack(ingame));
+        Assert.Equal(((int)((attack + 10) * (1 + Field.Player.Statistics[StatisticsKey.AttackPower]))).ToString(), Play.Find<Text>(ingame, "Main", "AttackDamage", "Value").text);
         Assert.True(WindowBase.FindChildByTreePath(ingame.transform, "Skills", "TooltipBg", "SkillInit").gameObject.activeSelf);
         Play.Frames(10);
 
@@ -69,12 +64,8 @@ public class SkillBookTests
     [Fact]
     public void AResetUnlearnsRefundsAndRefreshes()
     {
-        Field.Start(SceneKey.Castle, progress => progress.Resources = 1000);
-        WindowBase ingame = Play.Window(WindowKey.Ingame);
-        float attack = Field.Player.Statistics[StatisticsKey.AttackDamage];
-        Play.Click(ingame, "Main", "Skills");
-        ClickSkill(ingame, 0);
-        Play.Click(ingame, "Skills", "TooltipBg", "Upgrade", "Active");
+        float attack;
+        WindowBase ingame = UpgradeTheCrossbow(1000, out attack);
 
         Play.Click(ingame, "Skills", "TooltipBg", "SkillInit");
 
