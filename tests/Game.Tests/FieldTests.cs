@@ -97,6 +97,25 @@ public class FieldTests
         Assert.Equal(SceneKey.MeadowOfWind_Infested, Singleton<GameEngine>.Instance.CurrSceneKey);
     }
 
+    [Fact]
+    public void TheHudShowsThePlayersHealthAndABarOverAWoundedEnemy()
+    {
+        Field.Start(SceneKey.Castle);
+        MonsterPawn kobold = Field.Spawn(PawnType.Kobold, new Vector3(0, 0, 5));
+        WindowBase ingame = Play.Window(WindowKey.Ingame);
+
+        Field.Player.Hit(kobold, 10, 0f);
+        kobold.Hit(Field.Player, 10, 0f);
+        Play.Frames(7);
+
+        Assert.Equal(Field.Player.currHP + "/" + (int)Field.Player.Statistics[StatisticsKey.Health], Play.Find<UnityEngine.UI.Text>(ingame, "Main", "HP", "Text").text);
+        Assert.True(Play.Find<UnityEngine.UI.Slider>(ingame, "Main", "HP").value < 1f);
+        Transform bar = WindowBase.FindChildByTreePath(ingame.transform, "PlayerHPBars").GetChild(0);
+        Assert.True(bar.gameObject.activeSelf);
+        Assert.Equal(kobold.currHP.ToString(), bar.Find("Hp").GetComponent<UnityEngine.UI.Text>().text);
+        Assert.Equal(kobold.currHP / kobold.Statistics[StatisticsKey.Health] * 100f, bar.Find("ControllerHP").GetComponent<UnityEngine.UI.Slider>().value, 3);
+    }
+
     static void Press(KeyCode key)
     {
         Input.SetKey(key, true);
