@@ -103,11 +103,12 @@ namespace UnityEngine
             return gameObjects.Where(go => !go.isAsset && !go.destroyed).ToList();
         }
 
-        internal static IEnumerable<Object> SceneObjects(Type type, bool includeInactive)
+        /// <summary>The active scene objects of the type, and their components of it.</summary>
+        internal static IEnumerable<Object> SceneObjects(Type type)
         {
             foreach (GameObject go in SceneGameObjects())
             {
-                if (!includeInactive && !go.activeInHierarchy)
+                if (!go.activeInHierarchy)
                     continue;
                 if (type.IsInstanceOfType(go))
                     yield return go;

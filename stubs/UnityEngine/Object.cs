@@ -73,7 +73,7 @@ namespace UnityEngine
 
         public static Object FindObjectOfType(Type type)
         {
-            return Host.SceneObjects(type, false).FirstOrDefault();
+            return Host.SceneObjects(type).FirstOrDefault();
         }
 
         public static T FindObjectOfType<T>() where T : Object
@@ -83,12 +83,12 @@ namespace UnityEngine
 
         public static Object[] FindObjectsOfType(Type type)
         {
-            return Host.SceneObjects(type, false).ToArray();
+            return Host.SceneObjects(type).ToArray();
         }
 
         public static T[] FindObjectsOfType<T>() where T : Object
         {
-            return Host.SceneObjects(typeof(T), false).Cast<T>().ToArray();
+            return Host.SceneObjects(typeof(T)).Cast<T>().ToArray();
         }
     }
 
@@ -194,12 +194,7 @@ namespace UnityEngine
 
         public T GetComponentInChildren<T>()
         {
-            return GetComponentInChildren<T>(false);
-        }
-
-        public T GetComponentInChildren<T>(bool includeInactive)
-        {
-            T[] all = GetComponentsInChildren<T>(includeInactive);
+            T[] all = GetComponentsInChildren<T>(false);
             return all.Length > 0 ? all[0] : default(T);
         }
 
@@ -237,25 +232,10 @@ namespace UnityEngine
             return default(T);
         }
 
-        /// <summary>Finds an active scene object by name, or by a path of names split by '/'.</summary>
+        /// <summary>Finds an active scene object by name.</summary>
         public static GameObject Find(string name)
         {
-            string[] path = name.Split('/');
-            foreach (GameObject go in Host.SceneGameObjects())
-            {
-                if (!go.activeInHierarchy || go.name != path[path.Length - 1])
-                    continue;
-                Transform t = go.transform;
-                bool match = true;
-                for (int i = path.Length - 2; i >= 0 && match; i--)
-                {
-                    t = t.parent;
-                    match = t != null && t.name == path[i];
-                }
-                if (match)
-                    return go;
-            }
-            return null;
+            return Host.SceneGameObjects().FirstOrDefault(go => go.activeInHierarchy && go.name == name);
         }
     }
 
@@ -287,7 +267,6 @@ namespace UnityEngine
         public Component GetComponent(Type type) { return owner.GetComponent(type); }
         public T GetComponent<T>() { return owner.GetComponent<T>(); }
         public T GetComponentInChildren<T>() { return owner.GetComponentInChildren<T>(); }
-        public T GetComponentInChildren<T>(bool includeInactive) { return owner.GetComponentInChildren<T>(includeInactive); }
         public T[] GetComponentsInChildren<T>() { return owner.GetComponentsInChildren<T>(); }
         public T[] GetComponentsInChildren<T>(bool includeInactive) { return owner.GetComponentsInChildren<T>(includeInactive); }
         public T GetComponentInParent<T>() { return owner.GetComponentInParent<T>(); }

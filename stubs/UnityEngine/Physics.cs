@@ -73,7 +73,7 @@ namespace UnityEngine
     {
         static IEnumerable<Collider> Colliders(int layerMask, QueryTriggerInteraction triggers)
         {
-            foreach (Object found in Host.SceneObjects(typeof(Collider), false))
+            foreach (Object found in Host.SceneObjects(typeof(Collider)))
             {
                 Collider c = (Collider)found;
                 if (c.enabled && (layerMask & (1 << c.gameObject.layer)) != 0 && !(c.isTrigger && triggers == QueryTriggerInteraction.Ignore))
