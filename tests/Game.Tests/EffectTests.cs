@@ -63,6 +63,25 @@ public class EffectTests
     }
 
     [Fact]
+    public void ACriticalShotStaysCriticalAndDoesNotPierceWithoutItsOwnRoll()
+    {
+        MonsterPawn kobold = Kobolds()[0];
+        PlayerPawn player = Field.Player;
+        // The plain, critical and piercing shots of the player's prefab: slots 0, 8, 9 and 10.
+        for (int i = 0; i <= 10; i++)
+            Attach(player, "Arrow", player.transform);
+        player.targetPawn = kobold;
+        player.Statistics[StatisticsKey.CriticalHitChance] = 1;
+        player.Statistics[StatisticsKey.PierceChance] = 0;
+
+        player.OnProjectile(0);
+
+        GameProjectile arrow = Active<GameProjectile>("Arrow").Single();
+        Assert.True(arrow.isCritical);
+        Assert.False(arrow.IsPierce);
+    }
+
+    [Fact]
     public void AStraightArrowStopsAtTheFirstKoboldOnItsLineAndAPiercingOneStrikesEachOnce()
     {
         Field.Start(SceneKey.Castle);

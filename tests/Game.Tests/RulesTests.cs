@@ -73,6 +73,16 @@ public class RulesTests
     }
 
     [Fact]
+    public void DropsAreTypedFromTheMonstersFirstKind()
+    {
+        GameData.InitData();
+
+        Assert.Equal(new[] { PriceType.Intrepidity, PriceType.Chaos, PriceType.Destruction },
+            System.Array.ConvertAll(GameData.DropInfos[PawnType.SkeletonKnight], drop => drop.Type));
+        Assert.Equal(6, GameData.DropInfos[PawnType.Kobold].Length);
+    }
+
+    [Fact]
     public void LevelUpGrowsThePlayerTwiceAndRefills()
     {
         GameData.InitData();
