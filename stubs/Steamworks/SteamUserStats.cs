@@ -21,7 +21,7 @@ namespace Steamworks
             return SteamAPI.Complete(new LeaderboardFindResult_t { m_hSteamLeaderboard = new SteamLeaderboard_t(handle) });
         }
 
-        /// <summary>Stores the current user's score: ForceUpdate replaces it, KeepBest keeps the higher one.</summary>
+        /// <summary>Stores the current user's score in place of the one before (the game only force-updates).</summary>
         public static SteamAPICall_t UploadLeaderboardScore(SteamLeaderboard_t leaderboard, ELeaderboardUploadScoreMethod method, int score, int[] details, int detailsCount)
         {
             if (LeaderboardStore.boards.TryGetValue(leaderboard.handle, out List<LeaderboardStore.Row> rows))
@@ -30,16 +30,12 @@ namespace Steamworks
                 LeaderboardStore.Row row = rows.FirstOrDefault(r => r.user.id == user.id);
                 if (row == null)
                 {
-                    row = new LeaderboardStore.Row { user = user, score = int.MinValue };
+                    row = new LeaderboardStore.Row { user = user };
                     rows.Add(row);
-                    method = ELeaderboardUploadScoreMethod.k_ELeaderboardUploadScoreMethodForceUpdate;
                 }
-                if (method == ELeaderboardUploadScoreMethod.k_ELeaderboardUploadScoreMethodForceUpdate || score > row.score)
-                {
-                    row.score = score;
-                    int count = details == null ? 0 : Math.Min(Math.Max(detailsCount, 0), details.Length);
-                    row.details = details == null ? new int[0] : details.Take(count).ToArray();
-                }
+                row.score = score;
+                int count = details == null ? 0 : Math.Min(Math.Max(detailsCount, 0), details.Length);
+                row.details = details == null ? new int[0] : details.Take(count).ToArray();
             }
             return SteamAPI.Complete(new LeaderboardScoreUploaded_t());
         }

@@ -58,7 +58,6 @@ namespace Steamworks
 
     public enum ELeaderboardUploadScoreMethod
     {
-        k_ELeaderboardUploadScoreMethodKeepBest,
         k_ELeaderboardUploadScoreMethodForceUpdate
     }
 
