@@ -1041,6 +1041,7 @@ public class GamePawn : GameActor
 
             if (isInvincibility == false)
             {
+                (Singleton<GUIController>.Instance.GetOpenWindow(WindowKey.Ingame) as Window_Ingame).AddDamage(target, (int)damage, CurrState == PawnStates.Critical ? 0 : 1);
                 target.Hit(this, (int)damage, pushPower);
             }
 

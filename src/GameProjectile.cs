@@ -637,7 +637,10 @@ public class GameProjectile : GameEffect
                     if (parent != null && target.Layer() == parent.Layer())
                         target.HealthHeal((int)damage);
                     else
+                    {
+                        ((Singleton<GUIController>.Instance.GetOpenWindow(WindowKey.Ingame) as Window_Ingame)).AddDamage(target, (int)damage, isCritical ? 0 : 1);
                         target.Hit(parent, (int)damage, knockBackPower);
+                    }
                 }
             }
 

@@ -39,6 +39,11 @@ public class PlayerController : MonoBehaviour
         Singleton<GUIController>.Instance.UpdateUI();
 
         PlayerPawn player = Singleton<PlayerInfo>.Instance.Player;
+        if (player != null && IsQuest)
+        {
+            // The player stands while the leader talks.
+            player.OnControllEvent(Vector3.zero, false);
+        }
         if (player == null || IsQuest || PlayerInfo.IsPause)
         {
             return;
@@ -104,7 +109,7 @@ public class PlayerController : MonoBehaviour
                 break;
 
             case TargetingType.RangeTargeting:
-                player.SkillUse(skillIndex, skillLevel, player.transform.position + player.transform.forward * GameData.SkillBases[skillIndex].SkillDist, null);
+                player.SkillUse(skillIndex, skillLevel, player.transform.position + transform.forward * (player.GetAttackDist() + GameData.SkillBases[skillIndex].SkillDist), null);
                 break;
 
             case TargetingType.ArrowTargeting:

@@ -18,8 +18,8 @@ public class QueenSkill : GameEffect
     public override void MyUpdate()
     {
         base.MyUpdate();
-        // Unlike GameThrower, nothing here stops the landing branch from running again on every
-        // later frame until the effect ends.
+        if (currentTime >= LifeTime)
+            return;
         if (currentTime >= 3)
         {
             if (fallHeight > 0)
@@ -33,6 +33,7 @@ public class QueenSkill : GameEffect
             }
             else
             {
+                currentTime = LifeTime;
                 (parent as GamePawn).AttackTargetRange(-1, transform.position, 1.5f, 256);
                 Singleton<EffectManager>.Instance.ActiveEffect(null, "GiantWorm_Collision", transform, Vector3.zero, EffectManager.FollowingType.StartPosition);
                 Ball.SetActive(false);

@@ -54,6 +54,11 @@ public class EffectTests
         Assert.False(arrow.gameObject.activeSelf);
         GameEffect burst = Active<GameEffect>("Arrow_Impact").Single();
         Assert.True(Vector3.Distance(burst.transform.position, kobold.transform.position) < 2f);
+        // The damage dealt shows as a floating number.
+        Play.Frames(1);
+        Transform number = WindowBase.FindChildByTreePath(Play.Window(WindowKey.Ingame).transform, "FontParent").GetChild(0);
+        Assert.True(number.gameObject.activeSelf);
+        Assert.Equal(string.Format("{0:#,###0}", hp - kobold.currHP), number.GetComponent<UnityEngine.UI.Text>().text);
 
         Play.Frames(40);
         Assert.False(burst.gameObject.activeSelf);
@@ -243,6 +248,11 @@ public class EffectTests
         Play.Until(() => player.currHP < hp, 30);
         Assert.False(strike.Ball.activeSelf);
         Assert.Equal(10f, strike.Projectile.transform.position.y, 3);
+        // It strikes once.
+        hp = player.currHP;
+        Play.Frames(30);
+        Assert.Equal(hp, player.currHP);
+        Assert.Single(Active<GameEffect>("GiantWorm_Collision"));
     }
 
     [Fact]

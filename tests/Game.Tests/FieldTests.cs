@@ -65,6 +65,40 @@ public class FieldTests
     }
 
     [Fact]
+    public void ThePlayerStandsWhereTheLeadersDialogueOpens()
+    {
+        Field.Start(SceneKey.Castle, progress => progress.QuestKills = 10);
+        Field.Player.transform.position = new Vector3(-10, 0, -6);
+
+        Input.SetKey(KeyCode.W, true);
+        Play.Until(() => PlayerInfo.GameInfo.PC.IsQuest, 120);
+        Input.SetKey(KeyCode.W, false);
+        Vector3 stop = Field.Player.transform.position;
+        Play.Frames(60);
+
+        Assert.Equal(stop, Field.Player.transform.position);
+    }
+
+    [Fact]
+    public void ArrowRainByItsHotkeyFallsAheadWhereTheViewFaces()
+    {
+        Field.Start(SceneKey.Castle);
+        Singleton<PlayerInfo>.Instance.ingameData.SkillLevels[16] = 1;
+        Field.Player.AttachEffectInfos.Add(new GamePawn.AttachEffectInfo { EffectName = "ArrowRain" });
+        Input.SetAxis("Mouse X", 10f);
+        Play.Frames(3);
+        Input.SetAxis("Mouse X", 0f);
+        Vector3 view = PlayerInfo.GameInfo.PC.transform.forward;
+
+        Press(KeyCode.E);
+        Field.Player.OnTargetPointEffect(Field.Player.AttachEffectInfos.Count - 1);
+
+        Assert.True(Vector3.Distance(view, Field.Player.transform.forward) < 0.01f, Field.Player.transform.forward.ToString());
+        Transform rain = System.Linq.Enumerable.Single(Object.FindObjectsOfType<GameEffect>(), e => e.Key == "ArrowRain" && e.gameObject.activeSelf).transform;
+        Assert.True(Vector3.Dot(rain.position - Field.Player.transform.position, view) > 0.5f, rain.position.ToString());
+    }
+
+    [Fact]
     public void EscapeOpensTheMenuButNotDuringAQuestDialogue()
     {
         Field.Start(SceneKey.Castle);
