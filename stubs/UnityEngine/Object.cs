@@ -132,11 +132,6 @@ namespace UnityEngine
             tf = t;
         }
 
-        public GameObject gameObject
-        {
-            get { return this; }
-        }
-
         public bool activeSelf
         {
             get { return active; }

@@ -8,7 +8,6 @@ namespace UnityEngine
     public class Collider : Component
     {
         public bool enabled = true;
-        public bool isTrigger;
 
         internal virtual Vector3 Center
         {
@@ -71,12 +70,12 @@ namespace UnityEngine
 
     public static class Physics
     {
-        static IEnumerable<Collider> Colliders(int layerMask, QueryTriggerInteraction triggers)
+        static IEnumerable<Collider> Colliders(int layerMask)
         {
             foreach (Object found in Host.SceneObjects(typeof(Collider)))
             {
                 Collider c = (Collider)found;
-                if (c.enabled && (layerMask & (1 << c.gameObject.layer)) != 0 && !(c.isTrigger && triggers == QueryTriggerInteraction.Ignore))
+                if (c.enabled && (layerMask & (1 << c.gameObject.layer)) != 0)
                     yield return c;
             }
         }
@@ -84,7 +83,7 @@ namespace UnityEngine
         /// <summary>Colliders whose body (a sphere round its centre) reaches into the sphere, nearest first.</summary>
         public static Collider[] OverlapSphere(Vector3 position, float radius, int layerMask)
         {
-            return Colliders(layerMask, QueryTriggerInteraction.Collide)
+            return Colliders(layerMask)
                 .Where(c => Vector3.Distance(c.Center, position) - c.Extent <= radius)
                 .OrderBy(c => Vector3.Distance(c.Center, position))
                 .ToArray();
@@ -95,7 +94,7 @@ namespace UnityEngine
         {
             hitInfo = new RaycastHit();
             float best = float.MaxValue;
-            foreach (Collider c in Colliders(layerMask, queryTriggerInteraction))
+            foreach (Collider c in Colliders(layerMask))
             {
                 Vector3 toCenter = c.Center - ray.origin;
                 float along = Vector3.Dot(toCenter, ray.direction);

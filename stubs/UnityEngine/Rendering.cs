@@ -21,13 +21,8 @@ namespace UnityEngine
         HideAndDontSave = 61,
     }
 
-    public class Shader : Object
-    {
-    }
-
     public class Material : Object
     {
-        public Color color = Color.white;
         readonly System.Collections.Generic.Dictionary<string, object> properties = new System.Collections.Generic.Dictionary<string, object>();
 
         public void SetFloat(string name, float value) { properties[name] = value; }
@@ -60,7 +55,6 @@ namespace UnityEngine
         public Material(Material source)
         {
             name = source.name;
-            color = source.color;
         }
     }
 

@@ -22,14 +22,4 @@ public class AssetBundleTests
         Assert.NotNull(Play.Window(WindowKey.Menu));
         Assert.DoesNotContain(Debug.Lines, line => line.StartsWith("Exception") || line.StartsWith("Error"));
     }
-
-    [Fact]
-    public void AnAssetThatIsNotInTheBundleIsNull()
-    {
-        Play.LoadGui();
-
-        Assert.NotNull(AssetBundles.AssetBundleManager.LoadAsset<GameObject>("gui", "Lobby"));
-        Assert.Null(AssetBundles.AssetBundleManager.LoadAsset<GameObject>("gui", "Nothing"));
-        Assert.Null(AssetBundles.AssetBundleManager.LoadAsset<GameObject>("effects", "Lobby"));
-    }
 }

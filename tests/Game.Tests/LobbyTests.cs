@@ -1,5 +1,6 @@
 using System.IO;
 using UnityEngine;
+using UnityEngine.SceneManagement;
 using UnityEngine.UI;
 using Xunit;
 
@@ -98,22 +99,23 @@ public class LobbyTests
     }
 
     [Theory]
-    [InlineData(0, SceneKey.Tutorial)]
-    [InlineData(1, SceneKey.Castle)]
-    public void PlayGoesToTheTutorialForANewPlayerElseToTheCastle(int questIndex, SceneKey scene)
+    [InlineData(0, SceneKey.Tutorial, "Wind")]
+    [InlineData(1, SceneKey.Castle, "Castle")]
+    public void PlayGoesToTheTutorialForANewPlayerElseToTheCastle(int questIndex, SceneKey scene, string music)
     {
         Play.ToLobby();
         Singleton<PlayerInfo>.Instance.ingameData.QuestIndex = questIndex;
+        string loaded = null;
+        SceneManager.sceneLoaded += (loadedScene, mode) => loaded = loadedScene.name;
 
         Play.Click(Play.Window(WindowKey.Lobby), "Main", "Play");
 
         Assert.Equal(scene, Singleton<GameEngine>.Instance.CurrSceneKey);
         Assert.NotNull(Play.Window(WindowKey.Loading));
         Assert.Null(Play.Window(WindowKey.Lobby));
-        // No field scene is here: the field start stops where it looks the scene's GameInfo up.
         Play.Until(() => Play.Window(WindowKey.Loading) == null);
-        Play.Frames(2);
-        Assert.Contains(Debug.Lines, line => line.StartsWith("Exception: NullReferenceException") && line.Contains("FieldScene"));
+        Assert.Equal(GameData.SceneInfos[scene].SceneName, loaded);
+        Assert.Contains("PlayBGM  name = " + music, Debug.Lines);
     }
 
     [Fact]

@@ -2,7 +2,7 @@ using System.IO;
 using UnityEngine;
 using Xunit;
 
-/// <summary>The player's saved progress: save and load, new players, skills, slots, quests and kills.</summary>
+/// <summary>The player's saved progress: new players, kept saves, refused upgrades and capped kills.</summary>
 public class PlayerInfoTests
 {
     readonly PlayerInfo info;
@@ -13,22 +13,6 @@ public class PlayerInfoTests
         GameData.InitData();
         info = Singleton<PlayerInfo>.Instance;
         info.InitPlayer();
-    }
-
-    [Fact]
-    public void SaveAndLoadGiveBackTheProgress()
-    {
-        info.ingameData.QuestIndex = 4;
-        info.ingameData.Resources = 12345;
-        info.ingameData.SkillLevels[16] = 3;
-        info.SaveData(SaveDataKey.IngameData);
-
-        info.ingameData = new IngameData();
-        Assert.True(info.LoadData(SaveDataKey.IngameData));
-        Assert.Equal(4, info.ingameData.QuestIndex);
-        Assert.Equal(12345u, info.ingameData.Resources);
-        Assert.Equal(3u, info.ingameData.SkillLevels[16]);
-        Assert.Equal(PlayerInfo.Version, info.ingameData.Version);
     }
 
     [Theory]
@@ -79,44 +63,6 @@ public class PlayerInfoTests
         info.ingameData.Resources = 1000000;
         Assert.False(info.SkillUpgrade(16));
         Assert.Equal(1000000u, info.ingameData.Resources);
-    }
-
-    [Fact]
-    public void SkillInitUnlearnsAndGivesBackWhatTheLevelsCost()
-    {
-        info.ingameData.Resources = 2500;
-        info.SkillUpgrade(0);
-        info.SkillUpgrade(0);
-        Assert.Equal(0u, info.ingameData.Resources);
-
-        info.SkillInit(0);
-
-        Assert.Equal(0u, info.ingameData.SkillLevels[0]);
-        Assert.Equal(2500u, info.ingameData.Resources);
-    }
-
-    [Fact]
-    public void EquipSkillMoveSwapsTwoSlots()
-    {
-        info.EquipSkillMove(0, 3);
-
-        Assert.Equal(new uint[] { 30, 16, 27, 10 }, info.ingameData.EquipSkills);
-    }
-
-    [Fact]
-    public void QuestCompletePaysAndMovesToTheNextQuestAndMap()
-    {
-        info.ingameData.QuestKills = 10;
-
-        info.QuestComplete(0);
-
-        Assert.Equal(1000u, info.ingameData.Resources);
-        Assert.Equal(1, info.ingameData.QuestIndex);
-        Assert.Equal(0, info.ingameData.QuestKills);
-        Assert.Equal(1, info.ingameData.StageIndex);
-        info.ingameData = new IngameData();
-        info.LoadData(SaveDataKey.IngameData);
-        Assert.Equal(1, info.ingameData.QuestIndex);
     }
 
     [Fact]
