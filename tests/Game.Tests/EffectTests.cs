@@ -18,13 +18,13 @@ public class EffectTests
         return Object.FindObjectsOfType<MonsterPawn>().OrderBy(k => Vector3.Distance(k.transform.position, Field.Player.transform.position)).ToArray();
     }
 
-    static T[] Active<T>(string key) where T : GameEffect
+    internal static T[] Active<T>(string key) where T : GameEffect
     {
         return Object.FindObjectsOfType<T>().Where(e => e.Key == key && e.gameObject.activeSelf).ToArray();
     }
 
     /// <summary>An effect name the pawn's animation events use, as its prefab lists them.</summary>
-    static int Attach(GamePawn pawn, string effect, Transform point = null, float spread = 0)
+    internal static int Attach(GamePawn pawn, string effect, Transform point = null, float spread = 0)
     {
         pawn.AttachEffectInfos.Add(new GamePawn.AttachEffectInfo { EffectName = effect, AttachPoint = point, SpreadValue = spread });
         return pawn.AttachEffectInfos.Count - 1;

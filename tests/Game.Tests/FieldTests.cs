@@ -84,18 +84,18 @@ public class FieldTests
     {
         Field.Start(SceneKey.Castle);
         Singleton<PlayerInfo>.Instance.ingameData.SkillLevels[16] = 1;
-        Field.Player.AttachEffectInfos.Add(new GamePawn.AttachEffectInfo { EffectName = "ArrowRain" });
+        int rain = EffectTests.Attach(Field.Player, "ArrowRain");
         Input.SetAxis("Mouse X", 10f);
         Play.Frames(3);
         Input.SetAxis("Mouse X", 0f);
         Vector3 view = PlayerInfo.GameInfo.PC.transform.forward;
 
         Press(KeyCode.E);
-        Field.Player.OnTargetPointEffect(Field.Player.AttachEffectInfos.Count - 1);
+        Field.Player.OnTargetPointEffect(rain);
 
         Assert.True(Vector3.Distance(view, Field.Player.transform.forward) < 0.01f, Field.Player.transform.forward.ToString());
-        Transform rain = System.Linq.Enumerable.Single(Object.FindObjectsOfType<GameEffect>(), e => e.Key == "ArrowRain" && e.gameObject.activeSelf).transform;
-        Assert.True(Vector3.Dot(rain.position - Field.Player.transform.position, view) > 0.5f, rain.position.ToString());
+        Transform effect = Assert.Single(EffectTests.Active<GameEffect>("ArrowRain")).transform;
+        Assert.True(Vector3.Dot(effect.position - Field.Player.transform.position, view) > 0.5f, effect.position.ToString());
     }
 
     [Fact]

@@ -106,7 +106,8 @@ public class LobbyTests
         Play.ToLobby();
         Singleton<PlayerInfo>.Instance.ingameData.QuestIndex = questIndex;
         string loaded = null;
-        SceneManager.sceneLoaded += (loadedScene, mode) => loaded = loadedScene.name;
+        UnityEngine.Events.UnityAction<Scene, LoadSceneMode> record = (loadedScene, mode) => loaded = loadedScene.name;
+        SceneManager.sceneLoaded += record;
 
         Play.Click(Play.Window(WindowKey.Lobby), "Main", "Play");
 
@@ -114,6 +115,7 @@ public class LobbyTests
         Assert.NotNull(Play.Window(WindowKey.Loading));
         Assert.Null(Play.Window(WindowKey.Lobby));
         Play.Until(() => Play.Window(WindowKey.Loading) == null);
+        SceneManager.sceneLoaded -= record;
         Assert.Equal(GameData.SceneInfos[scene].SceneName, loaded);
         Assert.Contains("PlayBGM  name = " + music, Debug.Lines);
     }
