@@ -40,7 +40,7 @@ public class Localize_Base : MonoBehaviour
             case LanguageKey.Italiano:
                 return "Livello " + level.ToString(); 
             case LanguageKey.Russian:
-                return "nível " + level.ToString();
+                return "Уровень " + level.ToString();
         }
         // Reached only when CurrLanguage matches none of the cases above. Callers then get an
         // empty string rather than null, so they can concatenate the result or assign it to a text
@@ -71,7 +71,7 @@ public class Localize_Base : MonoBehaviour
                     case LanguageKey.Espanol: return "Clasificación"; 
                     case LanguageKey.Francais: return "Classement"; 
                     case LanguageKey.Italiano: return "classifica"; 
-                    case LanguageKey.Russian: return "Classificação"; 
+                    case LanguageKey.Russian: return "Рейтинг"; 
                 }
                 // Reached only when the current language has no case for this key. Control then
                 // goes to the empty-string return at the end of the method.
@@ -88,7 +88,7 @@ public class Localize_Base : MonoBehaviour
                        case LanguageKey.Espanol:             return "Nombre";
                        case LanguageKey.Francais:             return "Nom";
                        case LanguageKey.Italiano:             return "Nome";
-                       case LanguageKey.Russian:             return "Nome";
+                       case LanguageKey.Russian:             return "Имя";
                 }
                 break;
             // The Score key returns the same wording as the word part of Level(), without the
@@ -105,7 +105,7 @@ public class Localize_Base : MonoBehaviour
                        case LanguageKey.Espanol:             return "Nivel";
                        case LanguageKey.Francais:             return "Niveau";
                        case LanguageKey.Italiano:             return "Livello";
-                       case LanguageKey.Russian:             return "Nível";
+                       case LanguageKey.Russian:             return "Уровень";
                 }
                 break;
             case LocalizeKey.Teleportation:
@@ -135,7 +135,7 @@ public class Localize_Base : MonoBehaviour
                        case LanguageKey.Espanol:             return "Máximo nivel";
                        case LanguageKey.Francais:             return "Niveau maximum";
                        case LanguageKey.Italiano:             return "livello massimo";
-                       case LanguageKey.Russian:             return "Nível máximo";
+                       case LanguageKey.Russian:             return "Максимальный уровень";
                 }
                 break;
             case LocalizeKey.Cooldown:
@@ -150,7 +150,7 @@ public class Localize_Base : MonoBehaviour
                        case LanguageKey.Espanol:             return "tiempo de enfriamiento";
                        case LanguageKey.Francais:             return "Temps de recharge";
                        case LanguageKey.Italiano:             return "tempo di raffreddamento";
-                       case LanguageKey.Russian:             return "Tempo de espera";
+                       case LanguageKey.Russian:             return "Время перезарядки";
                 }
                 break;
             case LocalizeKey.Start:
@@ -165,7 +165,7 @@ public class Localize_Base : MonoBehaviour
                        case LanguageKey.Espanol:             return "comienzo";
                        case LanguageKey.Francais:             return "Commencer";
                        case LanguageKey.Italiano:             return "Inizio";
-                       case LanguageKey.Russian:             return "Começar";
+                       case LanguageKey.Russian:             return "Начать";
                 }
                 break;
             case LocalizeKey.Next:
@@ -180,7 +180,7 @@ public class Localize_Base : MonoBehaviour
                        case LanguageKey.Espanol:             return "próximo";
                        case LanguageKey.Francais:             return "suivant";
                        case LanguageKey.Italiano:             return "prossimo";
-                       case LanguageKey.Russian:             return "Próximo";
+                       case LanguageKey.Russian:             return "Далее";
                 }
                 break;
 
@@ -196,7 +196,7 @@ public class Localize_Base : MonoBehaviour
                     case LanguageKey.Espanol: return "Segundo";
                     case LanguageKey.Francais: return "Secondes";
                     case LanguageKey.Italiano: return "Secondo";
-                    case LanguageKey.Russian: return "Segundos";
+                    case LanguageKey.Russian: return "Секунды";
                 }
                 break;
             case LocalizeKey.BackgroundSound:
@@ -211,7 +211,7 @@ public class Localize_Base : MonoBehaviour
                        case LanguageKey.Espanol:             return "Sonido de fondo";
                        case LanguageKey.Francais:             return "Son de fond";
                        case LanguageKey.Italiano:             return "Suono di sottofondo";
-                       case LanguageKey.Russian:             return "Som de fundo";
+                       case LanguageKey.Russian:             return "Фоновый звук";
                 }
                 break;
 
@@ -227,7 +227,7 @@ public class Localize_Base : MonoBehaviour
                        case LanguageKey.Espanol:             return "efectos de sonido";
                        case LanguageKey.Francais:             return "effets sonores";
                        case LanguageKey.Italiano:             return "effetti sonori";
-                       case LanguageKey.Russian:             return "Efeitos sonoros";
+                       case LanguageKey.Russian:             return "Звуковые эффекты";
                 }
                 break;
                 
@@ -272,7 +272,7 @@ public class Localize_Base : MonoBehaviour
                        case LanguageKey.Japanese:             return "グラフィックレベル";
                        case LanguageKey.Espanol:             return "Nivel gráfico";
                        case LanguageKey.Francais:             return "Niveau graphique";
-                       case LanguageKey.Italiano:             return "";
+                       case LanguageKey.Italiano:             return "Livello grafico";
                        case LanguageKey.Russian:             return "Графический уровень";
                 }
                 break;
@@ -317,8 +317,8 @@ public class Localize_Base : MonoBehaviour
                        case LanguageKey.Japanese:             return "ゲームを終了する";
                        case LanguageKey.Espanol:             return "SALIR DEL JUEGO";
                        case LanguageKey.Francais:             return "QUITTER LE JEU";
-                       case LanguageKey.Italiano:             return "";
-                       case LanguageKey.Russian:             return "SAIR DO JOGO";
+                       case LanguageKey.Italiano:             return "ESCI DAL GIOCO";
+                       case LanguageKey.Russian:             return "ВЫЙТИ ИЗ ИГРЫ";
                 }
                 break;
             case LocalizeKey.Logout:
@@ -333,7 +333,7 @@ public class Localize_Base : MonoBehaviour
                        case LanguageKey.Espanol:             return "CERRAR SESIÓN";
                        case LanguageKey.Francais:             return "SE DÉCONNECTER";
                        case LanguageKey.Italiano:             return "DISCONNETTERSI";
-                       case LanguageKey.Russian:             return "SAIR";
+                       case LanguageKey.Russian:             return "ВЫЙТИ ИЗ АККАУНТА";
                 }
                 break;
             case LocalizeKey.ReturnToGame:
@@ -348,7 +348,7 @@ public class Localize_Base : MonoBehaviour
                        case LanguageKey.Espanol:             return "REGRESAR AL JUEGO";
                        case LanguageKey.Francais:             return "REVENIR AU JEU";
                        case LanguageKey.Italiano:             return "TORNARE AL GIOCO";
-                       case LanguageKey.Russian:             return "VOLTAR AO JOGO";
+                       case LanguageKey.Russian:             return "ВЕРНУТЬСЯ В ИГРУ";
                 }
                 break;
                 
@@ -360,11 +360,11 @@ public class Localize_Base : MonoBehaviour
                        case LanguageKey.ChinaSimplified:             return "全部";
                        case LanguageKey.ChinaTraditional:             return "全部";
                        case LanguageKey.Deutsch:             return "Alle";
-                       case LanguageKey.Japanese:             return "All";
+                       case LanguageKey.Japanese:             return "すべて";
                        case LanguageKey.Espanol:             return "Todos";
                        case LanguageKey.Francais:             return "Tout";
                        case LanguageKey.Italiano:             return "Tutto";
-                       case LanguageKey.Russian:             return "Todos";
+                       case LanguageKey.Russian:             return "Все";
                 }
                 break;
             // Callers that compare this text to detect a button press will see different strings
@@ -398,7 +398,7 @@ public class Localize_Base : MonoBehaviour
                        case LanguageKey.Espanol:             return "Cancelar";
                        case LanguageKey.Francais:             return "Annuler";
                        case LanguageKey.Italiano:             return "Annulla";
-                       case LanguageKey.Russian:             return "Cancelar";
+                       case LanguageKey.Russian:             return "Отмена";
                 }
                 break;
             // The menu and session entries in this part of the table are mostly upper case. Text
@@ -416,7 +416,7 @@ public class Localize_Base : MonoBehaviour
                        case LanguageKey.Espanol:             return "MENÚ";
                        case LanguageKey.Francais:             return "MENU";
                        case LanguageKey.Italiano:             return "MENÙ";
-                       case LanguageKey.Russian:             return "CARDÁPIO";
+                       case LanguageKey.Russian:             return "МЕНЮ";
                 }
                 break;
             case LocalizeKey.Reward:
@@ -431,7 +431,7 @@ public class Localize_Base : MonoBehaviour
                        case LanguageKey.Espanol:             return "Premio";
                        case LanguageKey.Francais:             return "Récompense";
                        case LanguageKey.Italiano:             return "Ricompensa";
-                       case LanguageKey.Russian:             return "Recompensa";
+                       case LanguageKey.Russian:             return "Награда";
                 }
                 break;
             case LocalizeKey.Quest:
@@ -446,7 +446,7 @@ public class Localize_Base : MonoBehaviour
                        case LanguageKey.Espanol:             return "Búsqueda";
                        case LanguageKey.Francais:             return "Quête";
                        case LanguageKey.Italiano:             return "Ricerca";
-                       case LanguageKey.Russian:             return "Busca";
+                       case LanguageKey.Russian:             return "Задание";
                 }
                 break;
             // The keys from Skills through Destruction are separate entries with their own wording
@@ -464,7 +464,7 @@ public class Localize_Base : MonoBehaviour
                        case LanguageKey.Espanol:             return "Habilidades";
                        case LanguageKey.Francais:             return "Compétences";
                        case LanguageKey.Italiano:             return "Competenze";
-                       case LanguageKey.Russian:             return "Habilidades";
+                       case LanguageKey.Russian:             return "Навыки";
                 }
                 break;
             case LocalizeKey.Domination:
@@ -479,7 +479,7 @@ public class Localize_Base : MonoBehaviour
                        case LanguageKey.Espanol:             return "Dominación";
                        case LanguageKey.Francais:             return "Domination";
                        case LanguageKey.Italiano:             return "Dominazione";
-                       case LanguageKey.Russian:             return "Dominação";
+                       case LanguageKey.Russian:             return "Господство";
                 }
                 break;
             case LocalizeKey.Intrepidity:
@@ -494,7 +494,7 @@ public class Localize_Base : MonoBehaviour
                        case LanguageKey.Espanol:             return "Intrepidez";
                        case LanguageKey.Francais:             return "intrépidité";
                        case LanguageKey.Italiano:             return "Intrepidezza";
-                       case LanguageKey.Russian:             return "Intrepidez";
+                       case LanguageKey.Russian:             return "Бесстрашие";
                 }
                 break;
             case LocalizeKey.Soul:
@@ -509,7 +509,7 @@ public class Localize_Base : MonoBehaviour
                        case LanguageKey.Espanol:             return "Alma";
                        case LanguageKey.Francais:             return "Âme";
                        case LanguageKey.Italiano:             return "Anima";
-                       case LanguageKey.Russian:             return "Alma";
+                       case LanguageKey.Russian:             return "Душа";
                 }
                 break;
             case LocalizeKey.Divinity:
@@ -524,7 +524,7 @@ public class Localize_Base : MonoBehaviour
                        case LanguageKey.Espanol:             return "Divinidad";
                        case LanguageKey.Francais:             return "Divinité";
                        case LanguageKey.Italiano:             return "Divinità";
-                       case LanguageKey.Russian:             return "Divindade";
+                       case LanguageKey.Russian:             return "Божественность";
                 }
                 break;
             case LocalizeKey.Chaos:
@@ -539,7 +539,7 @@ public class Localize_Base : MonoBehaviour
                        case LanguageKey.Espanol:             return "Caos";
                        case LanguageKey.Francais:             return "Chaos";
                        case LanguageKey.Italiano:             return "Caos";
-                       case LanguageKey.Russian:             return "Caos";
+                       case LanguageKey.Russian:             return "Хаос";
                 }
                 break;
             case LocalizeKey.Destruction:
@@ -554,7 +554,7 @@ public class Localize_Base : MonoBehaviour
                        case LanguageKey.Espanol:             return "Destrucción";
                        case LanguageKey.Francais:             return "Destruction";
                        case LanguageKey.Italiano:             return "Distruzione";
-                       case LanguageKey.Russian:             return "Destruição";
+                       case LanguageKey.Russian:             return "Разрушение";
                 }
                 break;
         }

@@ -29,7 +29,7 @@ public class Localize_Name : MonoBehaviour
                     case LanguageKey.Espanol: return "Cazador de demonios";
                     case LanguageKey.Francais: return "Chasseur de démon";
                     case LanguageKey.Italiano: return "Cacciatore di demoni";
-                    case LanguageKey.Russian: return "Caçador de Demônios";
+                    case LanguageKey.Russian: return "Охотник на демонов";
                     // The break leaves only the inner switch; the outer break below then leads to
                     // the shared empty-string return.
                     default: break;
@@ -47,7 +47,7 @@ public class Localize_Name : MonoBehaviour
                     case LanguageKey.Espanol: return "Líder";
                     case LanguageKey.Francais: return "Chef";
                     case LanguageKey.Italiano: return "Capo";
-                    case LanguageKey.Russian: return "Líder";
+                    case LanguageKey.Russian: return "Лидер";
                     default: break;
                 }
                 break;
@@ -87,7 +87,7 @@ public class Localize_Name : MonoBehaviour
                     case LanguageKey.Espanol: return "pradera de viento - " + Localize_Quest.QuestHead(index + 1);
                     case LanguageKey.Francais: return "Prairie du vent - " + Localize_Quest.QuestHead(index + 1);
                     case LanguageKey.Italiano: return "Prato del Vento - " + Localize_Quest.QuestHead(index + 1);
-                    case LanguageKey.Russian: return "Prado do Vento - " + Localize_Quest.QuestHead(index + 1);
+                    case LanguageKey.Russian: return "Луг Ветра - " + Localize_Quest.QuestHead(index + 1);
                     default: break;
                 }
                 break;
@@ -106,7 +106,7 @@ public class Localize_Name : MonoBehaviour
                     case LanguageKey.Espanol: return "Lago Gorgona - " + Localize_Quest.QuestHead(index + 1);
                     case LanguageKey.Francais: return "Lac de la Gorgone - " + Localize_Quest.QuestHead(index + 1);
                     case LanguageKey.Italiano: return "Lago delle Gorgoni - " + Localize_Quest.QuestHead(index + 1);
-                    case LanguageKey.Russian: return "Lago Górgona - " + Localize_Quest.QuestHead(index + 1);
+                    case LanguageKey.Russian: return "Озеро Горгоны - " + Localize_Quest.QuestHead(index + 1);
                     default: break;
                 }
                 break;
@@ -122,7 +122,7 @@ public class Localize_Name : MonoBehaviour
                     case LanguageKey.Espanol: return "bosque gigante - " + Localize_Quest.QuestHead(index + 1);
                     case LanguageKey.Francais: return "Forêt géante - " + Localize_Quest.QuestHead(index + 1);
                     case LanguageKey.Italiano: return "Foresta Gigante - " + Localize_Quest.QuestHead(index + 1);
-                    case LanguageKey.Russian: return "Floresta Gigante - " + Localize_Quest.QuestHead(index + 1);
+                    case LanguageKey.Russian: return "Гигантский лес - " + Localize_Quest.QuestHead(index + 1);
                     default: break;
                 }
                 break;
@@ -138,7 +138,7 @@ public class Localize_Name : MonoBehaviour
                     case LanguageKey.Espanol: return "tumba de los muertos - " + Localize_Quest.QuestHead(index + 1);
                     case LanguageKey.Francais: return "Tombeau des morts - " + Localize_Quest.QuestHead(index + 1);
                     case LanguageKey.Italiano: return "Tomba dei Morti - " + Localize_Quest.QuestHead(index + 1);
-                    case LanguageKey.Russian: return "Tumba dos Mortos - " + Localize_Quest.QuestHead(index + 1);
+                    case LanguageKey.Russian: return "Гробница мёртвых - " + Localize_Quest.QuestHead(index + 1);
                     default: break;
                 }
                 break;
@@ -154,7 +154,7 @@ public class Localize_Name : MonoBehaviour
                     case LanguageKey.Espanol: return "pantano de la muerte - " + Localize_Quest.QuestHead(index + 1);
                     case LanguageKey.Francais: return "Marais de la mort - " + Localize_Quest.QuestHead(index + 1);
                     case LanguageKey.Italiano: return "Palude della Morte - " + Localize_Quest.QuestHead(index + 1);
-                    case LanguageKey.Russian: return "Pântano da Morte - " + Localize_Quest.QuestHead(index + 1);
+                    case LanguageKey.Russian: return "Болото смерти - " + Localize_Quest.QuestHead(index + 1);
                     default: break;
                 }
                 break;
@@ -170,7 +170,7 @@ public class Localize_Name : MonoBehaviour
                     case LanguageKey.Espanol: return "Enorme páramo - " + Localize_Quest.QuestHead(index + 1);
                     case LanguageKey.Francais: return "Immense désert - " + Localize_Quest.QuestHead(index + 1);
                     case LanguageKey.Italiano: return "Enorme Terreno Desolato - " + Localize_Quest.QuestHead(index + 1);
-                    case LanguageKey.Russian: return "Grande Deserto - " + Localize_Quest.QuestHead(index + 1);
+                    case LanguageKey.Russian: return "Огромная пустошь - " + Localize_Quest.QuestHead(index + 1);
                     default: break;
                 }
                 break;
@@ -187,7 +187,7 @@ public class Localize_Name : MonoBehaviour
                     case LanguageKey.Espanol: return "Castillo en ruinas - " + Localize_Quest.QuestHead(index + 1);
                     case LanguageKey.Francais: return "Château en ruine - " + Localize_Quest.QuestHead(index + 1);
                     case LanguageKey.Italiano: return "Castello in rovina - " + Localize_Quest.QuestHead(index + 1);
-                    case LanguageKey.Russian: return "Castelo em ruínas - " + Localize_Quest.QuestHead(index + 1);
+                    case LanguageKey.Russian: return "Разрушенный замок - " + Localize_Quest.QuestHead(index + 1);
                     default: break;
                 }
                 break;

@@ -34,7 +34,7 @@ public class Localize_Quest : MonoBehaviour
             case LanguageKey.Italiano:
                 return "Missione completata. Ritorno in città.";
             case LanguageKey.Russian:
-                return "Missão completa. Volte para a cidade.";
+                return "Задание выполнено. Вернитесь в город.";
             // Any language value not listed here gives an empty string rather than an exception.
             // Callers get "" and must handle it.
             default:
@@ -74,7 +74,7 @@ public class Localize_Quest : MonoBehaviour
                     case LanguageKey.Italiano:
                         return "Demoni oscuri apparvero e distrussero il villaggio in questo luogo così pacifico.";
                     case LanguageKey.Russian:
-                        return "Demônios sombrios apareceram e destruíram a vila neste lugar tão pacífico.";
+                        return "Тёмные демоны появились и разрушили деревню в этом некогда мирном месте.";
                 }
                 // This break is reached only when no language case matched. It leads to the
                 // empty-string return below instead of falling into the next index.
@@ -102,7 +102,7 @@ public class Localize_Quest : MonoBehaviour
                     case LanguageKey.Italiano:
                         return "Coloro che si oppongono a loro vengono uccisi o trascinati via per diventare vittime sanguinarie, e l'energia oscura sta diventando sempre più forte.";
                     case LanguageKey.Russian:
-                        return "Aqueles que se opõem a eles são mortos ou arrastados para se tornarem vítimas sangrentas, e a energia negra está ficando cada vez mais forte.";
+                        return "Тех, кто противостоит им, убивают или уводят, чтобы принести в кровавую жертву, и тёмная энергия становится всё сильнее и сильнее.";
                 }
                 break;
 
@@ -128,7 +128,7 @@ public class Localize_Quest : MonoBehaviour
                     case LanguageKey.Italiano:
                         return "Ci stiamo preparando per la battaglia finale con le forze dell'oscurità nell'ultima roccaforte, la fortezza segreta.";
                     case LanguageKey.Russian:
-                        return "Estamos nos preparando para a batalha final com as forças das trevas na última fortaleza, a fortaleza secreta.";
+                        return "Мы готовимся к последней битве с силами тьмы в последнем оплоте — тайной крепости.";
                 }
                 break;
         }
@@ -158,7 +158,7 @@ public class Localize_Quest : MonoBehaviour
                     case LanguageKey.ChinaTraditional:
                         return "成長的影子";
                     case LanguageKey.Deutsch:
-                        return "The Growing Shadow";
+                        return "Der wachsende Schatten";
                     case LanguageKey.Japanese:
                         return "成長する影";
                     case LanguageKey.Espanol:
@@ -168,7 +168,7 @@ public class Localize_Quest : MonoBehaviour
                     case LanguageKey.Italiano:
                         return "L'ombra crescente";
                     case LanguageKey.Russian:
-                        return "A Sombra Crescente";
+                        return "Растущая тень";
                 }
                 break;
 
@@ -180,9 +180,9 @@ public class Localize_Quest : MonoBehaviour
                     case LanguageKey.English:
                         return "Infested";
                     case LanguageKey.ChinaSimplified:
-                        return "Infested";
+                        return "感染";
                     case LanguageKey.ChinaTraditional:
-                        return "Infested";
+                        return "感染";
                     case LanguageKey.Deutsch:
                         return "Befallen";
                     case LanguageKey.Japanese:
@@ -194,7 +194,7 @@ public class Localize_Quest : MonoBehaviour
                     case LanguageKey.Italiano:
                         return "Infestato";
                     case LanguageKey.Russian:
-                        return "Infestado";
+                        return "Заражение";
                 }
                 break;
 
@@ -220,7 +220,7 @@ public class Localize_Quest : MonoBehaviour
                     case LanguageKey.Italiano:
                         return "Antichità";
                     case LanguageKey.Russian:
-                        return "Antiguidade";
+                        return "Древность";
                 }
                 break;
 
@@ -246,7 +246,7 @@ public class Localize_Quest : MonoBehaviour
                     case LanguageKey.Italiano:
                         return "sciame";
                     case LanguageKey.Russian:
-                        return "Enxame";
+                        return "Рой";
                 }
                 break;
 
@@ -272,7 +272,7 @@ public class Localize_Quest : MonoBehaviour
                     case LanguageKey.Italiano:
                         return "Assicurare un punto d'appoggio";
                     case LanguageKey.Russian:
-                        return "Protegendo um ponto de apoio";
+                        return "Захват плацдарма";
                 }
                 break;
 
@@ -301,7 +301,7 @@ public class Localize_Quest : MonoBehaviour
                     case LanguageKey.Italiano:
                         return "Torre Magica";
                     case LanguageKey.Russian:
-                        return "Torre Mágica";
+                        return "Магическая башня";
                 }
                 break;
 
@@ -327,7 +327,7 @@ public class Localize_Quest : MonoBehaviour
                     case LanguageKey.Italiano:
                         return "Dominazione";
                     case LanguageKey.Russian:
-                        return "Dominação";
+                        return "Господство";
                 }
                 break;
 
@@ -353,7 +353,7 @@ public class Localize_Quest : MonoBehaviour
                     case LanguageKey.Italiano:
                         return "Benvenuto nella giungla";
                     case LanguageKey.Russian:
-                        return "Bem vindo a selva";
+                        return "Добро пожаловать в джунгли";
                 }
                 break;
 
@@ -379,7 +379,7 @@ public class Localize_Quest : MonoBehaviour
                     case LanguageKey.Italiano:
                         return "Supremo";
                     case LanguageKey.Russian:
-                        return "Supremo";
+                        return "Превосходство";
                 }
                 break;
 
@@ -405,7 +405,7 @@ public class Localize_Quest : MonoBehaviour
                     case LanguageKey.Italiano:
                         return "Pancia della Bestia";
                     case LanguageKey.Russian:
-                        return "Barriga da Besta";
+                        return "Чрево зверя";
                 }
                 break;
 
@@ -431,7 +431,7 @@ public class Localize_Quest : MonoBehaviour
                     case LanguageKey.Italiano:
                         return "Cadavere rianimato";
                     case LanguageKey.Russian:
-                        return "Cadáver Reanimado";
+                        return "Оживший труп";
                 }
                 break;
 
@@ -457,7 +457,7 @@ public class Localize_Quest : MonoBehaviour
                     case LanguageKey.Italiano:
                         return "Nell'oscurità";
                     case LanguageKey.Russian:
-                        return "No escuro";
+                        return "Во тьму";
                 }
                 break;
 
@@ -483,7 +483,7 @@ public class Localize_Quest : MonoBehaviour
                     case LanguageKey.Italiano:
                         return "Il padrone di casa";
                     case LanguageKey.Russian:
-                        return "O host";
+                        return "Носитель";
                 }
                 break;
 
@@ -509,7 +509,7 @@ public class Localize_Quest : MonoBehaviour
                     case LanguageKey.Italiano:
                         return "Sussurri oscuri";
                     case LanguageKey.Russian:
-                        return "Sussurros Sombrios";
+                        return "Тёмный шёпот";
                 }
                 break;
 
@@ -535,7 +535,7 @@ public class Localize_Quest : MonoBehaviour
                     case LanguageKey.Italiano:
                         return "Orme di distruzione";
                     case LanguageKey.Russian:
-                        return "Passos da Destruição";
+                        return "Шаги разрушения";
                 }
                 break;
 
@@ -561,7 +561,7 @@ public class Localize_Quest : MonoBehaviour
                     case LanguageKey.Italiano:
                         return "Veleno mortale";
                     case LanguageKey.Russian:
-                        return "Veneno mortal";
+                        return "Смертельный яд";
                 }
                 break;
 
@@ -587,7 +587,7 @@ public class Localize_Quest : MonoBehaviour
                     case LanguageKey.Italiano:
                         return "Cacciatore solitario";
                     case LanguageKey.Russian:
-                        return "caçador solitário";
+                        return "Одинокий охотник";
                 }
                 break;
 
@@ -613,7 +613,7 @@ public class Localize_Quest : MonoBehaviour
                     case LanguageKey.Italiano:
                         return "La minaccia della metropolitana";
                     case LanguageKey.Russian:
-                        return "A Ameaça do Subterrâneo";
+                        return "Подземная угроза";
                 }
                 break;
 
@@ -639,7 +639,7 @@ public class Localize_Quest : MonoBehaviour
                     case LanguageKey.Italiano:
                         return "Porte dell'Inferno";
                     case LanguageKey.Russian:
-                        return "Portões do inferno";
+                        return "Врата ада";
                 }
                 break;
 
@@ -665,7 +665,7 @@ public class Localize_Quest : MonoBehaviour
                     case LanguageKey.Italiano:
                         return "Riconquista";
                     case LanguageKey.Russian:
-                        return "Recaptura";
+                        return "Отвоевание";
                 }
                 break;
 
@@ -691,7 +691,7 @@ public class Localize_Quest : MonoBehaviour
                     case LanguageKey.Italiano:
                         return "Sotterraneo oscuro";
                     case LanguageKey.Russian:
-                        return "masmorra escura";
+                        return "Тёмное подземелье";
                 }
                 break;
 
@@ -717,7 +717,7 @@ public class Localize_Quest : MonoBehaviour
                     case LanguageKey.Italiano:
                         return "Battaglia finale";
                     case LanguageKey.Russian:
-                        return "Batalha final";
+                        return "Последняя битва";
                 }
                 break;
         }
@@ -756,7 +756,7 @@ public class Localize_Quest : MonoBehaviour
                     case LanguageKey.Italiano:
                         return "Uccidi i coboldi";
                     case LanguageKey.Russian:
-                        return "Mate os kobolds";
+                        return "Убейте кобольдов";
                 }
                 break;
 
@@ -782,7 +782,7 @@ public class Localize_Quest : MonoBehaviour
                     case LanguageKey.Italiano:
                         return "Uccidi il lupo gigante";
                     case LanguageKey.Russian:
-                        return "Mate o Lobo Gigante";
+                        return "Убейте гигантского волка";
                 }
                 break;
 
@@ -808,7 +808,7 @@ public class Localize_Quest : MonoBehaviour
                     case LanguageKey.Italiano:
                         return "uccidere gli orchi";
                     case LanguageKey.Russian:
-                        return "mate os orcs";
+                        return "Убейте орков";
                 }
                 break;
 
@@ -834,7 +834,7 @@ public class Localize_Quest : MonoBehaviour
                     case LanguageKey.Italiano:
                         return "Uccidi il Cavaliere Uomo Lucertola";
                     case LanguageKey.Russian:
-                        return "Mate o Cavaleiro Lizardman";
+                        return "Убейте рыцаря-ящера";
                 }
                 break;
 
@@ -860,7 +860,7 @@ public class Localize_Quest : MonoBehaviour
                     case LanguageKey.Italiano:
                         return "Uccidi i Guerrieri Coccodrillo";
                     case LanguageKey.Russian:
-                        return "Mate os Guerreiros Crocodilos";
+                        return "Убейте воинов-крокодилов";
                 }
                 break;
 
@@ -886,7 +886,7 @@ public class Localize_Quest : MonoBehaviour
                     case LanguageKey.Italiano:
                         return "Uccidi i guerrieri rospo";
                     case LanguageKey.Russian:
-                        return "Mate os sapos guerreiros";
+                        return "Убейте воинов-жаб";
                 }
                 break;
 
@@ -912,7 +912,7 @@ public class Localize_Quest : MonoBehaviour
                     case LanguageKey.Italiano:
                         return "Uccidi la Gorgone";
                     case LanguageKey.Russian:
-                        return "Mate a Górgona";
+                        return "Убейте Горгону";
                 }
                 break;
 
@@ -938,7 +938,7 @@ public class Localize_Quest : MonoBehaviour
                     case LanguageKey.Italiano:
                         return "Uccidi i guerrieri rinoceronte";
                     case LanguageKey.Russian:
-                        return "Mate os guerreiros rinoceronte";
+                        return "Убейте воинов-носорогов";
                 }
                 break;
 
@@ -964,7 +964,7 @@ public class Localize_Quest : MonoBehaviour
                     case LanguageKey.Italiano:
                         return "Uccidi i guerrieri ragno";
                     case LanguageKey.Russian:
-                        return "Mate os guerreiros aranha";
+                        return "Убейте воинов-пауков";
                 }
                 break;
 
@@ -990,7 +990,7 @@ public class Localize_Quest : MonoBehaviour
                     case LanguageKey.Italiano:
                         return "Uccidi il Minotauro";
                     case LanguageKey.Russian:
-                        return "Mate o Minotauro";
+                        return "Убейте Минотавра";
                 }
                 break;
 
@@ -1016,7 +1016,7 @@ public class Localize_Quest : MonoBehaviour
                     case LanguageKey.Italiano:
                         return "Uccidi i gargoyle";
                     case LanguageKey.Russian:
-                        return "Mate as gárgulas";
+                        return "Убейте горгулий";
                 }
                 break;
 
@@ -1042,7 +1042,7 @@ public class Localize_Quest : MonoBehaviour
                     case LanguageKey.Italiano:
                         return "Uccidi gli Undertaker";
                     case LanguageKey.Russian:
-                        return "Mate os Undertakers";
+                        return "Убейте гробовщиков";
                 }
                 break;
 
@@ -1068,7 +1068,7 @@ public class Localize_Quest : MonoBehaviour
                     case LanguageKey.Italiano:
                         return "Uccidi il signore della guerra corrotto";
                     case LanguageKey.Russian:
-                        return "Mate o Senhor da Guerra Corrompido";
+                        return "Убейте осквернённого военачальника";
                 }
                 break;
 
@@ -1094,7 +1094,7 @@ public class Localize_Quest : MonoBehaviour
                     case LanguageKey.Italiano:
                         return "Uccidi le piante cannibali";
                     case LanguageKey.Russian:
-                        return "Mate as plantas canibais";
+                        return "Убейте растения-людоеды";
                 }
                 break;
 
@@ -1120,7 +1120,7 @@ public class Localize_Quest : MonoBehaviour
                     case LanguageKey.Italiano:
                         return "Uccidi la cockatrice";
                     case LanguageKey.Russian:
-                        return "Mate a cocatriz";
+                        return "Убейте кокатрикса";
                 }
                 break;
 
@@ -1146,7 +1146,7 @@ public class Localize_Quest : MonoBehaviour
                     case LanguageKey.Italiano:
                         return "Uccidi l'Idra";
                     case LanguageKey.Russian:
-                        return "Mate a Hidra";
+                        return "Убейте Гидру";
                 }
                 break;
 
@@ -1172,7 +1172,7 @@ public class Localize_Quest : MonoBehaviour
                     case LanguageKey.Italiano:
                         return "Uccidi i Ciclopi";
                     case LanguageKey.Russian:
-                        return "Mate o Ciclope";
+                        return "Убейте Циклопа";
                 }
                 break;
 
@@ -1198,7 +1198,7 @@ public class Localize_Quest : MonoBehaviour
                     case LanguageKey.Italiano:
                         return "Uccidi i basilischi";
                     case LanguageKey.Russian:
-                        return "Mate os Basiliscos";
+                        return "Убейте василисков";
                 }
                 break;
 
@@ -1224,7 +1224,7 @@ public class Localize_Quest : MonoBehaviour
                     case LanguageKey.Italiano:
                         return "uccidere il titano";
                     case LanguageKey.Russian:
-                        return "mate o titã";
+                        return "Убейте Титана";
                 }
                 break;
 
@@ -1250,7 +1250,7 @@ public class Localize_Quest : MonoBehaviour
                     case LanguageKey.Italiano:
                         return "Uccidi le Chimere";
                     case LanguageKey.Russian:
-                        return "Mate as Quimeras";
+                        return "Убейте химер";
                 }
                 break;
 
@@ -1276,7 +1276,7 @@ public class Localize_Quest : MonoBehaviour
                     case LanguageKey.Italiano:
                         return "Uccidi i mietitori";
                     case LanguageKey.Russian:
-                        return "Mate os Ceifadores";
+                        return "Убейте жнецов";
                 }
                 break;
 
@@ -1302,7 +1302,7 @@ public class Localize_Quest : MonoBehaviour
                     case LanguageKey.Italiano:
                         return "Uccidi il signore dei demoni";
                     case LanguageKey.Russian:
-                        return "Derrote o Lorde Demônio";
+                        return "Убейте повелителя демонов";
                 }
                 break;
         }
@@ -1344,7 +1344,7 @@ public class Localize_Quest : MonoBehaviour
                     case LanguageKey.Italiano:
                         return "Il numero di cattivi demoni sta aumentando";
                     case LanguageKey.Russian:
-                        return "O número de demônios desagradáveis \u200B\u200Bestá aumentando";
+                        return "Мерзких демонов становится всё больше";
                 }
                 break;
 
@@ -1370,7 +1370,7 @@ public class Localize_Quest : MonoBehaviour
                     case LanguageKey.Italiano:
                         return "Una volta tornati al villaggio, è capitato che ci fosse un portale lì.";
                     case LanguageKey.Russian:
-                        return "Assim que voltamos para a aldeia, aconteceu de haver um portal lá.";
+                        return "Вернёмся пока в деревню. Как раз вон там есть портал.";
                 }
                 break;
 
@@ -1396,7 +1396,7 @@ public class Localize_Quest : MonoBehaviour
                     case LanguageKey.Italiano:
                         return "Il cacciatore di demoni è finalmente tornato, ben fatto.";
                     case LanguageKey.Russian:
-                        return "O caçador de demônios finalmente voltou. Muito bem.";
+                        return "Охотник на демонов наконец вернулся. Ты как раз вовремя.";
                 }
                 break;
 
@@ -1408,7 +1408,7 @@ public class Localize_Quest : MonoBehaviour
                     case LanguageKey.English:
                         return "It's none other than the town's well being polluted. I think it's because of the dark demons in the Windy Meadow that supplies the town with water.";
                     case LanguageKey.ChinaSimplified:
-                        return "不是别人，而是小镇的水源被污染了。我认为这是因为为小镇供水的 Windy Meadow 中的黑暗恶魔。";
+                        return "不是别人，而是小镇的水源被污染了。我认为这是因为为小镇供水的风之草甸中的黑暗恶魔。";
                     case LanguageKey.ChinaTraditional:
                         return "不是別人，而是小鎮的水源被污染了。我想是因為風之草地的黑暗惡魔給小鎮供水。";
                     case LanguageKey.Deutsch:
@@ -1422,7 +1422,7 @@ public class Localize_Quest : MonoBehaviour
                     case LanguageKey.Italiano:
                         return "Non è altro che il benessere della città che è inquinato, penso che sia a causa dei demoni oscuri nel Wind Meadow che fornisce acqua alla città.";
                     case LanguageKey.Russian:
-                        return "Não é outro senão o bem-estar da cidade que está sendo poluído. Acho que é por causa dos demônios sombrios no Wind Meadow que abastecem a cidade com água.";
+                        return "Дело в том, что колодец в деревне загрязняется. Думаю, виной тому тёмные демоны на Луге Ветра, откуда в деревню поступает вода.";
                 }
                 break;
 
@@ -1448,7 +1448,7 @@ public class Localize_Quest : MonoBehaviour
                     case LanguageKey.Italiano:
                         return "Dobbiamo scacciare i demoni da Wind Meadow per prevenire ulteriori contaminazioni, è urgente, quindi per favore fatelo in fretta.";
                     case LanguageKey.Russian:
-                        return "Temos que expulsar os demônios do Wind Meadow para evitar mais contaminação. É urgente, então, por favor, faça isso rapidamente.";
+                        return "Нужно изгнать демонов с Луга Ветра, чтобы остановить загрязнение. Дело срочное, так что, пожалуйста, поторопись.";
                 }
                 break;
 
@@ -1474,7 +1474,7 @@ public class Localize_Quest : MonoBehaviour
                     case LanguageKey.Italiano:
                         return "Bene, ora il pozzo è pulito, grazie mille per la soluzione rapida";
                     case LanguageKey.Russian:
-                        return "Bem, agora o poço está limpo, muito obrigado pela solução rápida";
+                        return "Теперь колодец чист. Большое спасибо, что так быстро справился.";
                 }
                 break;
 
@@ -1500,7 +1500,7 @@ public class Localize_Quest : MonoBehaviour
                     case LanguageKey.Italiano:
                         return "Ho messo un incantesimo sul Lago della Gorgone per bloccare l'accesso della Gorgone, ma ultimamente la magia si sta indebolendo di nuovo.";
                     case LanguageKey.Russian:
-                        return "Coloquei um feitiço no Lago da Górgona para bloquear o acesso da Górgona, mas recentemente a magia está enfraquecendo novamente.";
+                        return "Я наложил заклинание на Озеро Горгоны, чтобы не подпустить к нему Горгону, но в последнее время магия снова слабеет.";
                 }
                 break;
 
@@ -1526,7 +1526,7 @@ public class Localize_Quest : MonoBehaviour
                     case LanguageKey.Italiano:
                         return "Puoi ottenere energia magica in grandi quantità da antichi artefatti, ma la fornitura non è regolare a causa dei demoni dell'oscurità. Sconfiggi i demoni dell'oscurità e riporta gli antichi artefatti.";
                     case LanguageKey.Russian:
-                        return "Você pode obter energia mágica em grandes quantidades de artefatos antigos, mas a oferta e a demanda não são suaves devido aos demônios das trevas. Derrote os demônios das trevas e traga de volta os artefatos antigos.";
+                        return "Из древних артефактов можно получать много магической энергии, но из-за демонов тьмы поставки идут с перебоями. Победи демонов тьмы и принеси древние артефакты.";
                 }
                 break;
 
@@ -1552,7 +1552,7 @@ public class Localize_Quest : MonoBehaviour
                     case LanguageKey.Italiano:
                         return "Hai già finito? Hai finito prima di quanto pensassi";
                     case LanguageKey.Russian:
-                        return "Você já terminou? Você terminou mais rápido do que eu pensava";
+                        return "Уже закончил? Ты справился быстрее, чем я думал.";
                 }
                 break;
 
@@ -1578,7 +1578,7 @@ public class Localize_Quest : MonoBehaviour
                     case LanguageKey.Italiano:
                         return "Ora, per recuperare l'antico manufatto, i demoni dell'oscurità stanno attaccando su larga scala.";
                     case LanguageKey.Russian:
-                        return "Agora, para recuperar o antigo artefato, os demônios das trevas estão atacando em grande escala.";
+                        return "Теперь демоны тьмы наступают большими силами, чтобы вернуть древний артефакт.";
                 }
                 break;
 
@@ -1606,7 +1606,7 @@ public class Localize_Quest : MonoBehaviour
                     case LanguageKey.Italiano:
                         return "ah! Dovrai stare attento questa volta.Il Cavaliere Uomo Lucertola ha detto che è venuto direttamente, quindi per favore abbi cura di te.";
                     case LanguageKey.Russian:
-                        return "ah! Você terá que ter cuidado desta vez. O Cavaleiro Lizardman disse que veio diretamente, então, por favor, cuide-se.";
+                        return "Ах! На этот раз будь осторожен. Говорят, рыцарь-ящер явился сам, так что береги себя.";
                 }
                 break;
 
@@ -1632,7 +1632,7 @@ public class Localize_Quest : MonoBehaviour
                     case LanguageKey.Italiano:
                         return "I Lizardman Knights sono scomparsi, ma solo parte di un demone più grande, ma è un buon segno che siano stati liberati dall'oscurità che ha inghiottito Windy Meadow.";
                     case LanguageKey.Russian:
-                        return "Os Lizardman Knights se foram, mas apenas parte de um demônio maior, mas é um bom sinal de que eles foram libertados da escuridão que envolveu Windy Meadow.";
+                        return "Рыцарь-ящер повержен, но он лишь часть более могущественного демона. И всё же это добрый знак: Луг Ветра освободился от поглотившей его тьмы.";
                 }
                 break;
 
@@ -1658,7 +1658,7 @@ public class Localize_Quest : MonoBehaviour
                     case LanguageKey.Italiano:
                         return "Ho ricevuto più energia magica di quanto pensassi dall'antico manufatto, questa volta sto pensando di schierare l'avamposto in avanti";
                     case LanguageKey.Russian:
-                        return "Eu tenho mais energia mágica do que eu pensava do artefato antigo. Estou pensando em implantar o posto avançado desta vez";
+                        return "Из древнего артефакта я получил больше магической энергии, чем думал. На этот раз я собираюсь выдвинуть аванпост вперёд.";
                 }
                 break;
 
@@ -1684,7 +1684,7 @@ public class Localize_Quest : MonoBehaviour
                     case LanguageKey.Italiano:
                         return "Tuttavia, hanno detto che gli uomini di Gorgon sono accampati lì, non c'è abbastanza manodopera per costruire una torre di difesa, quindi entra lì e sconfiggi gli uomini di Gorgon.";
                     case LanguageKey.Russian:
-                        return "No entanto, eles disseram que os homens de Gorgon estão acampados lá. Não há mão de obra suficiente para construir uma torre de defesa, então vá lá e derrote os homens de Gorgon.";
+                        return "Но говорят, там разбили лагерь приспешники Горгоны. Людей не хватает, все строят оборонительную башню, так что отправляйся туда и победи приспешников Горгоны.";
                 }
                 break;
 
@@ -1710,7 +1710,7 @@ public class Localize_Quest : MonoBehaviour
                     case LanguageKey.Italiano:
                         return "Ora posso schierare e costruire torri di difesa";
                     case LanguageKey.Russian:
-                        return "Agora posso implantar e construir torres de defesa";
+                        return "Теперь можно выдвинуть аванпост вперёд и построить оборонительные башни.";
                 }
                 break;
 
@@ -1736,7 +1736,7 @@ public class Localize_Quest : MonoBehaviour
                     case LanguageKey.Italiano:
                         return "Durante la costruzione della torre di difesa, i servitori di Gorgon interferiscono costantemente con la costruzione della torre di difesa.";
                     case LanguageKey.Russian:
-                        return "Durante a construção da torre de defesa, os lacaios de Gorgon estão constantemente interferindo na construção da torre de defesa.";
+                        return "Пока строится оборонительная башня, приспешники Горгоны постоянно мешают строительству.";
                 }
                 break;
 
@@ -1762,7 +1762,7 @@ public class Localize_Quest : MonoBehaviour
                     case LanguageKey.Italiano:
                         return "Grazie a te ho potuto costruire senza problemi una torre di difesa, ora sono al sicuro dalle Gorgoni.";
                     case LanguageKey.Russian:
-                        return "Graças a você consegui construir uma torre de defesa sem problemas, agora estou a salvo das Górgonas.";
+                        return "Благодаря тебе я без проблем построил оборонительную башню. Теперь я в безопасности от Горгон.";
                 }
                 break;
 
@@ -1788,7 +1788,7 @@ public class Localize_Quest : MonoBehaviour
                     case LanguageKey.Italiano:
                         return "Il Lago delle Gorgoni era un posto bellissimo prima che le Gorgoni prendessero il loro posto";
                     case LanguageKey.Russian:
-                        return "O Lago das Górgonas era um lugar bonito antes das Górgonas tomarem seu lugar";
+                        return "Озеро Горгоны было прекрасным местом, пока там не поселились Горгоны.";
                 }
                 break;
 
@@ -1814,7 +1814,7 @@ public class Localize_Quest : MonoBehaviour
                     case LanguageKey.Italiano:
                         return "Ho provato a uccidere la gorgone diverse volte, ma non ha funzionato, voglio che tu uccida la gorgone.";
                     case LanguageKey.Russian:
-                        return "Tentei matar a górgona várias vezes, mas não deu certo, quero que você mate a górgona.";
+                        return "Я несколько раз пытался убить Горгону, но ничего не вышло. Я хочу, чтобы ты убил Горгону.";
                 }
                 break;
 
@@ -1840,7 +1840,7 @@ public class Localize_Quest : MonoBehaviour
                     case LanguageKey.Italiano:
                         return "Alla fine hai ucciso la gorgone, hai fatto bene, il tuo coraggio e il tuo valore hanno ispirato tutti.";
                     case LanguageKey.Russian:
-                        return "Você finalmente matou a górgona. Você fez bem. Sua coragem e valor inspiraram a todos.";
+                        return "Наконец-то ты убил Горгону. Отличная работа. Твоя храбрость и доблесть вдохновили всех.";
                 }
                 break;
 
@@ -1866,7 +1866,7 @@ public class Localize_Quest : MonoBehaviour
                     case LanguageKey.Italiano:
                         return "Ora che abbiamo messo in sicurezza le nostre difese, dobbiamo trovare e affrontare la fonte del male che opprime la nostra terra.Per farlo, stiamo costruendo potenti armi, ma dicono che stiamo finendo i materiali.";
                     case LanguageKey.Russian:
-                        return "Agora que protegemos nossas defesas, devemos encontrar e lidar com a fonte do mal que oprime nossa terra. Para isso, estamos construindo armas poderosas, mas dizem que estamos ficando sem materiais";
+                        return "Теперь, когда наша оборона надёжна, мы должны найти источник зла, угнетающего нашу землю, и разобраться с ним. Для этого мы создаём мощное оружие, но, говорят, не хватает материалов.";
                 }
                 break;
 
@@ -1892,7 +1892,7 @@ public class Localize_Quest : MonoBehaviour
                     case LanguageKey.Italiano:
                         return "Se vai nell'enorme foresta, dovresti essere in grado di acquisire il mithril, ma ci sono molti mutanti che sono stati cambiati dai demoni, quindi fai attenzione.";
                     case LanguageKey.Russian:
-                        return "Se você for para a enorme floresta, poderá adquirir mithril, mas há muitos mutantes que foram transformados por demônios, então tome cuidado.";
+                        return "В Гигантском лесу можно добыть мифрил, но там полно мутантов, изменённых демонами, так что будь осторожен.";
                 }
                 break;
 
@@ -1918,7 +1918,7 @@ public class Localize_Quest : MonoBehaviour
                     case LanguageKey.Italiano:
                         return "Hai lavorato sodo, dovresti essere in grado di fabbricare abbastanza armi con questo mithril";
                     case LanguageKey.Russian:
-                        return "Você trabalhou duro, você deve ser capaz de fazer armas suficientes com este mithril";
+                        return "Ты хорошо потрудился. С этим мифрилом можно сделать достаточно оружия.";
                 }
                 break;
 
@@ -1944,7 +1944,7 @@ public class Localize_Quest : MonoBehaviour
                     case LanguageKey.Italiano:
                         return "Questa volta, hanno detto che non c'è abbastanza titanio necessario per l'armatura: una grande quantità di titanio è sepolta più in profondità nell'enorme foresta.";
                     case LanguageKey.Russian:
-                        return "Desta vez, eles disseram que não há titânio suficiente para a armadura. Uma grande quantidade de titânio está enterrada mais fundo na enorme floresta.";
+                        return "На этот раз, говорят, не хватает титана для доспехов. Большие залежи титана скрыты в глубине Гигантского леса.";
                 }
                 break;
 
@@ -1970,7 +1970,7 @@ public class Localize_Quest : MonoBehaviour
                     case LanguageKey.Italiano:
                         return "C'è una mutazione più grande in agguato, quindi diventerà un po' più complicato.";
                     case LanguageKey.Russian:
-                        return "Há uma mutação maior à espreita, então vai ficar um pouco mais complicado.";
+                        return "Там таится мутант покрупнее, так что будет немного сложнее.";
                 }
                 break;
 
@@ -1996,7 +1996,7 @@ public class Localize_Quest : MonoBehaviour
                     case LanguageKey.Italiano:
                         return "Hai lavorato sodo, ora dovresti essere in grado di fabbricare abbastanza armi e armature.";
                     case LanguageKey.Russian:
-                        return "Você trabalhou duro, agora deve ser capaz de fazer armas e armaduras suficientes.";
+                        return "Ты хорошо потрудился. Теперь можно сделать достаточно оружия и доспехов.";
                 }
                 break;
 
@@ -2022,7 +2022,7 @@ public class Localize_Quest : MonoBehaviour
                     case LanguageKey.Italiano:
                         return "Ho bisogno del potere magico per rendere le armi e le armature che ho creato finora più potenti.";
                     case LanguageKey.Russian:
-                        return "Preciso de poder mágico para tornar as armas e armaduras que venho criando até agora mais poderosas.";
+                        return "Мне нужна магическая сила, чтобы сделать оружие и доспехи, которые я создавал до сих пор, ещё мощнее.";
                 }
                 break;
 
@@ -2048,7 +2048,7 @@ public class Localize_Quest : MonoBehaviour
                     case LanguageKey.Italiano:
                         return "Il corno del Minotauro contiene una potente fonte di potere magico: dovrai essere preparato perché non è un avversario facile.";
                     case LanguageKey.Russian:
-                        return "O chifre do Minotauro contém uma poderosa fonte de poder mágico, você terá que estar preparado, pois não é um oponente fácil.";
+                        return "Рог Минотавра хранит мощный источник магической силы. Это непростой противник, так что тебе придётся хорошо подготовиться.";
                 }
                 break;
 
@@ -2074,7 +2074,7 @@ public class Localize_Quest : MonoBehaviour
                     case LanguageKey.Italiano:
                         return "Questo è il corno del Minotauro, doveva essere un avversario astuto.";
                     case LanguageKey.Russian:
-                        return "Este é o chifre do Minotauro. Ele deve ter sido um adversário complicado.";
+                        return "Вот он, рог Минотавра. Должно быть, это был непростой противник.";
                 }
                 break;
 
@@ -2100,7 +2100,7 @@ public class Localize_Quest : MonoBehaviour
                     case LanguageKey.Italiano:
                         return "Secondo il rapporto della squadra di ricognizione, hanno trovato un terribile mostro nella tomba dei morti e sembra che corrompere i vivi non sia sufficiente.";
                     case LanguageKey.Russian:
-                        return "De acordo com o relatório do grupo de reconhecimento, eles encontraram um monstro terrível na tumba dos mortos. Parece que corromper os vivos não é suficiente.";
+                        return "Согласно докладу разведотряда, в Гробнице мёртвых обнаружили ужасное чудовище. Похоже, развращать живых им уже мало.";
                 }
                 break;
 
@@ -2126,7 +2126,7 @@ public class Localize_Quest : MonoBehaviour
                     case LanguageKey.Italiano:
                         return "Sembra che resuscitino un esercito resuscitando i morti, inoltre, andate subito alle tombe dei morti e uccidete i morti.";
                     case LanguageKey.Russian:
-                        return "Parece que están formando un ejército resucitando a los muertos. Además, ve a las tumbas de los muertos ahora mismo y mata a los muertos.";
+                        return "Похоже, они собирают армию, поднимая мертвецов. Отправляйся прямо сейчас к могилам мёртвых и убей мертвецов.";
                 }
                 break;
 
@@ -2152,7 +2152,7 @@ public class Localize_Quest : MonoBehaviour
                     case LanguageKey.Italiano:
                         return "Hai ucciso tutti i morti?";
                     case LanguageKey.Russian:
-                        return "Você matou todos os mortos?";
+                        return "Ты убил всех мертвецов?";
                 }
                 break;
 
@@ -2178,7 +2178,7 @@ public class Localize_Quest : MonoBehaviour
                     case LanguageKey.Italiano:
                         return "Più in profondità, c'è un enorme cimitero dimenticato dopo migliaia di anni";
                     case LanguageKey.Russian:
-                        return "Mais fundo, há um enorme cemitério esquecido depois de milhares de anos";
+                        return "Ещё глубже находится огромное кладбище, забытое тысячи лет назад.";
                 }
                 break;
 
@@ -2204,7 +2204,7 @@ public class Localize_Quest : MonoBehaviour
                     case LanguageKey.Italiano:
                         return "Ci sono tanti cadaveri quante sono le migliaia di anni di storia. Se questi cadaveri verranno riportati in vita, sarà un grande disastro. Dobbiamo fermare questo disastro in fretta.";
                     case LanguageKey.Russian:
-                        return "Existem tantos cadáveres quantos milhares de anos de história. Se esses cadáveres forem trazidos de volta à vida, será um grande desastre. Devemos parar este desastre rapidamente.";
+                        return "Там лежат трупы, накопившиеся за тысячи лет истории. Если эти трупы вернут к жизни, случится великое бедствие. Мы должны скорее предотвратить это бедствие.";
                 }
                 break;
 
@@ -2230,7 +2230,7 @@ public class Localize_Quest : MonoBehaviour
                     case LanguageKey.Italiano:
                         return "Il problema più urgente è stato risolto";
                     case LanguageKey.Russian:
-                        return "O problema mais urgente foi resolvido";
+                        return "Самая неотложная проблема решена.";
                 }
                 break;
 
@@ -2256,7 +2256,7 @@ public class Localize_Quest : MonoBehaviour
                     case LanguageKey.Italiano:
                         return "Non c'è una tomba sotterranea nella tomba dei morti, ma c'è un signore della guerra corrotto che resuscita i morti come zombi.";
                     case LanguageKey.Russian:
-                        return "Não há tumba subterrânea na tumba dos mortos, mas há um senhor da guerra corrompido que ressuscita os mortos como zumbis.";
+                        return "В Гробнице мёртвых нет подземного склепа, но есть осквернённый военачальник, который воскрешает мёртвых в виде зомби.";
                 }
                 break;
 
@@ -2282,7 +2282,7 @@ public class Localize_Quest : MonoBehaviour
                     case LanguageKey.Italiano:
                         return "Ora, metti subito fine al Signore della Guerra corrotto, in modo che non possa più fare questa bestemmia.";
                     case LanguageKey.Russian:
-                        return "Agora, acabe com o Warlord corrompido agora mesmo, para que ele não possa mais fazer essa blasfêmia.";
+                        return "А теперь немедленно покончи с осквернённым военачальником, чтобы он больше не мог творить это богохульство.";
                 }
                 break;
 
@@ -2308,7 +2308,7 @@ public class Localize_Quest : MonoBehaviour
                     case LanguageKey.Italiano:
                         return "Accidenti, dormi bene";
                     case LanguageKey.Russian:
-                        return "Porra, durma bem";
+                        return "Покойтесь с миром";
                 }
                 break;
 
@@ -2334,7 +2334,7 @@ public class Localize_Quest : MonoBehaviour
                     case LanguageKey.Italiano:
                         return "Una malattia contagiosa sta circolando in tutto il villaggio, e nessuna chiara causa del fenomeno è stata identificata, ma uno degli scout che ha recentemente visitato la Palude della Morte ha mostrato gli stessi sintomi.";
                     case LanguageKey.Russian:
-                        return "Uma doença contagiosa está circulando por toda a aldeia, e nenhuma causa clara para o fenômeno foi identificada, mas um dos batedores que visitou recentemente o Pântano da Morte apresentou os mesmos sintomas.";
+                        return "По всей деревне распространяется заразная болезнь. Явной причины пока не нашли, но у одного из разведчиков, недавно побывавших на Болоте смерти, появились те же симптомы.";
                 }
                 break;
 
@@ -2360,7 +2360,7 @@ public class Localize_Quest : MonoBehaviour
                     case LanguageKey.Italiano:
                         return "Per prevenire la diffusione della malattia, dobbiamo trovare la causa e creare anticorpi, uccidere i mostri della morte nella palude della morte e portarci un campione.";
                     case LanguageKey.Russian:
-                        return "Para evitar a propagação da doença, precisamos encontrar a causa e criar anticorpos, matar os monstros da morte no pântano da morte e nos trazer uma amostra.";
+                        return "Чтобы остановить распространение болезни, нужно найти её причину и создать антитела. Убей чудовищ смерти на Болоте смерти и принеси нам образец.";
                 }
                 break;
 
@@ -2386,7 +2386,7 @@ public class Localize_Quest : MonoBehaviour
                     case LanguageKey.Italiano:
                         return "Ho un campione prima che sia troppo tardi";
                     case LanguageKey.Russian:
-                        return "Tenho uma amostra antes que seja tarde demais";
+                        return "Ты принёс образец, пока не стало слишком поздно.";
                 }
                 break;
 
@@ -2412,7 +2412,7 @@ public class Localize_Quest : MonoBehaviour
                     case LanguageKey.Italiano:
                         return "L'esame dei campioni ha rivelato che la peste non era causata da un virus, ma da una maledizione diffusa da un veleno mortale.";
                     case LanguageKey.Russian:
-                        return "O exame das amostras revelou que a praga não foi causada por um vírus, mas uma maldição espalhada por um veneno mortal.";
+                        return "Изучение образцов показало, что мор вызван не вирусом, а проклятием, которое распространяет смертельный яд.";
                 }
                 break;
 
@@ -2438,7 +2438,7 @@ public class Localize_Quest : MonoBehaviour
                     case LanguageKey.Italiano:
                         return "Prima di tutto, il normale antidoto è inutile, quindi ho bisogno di un forte antidoto.Se uccidi il pitone nella palude della morte, otterrai gli ingredienti per fare un forte antidoto.";
                     case LanguageKey.Russian:
-                        return "Em primeiro lugar, os antídotos normais não funcionarão, então você precisa de um antídoto forte.Se você matar os monstros da morte, obterá os ingredientes para fazer um antídoto forte.";
+                        return "Прежде всего, обычные противоядия не помогут, нужно сильное противоядие. Если убьёшь чудовищ смерти, получишь ингредиенты для сильного противоядия.";
                 }
                 break;
 
@@ -2464,7 +2464,7 @@ public class Localize_Quest : MonoBehaviour
                     case LanguageKey.Italiano:
                         return "Basta con questo";
                     case LanguageKey.Russian:
-                        return "Basta disso";
+                        return "Этого достаточно.";
                 }
                 break;
 
@@ -2490,7 +2490,7 @@ public class Localize_Quest : MonoBehaviour
                     case LanguageKey.Italiano:
                         return "Prima di tutto, la maledizione del veleno mortale ha cominciato a placarsi. La maledizione del veleno mortale è causata dall'idra che vive nella palude della morte. Se l'idra non viene uccisa, la maledizione del veleno mortale si diffonderà di nuovo prima o poi";
                     case LanguageKey.Russian:
-                        return "Em primeiro lugar, a maldição do veneno mortal começou a diminuir. A maldição do veneno mortal é causada pela hidra que vive no pântano da morte. Se a hidra não for morta, a maldição do veneno mortal se espalhará novamente em algum momento";
+                        return "Прежде всего, проклятие смертельного яда начало ослабевать. Проклятие смертельного яда вызывает гидра, что живёт на Болоте смерти. Если не убить гидру, проклятие смертельного яда может снова распространиться в любой момент.";
                 }
                 break;
 
@@ -2516,7 +2516,7 @@ public class Localize_Quest : MonoBehaviour
                     case LanguageKey.Italiano:
                         return "La morte dell'Idra ci ha ringiovanito tutti.";
                     case LanguageKey.Russian:
-                        return "A morte da Hidra rejuvenesceu a todos nós.";
+                        return "Смерть Гидры вернула всем нам силы.";
                 }
                 break;
 
@@ -2542,7 +2542,7 @@ public class Localize_Quest : MonoBehaviour
                     case LanguageKey.Italiano:
                         return "Nel castello in rovina oltre la terra desolata, c'è un demone che è la fonte dell'oscurità.";
                     case LanguageKey.Russian:
-                        return "No castelo em ruínas além do terreno baldio, existe um demônio que é a fonte das trevas.";
+                        return "В разрушенном замке за пустошью обитает демон — источник тьмы.";
                 }
                 break;
 
@@ -2568,7 +2568,7 @@ public class Localize_Quest : MonoBehaviour
                     case LanguageKey.Italiano:
                         return "Qualche tempo fa, i mostri delle terre desolate hanno fatto irruzione nell'accampamento intorno all'oasi e causato molte vittime.Vai nella terra desolata e mantieni l'oasi al sicuro.";
                     case LanguageKey.Russian:
-                        return "Algum tempo atrás, monstros do deserto invadiram o acampamento ao redor do oásis e causaram muitas baixas. Vá para o deserto e mantenha o oásis seguro.";
+                        return "Недавно чудовища пустоши напали на лагерь у оазиса, и погибло много людей. Отправляйся в пустошь и защити оазис.";
                 }
                 break;
 
@@ -2594,7 +2594,7 @@ public class Localize_Quest : MonoBehaviour
                     case LanguageKey.Italiano:
                         return "L'oasi è al sicuro adesso? Non credo che dovremmo abbassare la guardia per ogni evenienza";
                     case LanguageKey.Russian:
-                        return "O oásis está seguro agora? Eu não acho que devemos baixar a guarda apenas no caso";
+                        return "Теперь оазис в безопасности? Думаю, на всякий случай не стоит терять бдительность.";
                 }
                 break;
 
@@ -2620,7 +2620,7 @@ public class Localize_Quest : MonoBehaviour
                     case LanguageKey.Italiano:
                         return "La squadra di ricognizione ha incontrato un grave disastro mentre attraversava la terra desolata: secondo il rapporto della squadra di ricognizione, sono stati attaccati da mostri da terra ed erano indifesi.";
                     case LanguageKey.Russian:
-                        return "A equipe de reconhecimento encontrou um grande desastre ao cruzar o terreno baldio. De acordo com o relatório da equipe de reconhecimento, eles foram atacados por monstros do solo e ficaram indefesos.";
+                        return "Разведотряд, пересекая пустошь, попал в большую беду. По докладу разведотряда, на них напали чудовища из-под земли, и они оказались беспомощны.";
                 }
                 break;
             // Index 50 directly follows 49 with no blank line. Its order in the switch does not
@@ -2647,7 +2647,7 @@ public class Localize_Quest : MonoBehaviour
                     case LanguageKey.Italiano:
                         return "A causa del veleno del verme del gigante, ha subito più danni, fortunatamente è stato curato con un potente antidoto, così il peggio è stato scongiurato.";
                     case LanguageKey.Russian:
-                        return "Devido ao veneno do verme do gigante, ele sofreu mais danos. Felizmente, foi curado com um poderoso antídoto, então o pior foi evitado.";
+                        return "Из-за яда гигантского червя ущерб оказался ещё больше. К счастью, помогло сильное противоядие, так что худшего удалось избежать.";
                 }
                 break;
 
@@ -2673,7 +2673,7 @@ public class Localize_Quest : MonoBehaviour
                     case LanguageKey.Italiano:
                         return "La strada per il castello in rovina si sta avvicinando";
                     case LanguageKey.Russian:
-                        return "A estrada para o castelo em ruínas está se aproximando";
+                        return "Мы всё ближе к разрушенному замку.";
                 }
                 break;
 
@@ -2699,7 +2699,7 @@ public class Localize_Quest : MonoBehaviour
                     case LanguageKey.Italiano:
                         return "La fine della terra desolata è sorvegliata da un mostro gigante chiamato Titano, il massacro con una vasta gamma di attacchi tanto grande quanto il suo corpo è grande e la mobilitazione di un gran numero di truppe può causare gravi danni.";
                     case LanguageKey.Russian:
-                        return "O fim do terreno baldio é guardado por um monstro gigante chamado Titã. Massacre com uma ampla gama de ataques tão grande quanto seu corpo é grande, e mobilizar um grande número de tropas pode causar grandes danos.";
+                        return "Край пустоши охраняет огромное чудовище по имени Титан. Его атаки накрывают площадь под стать его огромному телу и устраивают настоящую резню, поэтому большое войско понесёт тяжёлые потери.";
                 }
                 break;
 
@@ -2725,7 +2725,7 @@ public class Localize_Quest : MonoBehaviour
                     case LanguageKey.Italiano:
                         return "Dovresti essere in grado di abbattere quel gigantesco titano da solo. Tieni presente che quel titano è diverso da qualsiasi mostro tu abbia mai affrontato.";
                     case LanguageKey.Russian:
-                        return "Você deve ser capaz de derrubar aquele titã gigante sozinho. Tenha em mente que aquele titã é diferente de qualquer monstro que você já enfrentou.";
+                        return "Ты должен суметь одолеть этого гигантского Титана в одиночку. Помни: этот Титан не похож ни на одно чудовище, с которым ты сталкивался.";
                 }
                 break;
 
@@ -2751,7 +2751,7 @@ public class Localize_Quest : MonoBehaviour
                     case LanguageKey.Italiano:
                         return "Sei un eroe oltre ogni immaginazione, hai ucciso un titano anche a rischio della tua vita.";
                     case LanguageKey.Russian:
-                        return "Você é um herói além da imaginação. Você matou um titã mesmo com o risco de sua vida.";
+                        return "Ты герой, превзошедший всякое воображение. Ты убил Титана, даже рискуя жизнью.";
                 }
                 break;
 
@@ -2777,7 +2777,7 @@ public class Localize_Quest : MonoBehaviour
                     case LanguageKey.Italiano:
                         return "Finalmente arrivammo al castello in rovina, che era il più prospero fino a quando non fu distrutto dai demoni.";
                     case LanguageKey.Russian:
-                        return "Finalmente chegamos ao castelo em ruínas, que costumava ser o mais próspero até ser destruído por demônios.";
+                        return "Наконец мы добрались до разрушенного замка, который был самым процветающим местом, пока его не разрушили демоны.";
                 }
                 break;
 
@@ -2803,7 +2803,7 @@ public class Localize_Quest : MonoBehaviour
                     case LanguageKey.Italiano:
                         return "In questo momento, ci sono membra di demoni che lo occupano, e prima o poi la prima squadra avanzata lancerà un attacco su larga scala. Hai qualcos'altro da fare. Voglio che ti intrufoli nel castello in rovina e disturbi l'interno.";
                     case LanguageKey.Russian:
-                        return "No momento, demônios estão tomando conta de lá, então em breve o primeiro time avançado lançará um ataque em grande escala. Você tem outra coisa para fazer. Quero que você entre sorrateiramente no castelo em ruínas e perturbe o interior.";
+                        return "Сейчас там хозяйничают демоны, и скоро первый передовой отряд начнёт масштабное наступление. У тебя другое задание. Я хочу, чтобы ты тайно проник в разрушенный замок и посеял смятение внутри.";
                 }
                 break;
 
@@ -2829,7 +2829,7 @@ public class Localize_Quest : MonoBehaviour
                     case LanguageKey.Italiano:
                         return "Alla fine ho riconquistato il castello in rovina, senza di te non ci sarei riuscito.";
                     case LanguageKey.Russian:
-                        return "Eu finalmente recuperei o castelo em ruínas. Sem você, eu não teria conseguido.";
+                        return "Наконец-то разрушенный замок отвоёван. Без тебя мне бы это не удалось.";
                 }
                 break;
 
@@ -2855,7 +2855,7 @@ public class Localize_Quest : MonoBehaviour
                     case LanguageKey.Italiano:
                         return "C'è un sotterraneo oscuro all'interno del castello in rovina, e ho sentito una forte energia oscura qui, quindi ho inviato uno scout nel sotterraneo oscuro, ma non vedendo notizie per un po', penso che sia successo qualcosa.";
                     case LanguageKey.Russian:
-                        return "Há uma masmorra escura dentro do castelo em ruínas, e senti uma forte energia escura aqui, então enviei um batedor para a masmorra escura, mas não vendo notícias por um tempo, acho que algo aconteceu.";
+                        return "Внутри разрушенного замка есть тёмное подземелье. Я почувствовал там сильную тёмную энергию и отправил в тёмное подземелье разведчика, но от него давно нет вестей. Думаю, что-то случилось.";
                 }
                 break;
 
@@ -2881,7 +2881,7 @@ public class Localize_Quest : MonoBehaviour
                     case LanguageKey.Italiano:
                         return "Non devi sforzarti di entrare e indagare: se è pericoloso, torna subito.";
                     case LanguageKey.Russian:
-                        return "Você não precisa se forçar a entrar e investigar. Se for perigoso, volte imediatamente.";
+                        return "Не заставляй себя идти внутрь и разведывать через силу. Если будет опасно, сразу возвращайся.";
                 }
                 break;
 
@@ -2908,7 +2908,7 @@ public class Localize_Quest : MonoBehaviour
                     case LanguageKey.Italiano:
                         return "ah! Stavo bene, ero davvero preoccupato";
                     case LanguageKey.Russian:
-                        return "ah! eu estava bem, eu estava realmente preocupado";
+                        return "Ах! Ты цел, а я так волновался.";
                 }
                 break;
 
@@ -2934,7 +2934,7 @@ public class Localize_Quest : MonoBehaviour
                     case LanguageKey.Italiano:
                         return "Ho trovato il demone! La stanza più interna all'interno del castello era nascosta con un sigillo.Innumerevoli persone furono trascinate vive e offerte in sacrificio, e con questa offerta l'energia oscura del demone si sta rafforzando.";
                     case LanguageKey.Russian:
-                        return "Achei o demônio! A sala mais interna do castelo foi escondida com um selo. Inúmeras pessoas foram arrastadas vivas e oferecidas como sacrifícios, e com esta oferenda, a energia negra do demônio está ficando mais forte.";
+                        return "Я нашёл демона! Самая дальняя комната замка была скрыта печатью. Бесчисленных людей притаскивали туда живыми и приносили в жертву, и от этих жертв тёмная энергия демона становится всё сильнее.";
                 }
                 break;
 
@@ -2961,7 +2961,7 @@ public class Localize_Quest : MonoBehaviour
                     case LanguageKey.Italiano:
                         return "Da dove vengono le membra del demone? Ci hanno circondati tutti. Combatterò contro i soldati rimasti e le membra del demone.";
                     case LanguageKey.Russian:
-                        return "De onde vieram os membros do demônio? Eles cercaram todos nós. Vou lutar contra os soldados restantes e os membros do demônio.";
+                        return "Откуда взялись приспешники демона? Они окружили нас всех. Я с оставшимися солдатами буду сражаться с приспешниками демона.";
                 }
                 break;
 
@@ -2987,7 +2987,7 @@ public class Localize_Quest : MonoBehaviour
                     case LanguageKey.Italiano:
                         return "Ho creduto nel tuo potenziale, hai fatto un ottimo lavoro, questo ha messo fine all'energia oscura.";
                     case LanguageKey.Russian:
-                        return "Eu acreditei no seu potencial. Você fez um ótimo trabalho. Isso acabou com a energia escura.";
+                        return "Я верил в твои силы. Ты проделал огромную работу. Так был положен конец тёмной энергии.";
                 }
                 break;
         }

@@ -17,4 +17,19 @@ public class LocalizeTests
         Assert.Equal(description, Localize_Skill.SkillDescription(16, 2, false));
         Assert.Equal(quest, Localize_Quest.QuestHead(0));
     }
+
+    [Fact]
+    public void RussianLabelsNamesAndScenesAreRussianAndTheItalianExitHasACaption()
+    {
+        Play.Reset();
+        PlayerInfo.CurrLanguage = LanguageKey.Russian;
+        Assert.DoesNotMatch("[A-Za-z]", Localize_Base.Level(12));
+        Assert.DoesNotMatch("[A-Za-z]", Localize_Name.PawnName(PawnType.Knight));
+        Assert.DoesNotMatch("[A-Za-z]", Localize_Name.PawnName(PawnType.Warlock));
+        for (int i = 0; i <= 20; i++)
+            Assert.DoesNotMatch("[A-Za-z]", Localize_Name.SceneName(i));
+
+        PlayerInfo.CurrLanguage = LanguageKey.Italiano;
+        Assert.NotEqual("", Localize_Base.Word(LocalizeKey.ExitGame));
+    }
 }
