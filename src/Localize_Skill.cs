@@ -11,8 +11,8 @@ public class Localize_Skill : MonoBehaviour
 {
 	/// <summary>
 	/// Wraps a single stat value in a rich-text colour tag. When isDecimal is true the value keeps
-	/// one decimal place, so 12.345 becomes "12.3". Otherwise the cast to int truncates toward
-	/// zero, so 12.9 becomes "12" and -0.7 becomes "0".
+	/// one decimal place, so 12.345 becomes "12.3". Otherwise the value is rounded to the nearest
+	/// whole number, so 12.9 becomes "13" and -0.7 becomes "-1".
 	/// </summary>
 	public static string RedText(float value, bool isDecimal)
     {
@@ -23,9 +23,9 @@ public class Localize_Skill : MonoBehaviour
             return "<color=#86ff00>" + string.Format("{0:0.0}", value) + "</color>";
         }
 
-        // The cast truncates rather than rounds. Values that come from a fraction times 100 can
-        // land just under a whole number, such as 0.07f * 100 giving 6.9999…, and then show as 6.
-        return "<color=#86ff00>" + ((int)value).ToString() + "</color>";
+        // Rounding, not truncation: values that come from a fraction times 100 can land just
+        // under a whole number, such as 0.07f * 100 giving 6.9999…, which still shows as 7.
+        return "<color=#86ff00>" + ((int)System.Math.Round(value)).ToString() + "</color>";
 
     }
     /// <summary>
@@ -48,14 +48,14 @@ public class Localize_Skill : MonoBehaviour
                 return "<color=#86ff00>" + string.Format("{0:0.0}", value1) + "</color>" + "<color=#86ff00>" + " + " + string.Format("{0:0.0}", value2 - value1) + "</color>";
             }
 
-            // The current value and the gain are truncated separately. With 10.6 → 12.3 this shows
-            // "10 + 1", although the displayed next value would read 12.
-            return "<color=#86ff00>" + ((int)value1).ToString() + "</color>" + "<color=#86ff00>" + " + " + ((int)(value2 - value1)).ToString() + "</color>";
+            // The current value and the gain are rounded separately. With 10.6 → 12.3 this shows
+            // "11 + 2", although the displayed next value would read 12.
+            return "<color=#86ff00>" + ((int)System.Math.Round(value1)).ToString() + "</color>" + "<color=#86ff00>" + " + " + ((int)System.Math.Round(value2 - value1)).ToString() + "</color>";
 
         }
-        // This fallback always uses the integer form, even when isDecimal is true. So a decimal
-        // stat with no gain shows, for example, "2" instead of "2.4".
-        return "<color=#86ff00>" + ((int)value1).ToString() + "</color>";
+        // This fallback shows the current value alone in the requested form, so a decimal stat
+        // with no gain shows, for example, "2.4".
+        return RedText(value1, isDecimal);
 
     }
     /// <summary>
@@ -164,7 +164,7 @@ public class Localize_Skill : MonoBehaviour
                 if (isUpgrade)
                 {
                     // The decimal form keeps small chances readable, so 0.005 × 100 shows "0.5"
-                    // rather than truncating to "0".
+                    // rather than rounding to "0".
                     deathBlowChance = UpgradeText(dic1[StatisticsKey.InstantDeathChance] * 100, dic2[StatisticsKey.InstantDeathChance] * 100, true);
                 }
                 else
@@ -541,7 +541,7 @@ public class Localize_Skill : MonoBehaviour
                 if (isUpgrade)
                 {
                     // The trigger chance keeps one decimal place here, unlike cases 4 and 7 where
-                    // it is truncated.
+                    // it is rounded to a whole number.
                     shootthreeChance = UpgradeText(temp1 * 100, temp2 * 100, true);
                 }
                 else
