@@ -112,9 +112,7 @@ public class Localize_Skill : MonoBehaviour
                     case LanguageKey.Espanol: return "Aumenta el poder de ataque en " + atkDamage;
                     case LanguageKey.Francais: return "Augmente la puissance d'attaque de " + atkDamage;
                     case LanguageKey.Italiano: return "Aumenta la potenza d'attacco di " + atkDamage;
-                    // The LanguageKey.Russian branches in this method return Portuguese text. Only
-                    // the enum label says Russian.
-                    case LanguageKey.Russian: return "Aumenta o poder de ataque em " + atkDamage;
+                    case LanguageKey.Russian: return "Увеличивает силу атаки на " + atkDamage;
                     default:
 
                         break;
@@ -149,7 +147,7 @@ public class Localize_Skill : MonoBehaviour
                     case LanguageKey.Espanol: return "Velocidad de ataque aumentada en un " + atkSpeed + "%";
                     case LanguageKey.Francais: return "Vitesse d'attaque augmentée de " + atkSpeed + "%";
                     case LanguageKey.Italiano: return "Velocità d'attacco aumentata del " + atkSpeed + "%";
-                    case LanguageKey.Russian: return "Velocidade de ataque aumentada em " + atkSpeed + "%";
+                    case LanguageKey.Russian: return "Скорость атаки увеличена на " + atkSpeed + "%";
                     default:
 
                         break;
@@ -185,7 +183,7 @@ public class Localize_Skill : MonoBehaviour
                     case LanguageKey.Espanol: return deathBlowChance + "% de probabilidad de matar instantáneamente a un enemigo (excepto los jefes)";
                     case LanguageKey.Francais: return deathBlowChance + "% de chance de tuer instantanément un ennemi (sauf pour les boss)";
                     case LanguageKey.Italiano: return "Probabilità dell'" + deathBlowChance + "% di uccidere istantaneamente un nemico (ad eccezione dei boss)";
-                    case LanguageKey.Russian: return deathBlowChance + "% de chance de matar instantaneamente um inimigo (exceto chefes)";
+                    case LanguageKey.Russian: return deathBlowChance + "% шанс мгновенно убить врага (кроме боссов)";
                     default:
 
                         break;
@@ -222,7 +220,7 @@ public class Localize_Skill : MonoBehaviour
                     case LanguageKey.Espanol: return "Aumenta la tasa crítica en un " + critRat + "% y la defensa en " + defense;
                     case LanguageKey.Francais: return "Augmente le taux critique de " + critRat + "% et la défense de " + defense;
                     case LanguageKey.Italiano: return "Aumenta il tasso critico del " + critRat + "% e la difesa del " + defense;
-                    case LanguageKey.Russian: return "Aumenta a taxa crítica em " + critRat + "% e a defesa em " + defense;
+                    case LanguageKey.Russian: return "Увеличивает шанс критического удара на " + critRat + "% и защиту на " + defense;
                     default:
 
                         break;
@@ -272,7 +270,7 @@ public class Localize_Skill : MonoBehaviour
                     case LanguageKey.Espanol: return "Dispara una flecha envenenada con un " + poisonArrowChance + "% de probabilidad, lo que inflige " + poisonDamage + " de daño por envenenamiento por segundo durante " + poisonDuration + " segundos y reduce la velocidad de ataque y la velocidad de movimiento en un " + atkspeed + "%.";
                     case LanguageKey.Francais: return "Tire une flèche empoisonnée avec " + poisonArrowChance + "% de chance, infligeant " + poisonDamage + " dégâts de poison par seconde pendant " + poisonDuration + " secondes et réduisant la vitesse d'attaque et la vitesse de déplacement de " + atkspeed + "%.";
                     case LanguageKey.Italiano: return "Scaglia una freccia avvelenata con una probabilità dell'" + poisonArrowChance + "%, infliggendo " + poisonDamage + " danni da veleno al secondo per " + poisonDuration + " secondi e riducendo la velocità di attacco e di movimento del " + atkspeed + "%.";
-                    case LanguageKey.Russian: return "Dispara uma flecha envenenada com " + poisonArrowChance + "% de chance, causando " + poisonDamage + " de dano venenoso por segundo por " + poisonDuration + " segundos e reduzindo a velocidade de ataque e movimento em " + atkspeed + "%.";
+                    case LanguageKey.Russian: return "С шансом " + poisonArrowChance + "% выпускает отравленную стрелу, которая наносит " + poisonDamage + " урона ядом в секунду в течение " + poisonDuration + " сек. и снижает скорость атаки и передвижения на " + atkspeed + "%";
                     default:
 
                         break;
@@ -307,7 +305,7 @@ public class Localize_Skill : MonoBehaviour
                     case LanguageKey.Espanol: return "Aumenta HP en " + healthText + " y la recuperación de HP en " + healthRecovery;
                     case LanguageKey.Francais: return "Augmente les HP de " + healthText + " et la récupération des HP de " + healthRecovery;
                     case LanguageKey.Italiano: return "Aumenta HP di " + healthText + " e recupero HP di " + healthRecovery;
-                    case LanguageKey.Russian: return "Aumenta o HP em " + healthText + " e a recuperação de HP em " + healthRecovery;
+                    case LanguageKey.Russian: return "Увеличивает HP на " + healthText + " и восстановление HP на " + healthRecovery;
                     default:
 
                         break;
@@ -343,7 +341,7 @@ public class Localize_Skill : MonoBehaviour
                     case LanguageKey.Espanol: return "Dispara un rayo que inflige " + lightningStrikeDamage + " de daño mágico con un " + lightningStrikeChance + "% de probabilidad";
                     case LanguageKey.Francais: return "Tire un éclair qui inflige " + lightningStrikeDamage + " dégâts magiques avec " + lightningStrikeChance + "% de chance";
                     case LanguageKey.Italiano: return "Spara un fulmine che infligge " + lightningStrikeDamage + " danni magici con una probabilità dell'" + lightningStrikeChance + "%.";
-                    case LanguageKey.Russian: return "Dispara um raio que causa " + lightningStrikeDamage + " de dano mágico com " + lightningStrikeChance + "% de chance";
+                    case LanguageKey.Russian: return "Выпускает молнию, наносящую " + lightningStrikeDamage + " магического урона с шансом " + lightningStrikeChance + "%";
                     default:
 
                         break;
@@ -385,7 +383,7 @@ public class Localize_Skill : MonoBehaviour
                     case LanguageKey.Espanol: return iceArrowChance + "% de probabilidad de disparar una flecha de hielo, recibiendo un " + damageBuff + "% más de daño durante " + duration + " segundos";
                     case LanguageKey.Francais: return iceArrowChance + "% de chance de tirer une flèche de glace, subissant " + damageBuff + "% de dégâts supplémentaires pendant " + duration + " secondes";
                     case LanguageKey.Italiano: return "Probabilità del " + iceArrowChance + "% di scoccare una freccia di ghiaccio, subendo il " + damageBuff + "% di danni in più per " + duration + " secondi";
-                    case LanguageKey.Russian: return iceArrowChance + "% de chance de disparar uma flecha de gelo, recebendo " + damageBuff + "% a mais de dano por " + duration + " segundos";
+                    case LanguageKey.Russian: return iceArrowChance + "% шанс выпустить ледяную стрелу, после которой цель получает на " + damageBuff + "% больше урона в течение " + duration + " сек.";
                     default:
 
                         break;
@@ -421,7 +419,7 @@ public class Localize_Skill : MonoBehaviour
                     case LanguageKey.Espanol: return "Aumenta la velocidad de ataque en un " + wingAtkSpeed + "% y la defensa en un " + wingDefense;
                     case LanguageKey.Francais: return "Augmente la vitesse d'attaque de " + wingAtkSpeed + "% et la défense de " + wingDefense;
                     case LanguageKey.Italiano: return "Aumenta la velocità di attacco del " + wingAtkSpeed + "% e la difesa del " + wingDefense;
-                    case LanguageKey.Russian: return "Aumenta a velocidade de ataque em " + wingAtkSpeed + "% e a defesa em " + wingDefense;
+                    case LanguageKey.Russian: return "Увеличивает скорость атаки на " + wingAtkSpeed + "% и защиту на " + wingDefense;
                     default:
 
                         break;
@@ -458,7 +456,7 @@ public class Localize_Skill : MonoBehaviour
                     case LanguageKey.Espanol: return "Aumenta HP en un " + faithPower + "% y poder de ataque en un " + atkPower + "%";
                     case LanguageKey.Francais: return "Augmente les HP de " + faithPower + "% et la puissance d'attaque de " + atkPower + "%";
                     case LanguageKey.Italiano: return "Aumenta i PS del " + faithPower + "% e la potenza d'attacco del " + atkPower + "%";
-                    case LanguageKey.Russian: return "Aumenta o HP em " + faithPower + "% e o poder de ataque em " + atkPower + "%";
+                    case LanguageKey.Russian: return "Увеличивает HP на " + faithPower + "% и силу атаки на " + atkPower + "%";
                     default:
 
                         break;
@@ -492,7 +490,7 @@ public class Localize_Skill : MonoBehaviour
                     case LanguageKey.Espanol: return "Recupera instantáneamente " + healthPotion_Recovery + " HP";
                     case LanguageKey.Francais: return "Récupère instantanément " + healthPotion_Recovery + " HP";
                     case LanguageKey.Italiano: return "Recupera istantaneamente " + healthPotion_Recovery + " HP";
-                    case LanguageKey.Russian: return "Instantaneamente recupera " + healthPotion_Recovery + " HP";
+                    case LanguageKey.Russian: return "Мгновенно восстанавливает " + healthPotion_Recovery + " HP";
                     default:
 
                         break;
@@ -527,7 +525,7 @@ public class Localize_Skill : MonoBehaviour
                     case LanguageKey.Espanol: return "Aumenta el poder de ataque en un " + attackPower + "% y el daño mágico en un " + magicPower + "%";
                     case LanguageKey.Francais: return "Augmente la puissance d'attaque de " + attackPower + "% et les dégâts magiques de " + magicPower + "%";
                     case LanguageKey.Italiano: return "Aumenta la potenza d'attacco del " + attackPower + "% e il danno magico del " + magicPower + "%";
-                    case LanguageKey.Russian: return "Aumenta o poder de ataque em " + attackPower + "% e o dano mágico em " + magicPower + "%";
+                    case LanguageKey.Russian: return "Увеличивает силу атаки на " + attackPower + "% и магический урон на " + magicPower + "%";
                     default:
 
                         break;
@@ -562,7 +560,7 @@ public class Localize_Skill : MonoBehaviour
                     case LanguageKey.Espanol: return shootthreeChance + "% de probabilidad de disparar 5 flechas";
                     case LanguageKey.Francais: return shootthreeChance + "% de chance de tirer 5 flèches";
                     case LanguageKey.Italiano: return "Probabilità dell'" + shootthreeChance + "% di scoccare 5 frecce";
-                    case LanguageKey.Russian: return shootthreeChance + "% de chance de disparar 5 flechas";
+                    case LanguageKey.Russian: return shootthreeChance + "% шанс выпустить 5 стрел";
                     default:
 
                         break;
@@ -597,7 +595,7 @@ public class Localize_Skill : MonoBehaviour
                     case LanguageKey.Espanol: return "Aumenta la tasa crítica en un " + cursedCrit + "% y el poder de ataque en " + cursedAtk;
                     case LanguageKey.Francais: return "Augmente le taux critique de " + cursedCrit + "% et la puissance d'attaque de " + cursedAtk;
                     case LanguageKey.Italiano: return "Aumenta il tasso critico del " + cursedCrit + "% e la potenza d'attacco di " + cursedAtk;
-                    case LanguageKey.Russian: return "Aumenta a taxa crítica em " + cursedCrit + "% e o poder de ataque em " + cursedAtk;
+                    case LanguageKey.Russian: return "Увеличивает шанс критического удара на " + cursedCrit + "% и силу атаки на " + cursedAtk;
                     default:
 
                         break;
@@ -633,7 +631,7 @@ public class Localize_Skill : MonoBehaviour
                     case LanguageKey.Espanol: return "Aumenta el poder de ataque mágico en un " + magicAtk + "% y la recuperación de PM en " + mpRecovery;
                     case LanguageKey.Francais: return "Augmente la puissance d'attaque magique de " + magicAtk + "% et la récupération de MP de " + mpRecovery;
                     case LanguageKey.Italiano: return "Aumenta la potenza degli attacchi magici del " + magicAtk + "% e il recupero MP di " + mpRecovery;
-                    case LanguageKey.Russian: return "Aumenta o poder de ataque mágico em " + magicAtk + "% e a recuperação de MP em " + mpRecovery;
+                    case LanguageKey.Russian: return "Увеличивает силу магической атаки на " + magicAtk + "% и восстановление MP на " + mpRecovery;
                     default:
 
                         break;
@@ -669,7 +667,7 @@ public class Localize_Skill : MonoBehaviour
                     case LanguageKey.Espanol: return "Dispara una cadena de relámpagos que inflige " + chainDamage + " de daño mágico con un " + chainChance + "% de probabilidad y rebota hasta 4 veces.";
                     case LanguageKey.Francais: return "Tire une chaîne d'éclairs qui inflige " + chainDamage + " dégâts magiques avec " + chainChance + "% de chance et rebondit jusqu'à 4 fois.";
                     case LanguageKey.Italiano: return "Lancia una catena di fulmini che infligge " + chainDamage + " danni magici con una probabilità dell'" + chainChance + "% e rimbalza fino a 4 volte.";
-                    case LanguageKey.Russian: return "Dispara uma corrente de raios que causa " + chainDamage + " de dano mágico com " + chainChance + "% de chance e salta até 4 vezes.";
+                    case LanguageKey.Russian: return "Выпускает цепную молнию, наносящую " + chainDamage + " магического урона с шансом " + chainChance + "% и отскакивающую до 4 раз.";
                     default:
 
                         break;
@@ -705,7 +703,7 @@ public class Localize_Skill : MonoBehaviour
                     case LanguageKey.Espanol: return "Llueve flechas que infligen " + rainDamage + " de daño mágico a los enemigos dentro de un rango de " + arrow_rainRange.ToString() + " cada 0.5 segundos durante 3 segundos";
                     case LanguageKey.Francais: return "Fait pleuvoir des flèches, infligeant " + rainDamage + " dégâts magiques aux ennemis dans un rayon de " + arrow_rainRange.ToString() + " toutes les 0.5 secondes pendant 3 secondes";
                     case LanguageKey.Italiano: return "Fa piovere frecce, infliggendo " + rainDamage + " danni magici ai nemici entro un raggio di " + arrow_rainRange.ToString() + " ogni 0.5 secondi per 3 secondi";
-                    case LanguageKey.Russian: return "Chuva de flechas, causando " + rainDamage + " de dano mágico aos inimigos em um alcance de " + arrow_rainRange.ToString() + " a cada 0.5 segundos por 3 segundos";
+                    case LanguageKey.Russian: return "Обрушивает дождь стрел, нанося " + rainDamage + " магического урона врагам в радиусе " + arrow_rainRange.ToString() + " каждые 0.5 секунды в течение 3 секунд";
                     default:
 
                         break;
@@ -736,7 +734,7 @@ public class Localize_Skill : MonoBehaviour
                     case LanguageKey.Espanol: return "Aumenta la tasa de evasión en un " + avoidability + "%";
                     case LanguageKey.Francais: return "Augmente le taux d'évasion de " + avoidability + "%";
                     case LanguageKey.Italiano: return "Aumenta il tasso di evasione del " + avoidability + "%";
-                    case LanguageKey.Russian: return "Aumenta a taxa de evasão em " + avoidability + "%";
+                    case LanguageKey.Russian: return "Увеличивает шанс уклонения на " + avoidability + "%";
                     default:
 
                         break;
@@ -771,7 +769,7 @@ public class Localize_Skill : MonoBehaviour
                     case LanguageKey.Espanol: return "Aumenta el poder de ataque en " + flagatk + " y el poder de ataque en un " + flagAtkPower + "%";
                     case LanguageKey.Francais: return "Augmente la puissance d'attaque de " + flagatk + " et la puissance d'attaque de " + flagAtkPower + "%";
                     case LanguageKey.Italiano: return "Aumenta la potenza d'attacco di " + flagatk + " e la potenza d'attacco del " + flagAtkPower + "%";
-                    case LanguageKey.Russian: return "Aumenta o poder de ataque em " + flagatk + " e o poder de ataque em " + flagAtkPower + "%";
+                    case LanguageKey.Russian: return "Увеличивает силу атаки на " + flagatk + " и силу атаки на " + flagAtkPower + "%";
                     default:
 
                         break;
@@ -801,7 +799,7 @@ public class Localize_Skill : MonoBehaviour
                     case LanguageKey.Espanol: return "Dispara un rayo que inflige " + lightningOrbDamage + " de daño mágico cada 0.25 segundos a los enemigos cercanos";
                     case LanguageKey.Francais: return "Tire un éclair qui inflige " + lightningOrbDamage + " dégâts magiques toutes les 0.25 secondes aux ennemis proches.";
                     case LanguageKey.Italiano: return "Spara un fulmine che infligge " + lightningOrbDamage + " danni magici ogni 0.25 secondi ai nemici vicini.";
-                    case LanguageKey.Russian: return "Dispara um raio que causa " + lightningOrbDamage + " de dano mágico a cada 0.25 segundos aos inimigos próximos.";
+                    case LanguageKey.Russian: return "Выпускает молнию, наносящую " + lightningOrbDamage + " магического урона ближайшим врагам каждые 0.25 секунды";
                     default:
 
                         break;
@@ -836,8 +834,7 @@ public class Localize_Skill : MonoBehaviour
                     case LanguageKey.Espanol: return "Aumenta HP en " + healthHelmet + " y la velocidad de ataque en un " + atkSpdHelmet + "%";
                     case LanguageKey.Francais: return "Augmente les HP de " + healthHelmet + " et la vitesse d'attaque de " + atkSpdHelmet + "%";
                     case LanguageKey.Italiano: return "Aumenta i PS di " + healthHelmet + " e la velocità d'attacco del " + atkSpdHelmet + "%";
-                    // The LanguageKey.Russian branch here returns the German sentence.
-                    case LanguageKey.Russian: return "Erhöht HP um " + healthHelmet + " und Angriffsgeschwindigkeit um " + atkSpdHelmet + "%";
+                    case LanguageKey.Russian: return "Увеличивает HP на " + healthHelmet + " и скорость атаки на " + atkSpdHelmet + "%";
                     default:
 
                         break;
@@ -871,7 +868,7 @@ public class Localize_Skill : MonoBehaviour
                     case LanguageKey.Espanol: return "Ataque " + maskAtk + ", Defensa " + maskArmor + " aumenta cada vez disminuyendo la fuerza física en un 7%";
                     case LanguageKey.Francais: return "Attaque " + maskAtk + ", Défense " + maskArmor + " augmentées à chaque fois, diminuant la force physique de 7%";
                     case LanguageKey.Italiano: return "Attacco " + maskAtk + ", Difesa " + maskArmor + " aumentata ogni volta diminuendo la forza fisica del 7%";
-                    case LanguageKey.Russian: return "Ataque " + maskAtk + ", Defesa " + maskArmor + " aumentado toda vez diminuindo a força física em 7%";
+                    case LanguageKey.Russian: return "Атака " + maskAtk + ", защита " + maskArmor + " повышаются за каждые 7% потерянного здоровья";
                     default:
 
                         break;
@@ -903,12 +900,11 @@ public class Localize_Skill : MonoBehaviour
                     case LanguageKey.ChinaSimplified: return "防御增加" + armorDefense + "，HP增加" + armorHealth;
                     case LanguageKey.ChinaTraditional: return "防禦增加" + armorDefense + "，HP增加" + armorHealth;
                     case LanguageKey.Deutsch: return "Erhöht die Verteidigung um " + armorDefense + " und HP um " + armorHealth;
-                    // The LanguageKey.Japanese branch here returns the English sentence.
-                    case LanguageKey.Japanese: return "Increases defense by " + armorDefense + " and HP by " + armorHealth;
+                    case LanguageKey.Japanese: return "防御力" + armorDefense + "増加、HP" + armorHealth + "増加";
                     case LanguageKey.Espanol: return "Aumenta la defensa en " + armorDefense + " y HP en " + armorHealth;
                     case LanguageKey.Francais: return "Augmente la défense de " + armorDefense + " et les PV de " + armorHealth;
                     case LanguageKey.Italiano: return "Aumenta la difesa di " + armorDefense + " e l'HP di " + armorHealth;
-                    case LanguageKey.Russian: return "Aumenta a defesa em " + armorDefense + " e HP em " + armorHealth;
+                    case LanguageKey.Russian: return "Увеличивает защиту на " + armorDefense + " и HP на " + armorHealth;
                     default:
 
                         break;
@@ -943,7 +939,7 @@ public class Localize_Skill : MonoBehaviour
                     case LanguageKey.Espanol: return "Vuélvete invencible durante " + shieldInvincibleTime + " segundos cada " + GameData.SkillBases[index].Cooltime.ToString() + " segundos";
                     case LanguageKey.Francais: return "Devenez invincible pendant " + shieldInvincibleTime + " secondes toutes les " + GameData.SkillBases[index].Cooltime.ToString() + " secondes";
                     case LanguageKey.Italiano: return "Diventa invincibile per " + shieldInvincibleTime + " secondi ogni " + GameData.SkillBases[index].Cooltime.ToString() + " secondi";
-                    case LanguageKey.Russian: return "Torne-se invencível por " + shieldInvincibleTime + " segundos a cada " + GameData.SkillBases[index].Cooltime.ToString() + " segundos";
+                    case LanguageKey.Russian: return "Дарует неуязвимость на " + shieldInvincibleTime + " сек. каждые " + GameData.SkillBases[index].Cooltime.ToString() + " сек.";
                     default:
 
                         break;
@@ -975,7 +971,7 @@ public class Localize_Skill : MonoBehaviour
                     case LanguageKey.Espanol: return "Aumenta el daño mágico en un " + damage + "%";
                     case LanguageKey.Francais: return "Augmente les dégâts magiques de " + damage + "%";
                     case LanguageKey.Italiano: return "Aumenta i danni magici del " + damage + "%";
-                    case LanguageKey.Russian: return "Aumenta o dano mágico em " + damage + "%";
+                    case LanguageKey.Russian: return "Увеличивает магический урон на " + damage + "%";
                     default:
 
                         break;
@@ -1010,7 +1006,7 @@ public class Localize_Skill : MonoBehaviour
                     case LanguageKey.Espanol: return "Aumenta el poder de defensa en " + runDefense + " y el daño mágico en un " + runDamage + "%";
                     case LanguageKey.Francais: return "Augmente la puissance de défense de " + runDefense + " et les dégâts magiques de " + runDamage + "%";
                     case LanguageKey.Italiano: return "Aumenta il potere di difesa di " + runDefense + " e il danno magico del " + runDamage + "%";
-                    case LanguageKey.Russian: return "Aumenta o poder de defesa em " + runDefense + " e o dano mágico em " + runDamage + "%";
+                    case LanguageKey.Russian: return "Увеличивает силу защиты на " + runDefense + " и магический урон на " + runDamage + "%";
                     default:
 
                         break;
@@ -1048,7 +1044,7 @@ public class Localize_Skill : MonoBehaviour
                     case LanguageKey.Espanol: return "Inflige " + deathBombDamage + " de daño mágico a los enemigos dentro de un radio de " + bombExplosionRange.ToString() + " cuando un enemigo muere.";
                     case LanguageKey.Francais: return "Inflige " + deathBombDamage + " dégâts magiques aux ennemis dans un rayon de " + bombExplosionRange.ToString() + " lorsqu'un ennemi meurt.";
                     case LanguageKey.Italiano: return "Infliggi " + deathBombDamage + " danni magici ai nemici entro un raggio di " + bombExplosionRange.ToString() + " quando un nemico muore.";
-                    case LanguageKey.Russian: return "Cause " + deathBombDamage + " de dano mágico a inimigos em um raio de " + bombExplosionRange.ToString() + " quando um inimigo morrer.";
+                    case LanguageKey.Russian: return "Когда враг умирает, наносит " + deathBombDamage + " магического урона врагам в радиусе " + bombExplosionRange.ToString();
                     default:
 
                         break;
@@ -1087,7 +1083,7 @@ public class Localize_Skill : MonoBehaviour
                     case LanguageKey.Espanol: return "Inflige " + bombDamage + " de daño mágico adicional al objetivo y a todos los enemigos dentro de un rango de " + arrowBomb_ExplosionRange.ToString() + " y los aturde durante " + bombStunDuration + " segundos";
                     case LanguageKey.Francais: return "Inflige " + bombDamage + " dégâts magiques supplémentaires à la cible et à tous les ennemis à moins de " + arrowBomb_ExplosionRange.ToString() + " et les étourdit pendant " + bombStunDuration + " secondes";
                     case LanguageKey.Italiano: return "Infligge " + bombDamage + " danni magici aggiuntivi al bersaglio e a tutti i nemici entro un raggio di " + arrowBomb_ExplosionRange.ToString() + " e li stordisce per " + bombStunDuration + " secondi";
-                    case LanguageKey.Russian: return "Causa " + bombDamage + " de dano mágico adicional ao alvo e a todos os inimigos dentro do alcance de " + arrowBomb_ExplosionRange.ToString() + " e os atordoa por " + bombStunDuration + " segundos";
+                    case LanguageKey.Russian: return "Наносит " + bombDamage + " дополнительного магического урона цели и всем врагам в радиусе " + arrowBomb_ExplosionRange.ToString() + " и оглушает их на " + bombStunDuration + " сек.";
                     default:
 
                         break;
@@ -1128,7 +1124,7 @@ public class Localize_Skill : MonoBehaviour
                     case LanguageKey.Espanol: return "Aumenta la velocidad de ataque en un " + stunring_atkSpeed + "% y aturde durante 1 segundo con un " + stunring_chance + "% de probabilidad";
                     case LanguageKey.Francais: return "Augmente la vitesse d'attaque de " + stunring_atkSpeed + "% et étourdit pendant 1 seconde avec " + stunring_chance + "% de chances";
                     case LanguageKey.Italiano: return "Aumenta la velocità d'attacco del " + stunring_atkSpeed + "% e stordisce per 1 secondo con una probabilità del " + stunring_chance + "%.";
-                    case LanguageKey.Russian: return "Aumenta a velocidade de ataque em " + stunring_atkSpeed + "% e atordoa por 1 segundo com " + stunring_chance + "% de chance";
+                    case LanguageKey.Russian: return "Увеличивает скорость атаки на " + stunring_atkSpeed + "% и с шансом " + stunring_chance + "% оглушает на 1 секунду";
                     default:
 
                         break;
@@ -1162,7 +1158,7 @@ public class Localize_Skill : MonoBehaviour
                     case LanguageKey.Espanol: return "Aumenta la velocidad de ataque en un " + atkspeedMFairing + "% y la recuperación de MP en " + manaMFairing;
                     case LanguageKey.Francais: return "Augmente la vitesse d'attaque de " + atkspeedMFairing + "% et la récupération de MP de " + manaMFairing;
                     case LanguageKey.Italiano: return "Aumenta la velocità d'attacco del " + atkspeedMFairing + "% e il recupero MP di " + manaMFairing;
-                    case LanguageKey.Russian: return "Aumenta a velocidade de ataque em " + atkspeedMFairing + "% e a recuperação de MP em " + manaMFairing;
+                    case LanguageKey.Russian: return "Увеличивает скорость атаки на " + atkspeedMFairing + "% и восстановление MP на " + manaMFairing;
                     default:
 
                         break;
@@ -1204,7 +1200,7 @@ public class Localize_Skill : MonoBehaviour
                     case LanguageKey.Espanol: return "Dispara una tormenta durante " + durationStorm + " segundos, lo que aumenta la velocidad de ataque en un " + speedStorm + "%, el poder de ataque en un " + atkStorm + "% y la defensa en " + defStorm;
                     case LanguageKey.Francais: return "Lance une tempête pendant " + durationStorm + " secondes, augmentant la vitesse d'attaque de " + speedStorm + "%, la puissance d'attaque de " + atkStorm + "% et la défense de " + defStorm;
                     case LanguageKey.Italiano: return "Spara una tempesta per " + durationStorm + " secondi, aumentando la velocità di attacco del " + speedStorm + "%, la potenza di attacco del " + atkStorm + "% e la difesa di " + defStorm;
-                    case LanguageKey.Russian: return "Dispara uma tempestade por " + durationStorm + " segundos, aumentando a velocidade de ataque em " + speedStorm + "%, o poder de ataque em " + atkStorm + "% e a defesa em " + defStorm;
+                    case LanguageKey.Russian: return "Вызывает бурю на " + durationStorm + " сек., увеличивая скорость атаки на " + speedStorm + "%, силу атаки на " + atkStorm + "% и защиту на " + defStorm;
                     default:
 
                         break;
@@ -1238,7 +1234,7 @@ public class Localize_Skill : MonoBehaviour
                     case LanguageKey.Espanol: return "Aumenta el poder de ataque en " + boostBowAtk + " y tiene un " + pierceChance + "% de probabilidad de ignorar la defensa y perforar al enemigo.";
                     case LanguageKey.Francais: return "Augmente la puissance d'attaque de " + boostBowAtk + " et a " + pierceChance + "% de chances d'ignorer la défense et de percer l'ennemi";
                     case LanguageKey.Italiano: return "Aumenta la potenza d'attacco di " + boostBowAtk + " e ha una probabilità del " + pierceChance + "% di ignorare la difesa e trafiggere il nemico";
-                    case LanguageKey.Russian: return "Aumenta o poder de ataque em " + boostBowAtk + " e tem " + pierceChance + "% de chance de ignorar a defesa e perfurar o inimigo";
+                    case LanguageKey.Russian: return "Увеличивает силу атаки на " + boostBowAtk + " и с шансом " + pierceChance + "% игнорирует защиту и пронзает врага";
                     default:
 
                         break;
@@ -1274,7 +1270,7 @@ public class Localize_Skill : MonoBehaviour
                     case LanguageKey.Espanol: return mPowerChance + "% de probabilidad de dejar caer un meteorito que inflige " + mPowerDamage + " de daño a los enemigos en 2 rangos";
                     case LanguageKey.Francais: return mPowerChance + "% de chances de lâcher une météorite qui inflige " + mPowerDamage + "\u00A0dégâts aux ennemis dans 2\u00A0portées";
                     case LanguageKey.Italiano: return "Probabilità del " + mPowerChance + "% di far cadere un meteorite che infligge " + mPowerDamage + " danni ai nemici in 2 distanze";
-                    case LanguageKey.Russian: return mPowerChance + "% de chance de derrubar um meteorito que causa " + mPowerDamage + " de dano a inimigos em 2 alcances";
+                    case LanguageKey.Russian: return mPowerChance + "% шанс обрушить метеорит, наносящий " + mPowerDamage + " урона врагам в радиусе 2";
                     default:
 
                         break;
@@ -1309,7 +1305,7 @@ public class Localize_Skill : MonoBehaviour
                     case LanguageKey.Espanol: return "Aumenta la defensa en " + weaponDefense + " y el poder de ataque en un " + weaponAtkPower + "%";
                     case LanguageKey.Francais: return "Augmente la défense de " + weaponDefense + " et la puissance d'attaque de " + weaponAtkPower + "%";
                     case LanguageKey.Italiano: return "Aumenta la difesa di " + weaponDefense + " e la potenza d'attacco del " + weaponAtkPower + "%";
-                    case LanguageKey.Russian: return "Aumenta a defesa em " + weaponDefense + " e o poder de ataque em " + weaponAtkPower + "%";
+                    case LanguageKey.Russian: return "Увеличивает защиту на " + weaponDefense + " и силу атаки на " + weaponAtkPower + "%";
                     default:
 
                         break;
@@ -1345,7 +1341,7 @@ public class Localize_Skill : MonoBehaviour
                     case LanguageKey.Espanol: return "Aumenta HP en " + hornHealth + " y refleja el " + hornDamageRefelection + "% del daño de ataque";
                     case LanguageKey.Francais: return "Augmente les PV de " + hornHealth + " et renvoie " + hornDamageRefelection + "% des dégâts d'attaque";
                     case LanguageKey.Italiano: return "Aumenta i PS di " + hornHealth + " e riflette il " + hornDamageRefelection + "% del danno d'attacco";
-                    case LanguageKey.Russian: return "Aumenta HP em " + hornHealth + " e reflete " + hornDamageRefelection + "% do dano de ataque";
+                    case LanguageKey.Russian: return "Увеличивает HP на " + hornHealth + " и отражает " + hornDamageRefelection + "% урона от атак";
                     default:
 
                         break;
@@ -1380,7 +1376,7 @@ public class Localize_Skill : MonoBehaviour
                     case LanguageKey.Espanol: return "Aumenta MP en " + mana + " y la recuperación de MP en " + manaRecovery;
                     case LanguageKey.Francais: return "Augmente les MP de " + mana + " et la récupération des MP de " + manaRecovery;
                     case LanguageKey.Italiano: return "Aumenta MP di " + mana + " e recupero MP di " + manaRecovery;
-                    case LanguageKey.Russian: return "Aumenta o MP em " + mana + " e a recuperação de MP em " + manaRecovery;
+                    case LanguageKey.Russian: return "Увеличивает MP на " + mana + " и восстановление MP на " + manaRecovery;
                     default:
 
                         break;
@@ -1412,8 +1408,7 @@ public class Localize_Skill : MonoBehaviour
                     case LanguageKey.Espanol:           return "ballesta del infierno";
                     case LanguageKey.Francais:          return "Arbalète de l'enfer";
                     case LanguageKey.Italiano:          return "Balestra dell'inferno";
-                    // As in the descriptions, the LanguageKey.Russian names are Portuguese.
-                    case LanguageKey.Russian:           return "besta do inferno";
+                    case LanguageKey.Russian:           return "Арбалет ада";
                     default:
                         break;
                 }
@@ -1431,7 +1426,7 @@ public class Localize_Skill : MonoBehaviour
                     case LanguageKey.Espanol:           return "Arco brillante";
                     case LanguageKey.Francais:          return "Arc brillant";
                     case LanguageKey.Italiano:          return "Arco lucido";
-                    case LanguageKey.Russian:           return "arco brilhante";
+                    case LanguageKey.Russian:           return "Сияющий лук";
                     default:
                         break;
                 }
@@ -1449,7 +1444,7 @@ public class Localize_Skill : MonoBehaviour
                     case LanguageKey.Espanol:           return "Golpe mortal";
                     case LanguageKey.Francais:          return "Coup mortel";
                     case LanguageKey.Italiano:          return "Colpo mortale";
-                    case LanguageKey.Russian:           return "Sopro da morte";
+                    case LanguageKey.Russian:           return "Смертельный удар";
                     default:
                         break;
                 }
@@ -1467,7 +1462,7 @@ public class Localize_Skill : MonoBehaviour
                     case LanguageKey.Espanol:           return "Arquero legendario";
                     case LanguageKey.Francais:          return "Archer légendaire";
                     case LanguageKey.Italiano:          return "Arciere leggendario";
-                    case LanguageKey.Russian:           return "Arqueiro Lendário";
+                    case LanguageKey.Russian:           return "Легендарный лучник";
                     default:
                         break;
                 }
@@ -1485,7 +1480,7 @@ public class Localize_Skill : MonoBehaviour
                     case LanguageKey.Espanol:           return "Flecha venenosa";
                     case LanguageKey.Francais:          return "Flèche empoissonnée";
                     case LanguageKey.Italiano:          return "Freccia avvelenata";
-                    case LanguageKey.Russian:           return "Flecha envenenada";
+                    case LanguageKey.Russian:           return "Отравленная стрела";
                     default:
                         break;
                 }
@@ -1503,7 +1498,7 @@ public class Localize_Skill : MonoBehaviour
                     case LanguageKey.Espanol:           return "Aura de sangre";
                     case LanguageKey.Francais:          return "Aura de sang";
                     case LanguageKey.Italiano:          return "Aura di Sangue";
-                    case LanguageKey.Russian:           return "Aura de Sangue";
+                    case LanguageKey.Russian:           return "Аура крови";
                     default:
                         break;
                 }
@@ -1521,7 +1516,7 @@ public class Localize_Skill : MonoBehaviour
                     case LanguageKey.Espanol:           return "Rayo";
                     case LanguageKey.Francais:          return "Coup de foudre";
                     case LanguageKey.Italiano:          return "Fulmine";
-                    case LanguageKey.Russian:           return "Relâmpago";
+                    case LanguageKey.Russian:           return "Удар молнии";
                     default:
                         break;
                 }
@@ -1539,7 +1534,7 @@ public class Localize_Skill : MonoBehaviour
                     case LanguageKey.Espanol:           return "Flecha de hielo";
                     case LanguageKey.Francais:          return "Flèche de glace";
                     case LanguageKey.Italiano:          return "Freccia di ghiaccio";
-                    case LanguageKey.Russian:           return "Flecha de Gelo";
+                    case LanguageKey.Russian:           return "Ледяная стрела";
                     default:
                         break;
                 }
@@ -1557,7 +1552,7 @@ public class Localize_Skill : MonoBehaviour
                     case LanguageKey.Espanol:           return "alas de arcangel";
                     case LanguageKey.Francais:          return "Ailes de l'archange";
                     case LanguageKey.Italiano:          return "Le ali dell'arcangelo";
-                    case LanguageKey.Russian:           return "Asas do Arcanjo";
+                    case LanguageKey.Russian:           return "Крылья архангела";
                     default:
                         break;
                 }
@@ -1575,7 +1570,7 @@ public class Localize_Skill : MonoBehaviour
                     case LanguageKey.Espanol:           return "Reliquias sagradas";
                     case LanguageKey.Francais:          return "Saintes reliques";
                     case LanguageKey.Italiano:          return "Sante Reliquie";
-                    case LanguageKey.Russian:           return "relíquias sagradas";
+                    case LanguageKey.Russian:           return "Святые реликвии";
                     default:
                         break;
                 }
@@ -1593,7 +1588,7 @@ public class Localize_Skill : MonoBehaviour
                     case LanguageKey.Espanol:           return "Poción de salud";
                     case LanguageKey.Francais:          return "Potion de vie";
                     case LanguageKey.Italiano:          return "Pozione della salute";
-                    case LanguageKey.Russian:           return "Poção de saúde";
+                    case LanguageKey.Russian:           return "Зелье здоровья";
                     default:
                         break;
                 }
@@ -1611,7 +1606,7 @@ public class Localize_Skill : MonoBehaviour
                     case LanguageKey.Espanol:           return "Rama de un árbol misterioso";
                     case LanguageKey.Francais:          return "Branche d'arbre mystérieux";
                     case LanguageKey.Italiano:          return "Ramo di un albero misterioso";
-                    case LanguageKey.Russian:           return "galho de árvore misteriosa";
+                    case LanguageKey.Russian:           return "Таинственная ветвь";
                     default:
                         break;
                 }
@@ -1629,7 +1624,7 @@ public class Localize_Skill : MonoBehaviour
                     case LanguageKey.Espanol:           return "flechas multiples";
                     case LanguageKey.Francais:          return "Flèches multiples";
                     case LanguageKey.Italiano:          return "Più frecce";
-                    case LanguageKey.Russian:           return "Múltiplas Setas";
+                    case LanguageKey.Russian:           return "Множественные стрелы";
                     default:
                         break;
                 }
@@ -1647,7 +1642,7 @@ public class Localize_Skill : MonoBehaviour
                     case LanguageKey.Espanol:           return "Arco maldito";
                     case LanguageKey.Francais:          return "Arc maudit";
                     case LanguageKey.Italiano:          return "Arco maledetto";
-                    case LanguageKey.Russian:           return "Arco Amaldiçoado";
+                    case LanguageKey.Russian:           return "Проклятый лук";
                     default:
                         break;
                 }
@@ -1665,7 +1660,7 @@ public class Localize_Skill : MonoBehaviour
                     case LanguageKey.Espanol:           return "Sabiduría del mago";
                     case LanguageKey.Francais:          return "Sagesse du mage";
                     case LanguageKey.Italiano:          return "La saggezza del mago";
-                    case LanguageKey.Russian:           return "sabedoria do mago";
+                    case LanguageKey.Russian:           return "Мудрость мага";
                     default:
                         break;
                 }
@@ -1683,7 +1678,7 @@ public class Localize_Skill : MonoBehaviour
                     case LanguageKey.Espanol:           return "Cadena de relámpagos";
                     case LanguageKey.Francais:          return "Chaine de lumière";
                     case LanguageKey.Italiano:          return "Catena di fulmini";
-                    case LanguageKey.Russian:           return "Relâmpago em Cadeia";
+                    case LanguageKey.Russian:           return "Цепная молния";
                     default:
                         break;
                 }
@@ -1701,7 +1696,7 @@ public class Localize_Skill : MonoBehaviour
                     case LanguageKey.Espanol:           return "lluvia de flechas";
                     case LanguageKey.Francais:          return "Flèche Pluie";
                     case LanguageKey.Italiano:          return "Pioggia di frecce";
-                    case LanguageKey.Russian:           return "chuva de flechas";
+                    case LanguageKey.Russian:           return "Дождь стрел";
                     default:
                         break;
                 }
@@ -1719,7 +1714,7 @@ public class Localize_Skill : MonoBehaviour
                     case LanguageKey.Espanol:           return "Zapatos de Hermès";
                     case LanguageKey.Francais:          return "Chaussures d'Hermès";
                     case LanguageKey.Italiano:          return "Le scarpe di Hermes";
-                    case LanguageKey.Russian:           return "Sapatos de Hermes";
+                    case LanguageKey.Russian:           return "Сандалии Гермеса";
                     default:
                         break;
                 }
@@ -1737,7 +1732,7 @@ public class Localize_Skill : MonoBehaviour
                     case LanguageKey.Espanol:           return "bandera de la victoria";
                     case LanguageKey.Francais:          return "Drapeau de la victoire";
                     case LanguageKey.Italiano:          return "Bandiera della Vittoria";
-                    case LanguageKey.Russian:           return "bandeira da vitória";
+                    case LanguageKey.Russian:           return "Знамя победы";
                     default:
                         break;
                 }
@@ -1755,8 +1750,7 @@ public class Localize_Skill : MonoBehaviour
                     case LanguageKey.Espanol:           return "Orbe relámpago";
                     case LanguageKey.Francais:          return "Orbe de foudre";
                     case LanguageKey.Italiano:          return "Sfera del fulmine";
-                    // The LanguageKey.Russian name here is the English one.
-                    case LanguageKey.Russian:           return "Lightning Orb";
+                    case LanguageKey.Russian:           return "Сфера молний";
                     default:
                         break;
                 }
@@ -1774,7 +1768,7 @@ public class Localize_Skill : MonoBehaviour
                     case LanguageKey.Espanol:           return "Casco de viento";
                     case LanguageKey.Francais:          return "Casque du vent";
                     case LanguageKey.Italiano:          return "Elmo del vento";
-                    case LanguageKey.Russian:           return "capacete do vento";
+                    case LanguageKey.Russian:           return "Шлем ветра";
                     default:
                         break;
                 }
@@ -1792,7 +1786,7 @@ public class Localize_Skill : MonoBehaviour
                     case LanguageKey.Espanol:           return "Máscara abisal";
                     case LanguageKey.Francais:          return "Masque abyssal";
                     case LanguageKey.Italiano:          return "Maschera Abissale";
-                    case LanguageKey.Russian:           return "máscara abissal";
+                    case LanguageKey.Russian:           return "Маска бездны";
                     default:
                         break;
                 }
@@ -1810,7 +1804,7 @@ public class Localize_Skill : MonoBehaviour
                     case LanguageKey.Espanol:           return "Armadura legendaria";
                     case LanguageKey.Francais:          return "Armure légendaire";
                     case LanguageKey.Italiano:          return "Armatura leggendaria";
-                    case LanguageKey.Russian:           return "Armadura Lendária";
+                    case LanguageKey.Russian:           return "Легендарная броня";
                     default:
                         break;
                 }
@@ -1828,7 +1822,7 @@ public class Localize_Skill : MonoBehaviour
                     case LanguageKey.Espanol:           return "escudo magico";
                     case LanguageKey.Francais:          return "Bouclier magique";
                     case LanguageKey.Italiano:          return "Scudo magico";
-                    case LanguageKey.Russian:           return "Escudo Mágico";
+                    case LanguageKey.Russian:           return "Магический щит";
                     default:
                         break;
                 }
@@ -1846,7 +1840,7 @@ public class Localize_Skill : MonoBehaviour
                     case LanguageKey.Espanol:           return "Collar antiguo";
                     case LanguageKey.Francais:          return "Collier ancien";
                     case LanguageKey.Italiano:          return "Collana antica";
-                    case LanguageKey.Russian:           return "colar antigo";
+                    case LanguageKey.Russian:           return "Древнее ожерелье";
                     default:
                         break;
                 }
@@ -1864,7 +1858,7 @@ public class Localize_Skill : MonoBehaviour
                     case LanguageKey.Espanol:           return "Runas Mágicas";
                     case LanguageKey.Francais:          return "Runes magiques";
                     case LanguageKey.Italiano:          return "Rune magiche";
-                    case LanguageKey.Russian:           return "Runas Mágicas";
+                    case LanguageKey.Russian:           return "Магические руны";
                     default:
                         break;
                 }
@@ -1882,7 +1876,7 @@ public class Localize_Skill : MonoBehaviour
                     case LanguageKey.Espanol:           return "bomba de la muerte";
                     case LanguageKey.Francais:          return "Bombe mortelle";
                     case LanguageKey.Italiano:          return "Bomba mortale";
-                    case LanguageKey.Russian:           return "bomba mortal";
+                    case LanguageKey.Russian:           return "Бомба смерти";
                     default:
                         break;
                 }
@@ -1900,7 +1894,7 @@ public class Localize_Skill : MonoBehaviour
                     case LanguageKey.Espanol:           return "bomba de flecha";
                     case LanguageKey.Francais:          return "Flèche Bombe";
                     case LanguageKey.Italiano:          return "Bomba Freccia";
-                    case LanguageKey.Russian:           return "bomba de flecha";
+                    case LanguageKey.Russian:           return "Стрела-бомба";
                     default:
                         break;
                 }
@@ -1918,7 +1912,7 @@ public class Localize_Skill : MonoBehaviour
                     case LanguageKey.Espanol:           return "anillo del caos";
                     case LanguageKey.Francais:          return "Anneau du Chaos";
                     case LanguageKey.Italiano:          return "Anello del caos";
-                    case LanguageKey.Russian:           return "anel do caos";
+                    case LanguageKey.Russian:           return "Кольцо хаоса";
                     default:
                         break;
                 }
@@ -1936,7 +1930,7 @@ public class Localize_Skill : MonoBehaviour
                     case LanguageKey.Espanol:           return "Manto de oscuridad";
                     case LanguageKey.Francais:          return "Cape des ténèbres";
                     case LanguageKey.Italiano:          return "Mantello delle Tenebre";
-                    case LanguageKey.Russian:           return "Manto da Escuridão";
+                    case LanguageKey.Russian:           return "Плащ тьмы";
                     default:
                         break;
                 }
@@ -1948,16 +1942,14 @@ public class Localize_Skill : MonoBehaviour
                 {
                     case LanguageKey.Korean:            return "화살 폭풍";
                     case LanguageKey.English:           return "Arrow Storm";
-                    // Both Chinese names here repeat the name used for index 16, so the two skills
-                    // share a Chinese name.
-                    case LanguageKey.ChinaSimplified:   return "箭雨";
-                    case LanguageKey.ChinaTraditional:  return "箭雨";
+                    case LanguageKey.ChinaSimplified:   return "箭矢风暴";
+                    case LanguageKey.ChinaTraditional:  return "箭矢風暴";
                     case LanguageKey.Deutsch:           return "Pfeilsturm";
                     case LanguageKey.Japanese:          return "アローストーム";
                     case LanguageKey.Espanol:           return "tormenta de flechas";
                     case LanguageKey.Francais:          return "Flèche Tempête";
                     case LanguageKey.Italiano:          return "Tempesta di frecce";
-                    case LanguageKey.Russian:           return "Tempestade de Flechas";
+                    case LanguageKey.Russian:           return "Буря стрел";
                     default:
                         break;
                 }
@@ -1976,7 +1968,7 @@ public class Localize_Skill : MonoBehaviour
                     case LanguageKey.Espanol:           return "atravesar";
                     case LanguageKey.Francais:          return "transpercer";
                     case LanguageKey.Italiano:          return "Forare";
-                    case LanguageKey.Russian:           return "perfurar";
+                    case LanguageKey.Russian:           return "Пронзание";
                     default:
                         break;
                 }
@@ -1996,7 +1988,7 @@ public class Localize_Skill : MonoBehaviour
                     case LanguageKey.Espanol:           return "Meteoro de poder";
                     case LanguageKey.Francais:          return "Météore de puissance";
                     case LanguageKey.Italiano:          return "Meteora di potenza";
-                    case LanguageKey.Russian:           return "Meteoro de poder";
+                    case LanguageKey.Russian:           return "Мощный метеор";
                     default:
                         break;
                 }
@@ -2016,7 +2008,7 @@ public class Localize_Skill : MonoBehaviour
                     case LanguageKey.Espanol:           return "Guantes de destrucción";
                     case LanguageKey.Francais:          return "Gants de destruction";
                     case LanguageKey.Italiano:          return "Guanti della Distruzione";
-                    case LanguageKey.Russian:           return "luvas de destruição";
+                    case LanguageKey.Russian:           return "Перчатки разрушения";
                     default:
                         break;
                 }
@@ -2035,7 +2027,7 @@ public class Localize_Skill : MonoBehaviour
                     case LanguageKey.Espanol:           return "cuerno del infierno";
                     case LanguageKey.Francais:          return "Corne de l'enfer";
                     case LanguageKey.Italiano:          return "Corno Infernale";
-                    case LanguageKey.Russian:           return "chifre do inferno";
+                    case LanguageKey.Russian:           return "Адский рог";
                     default:
                         break;
                 }
@@ -2056,7 +2048,7 @@ public class Localize_Skill : MonoBehaviour
                     case LanguageKey.Espanol:           return "Cristal de gloria";
                     case LanguageKey.Francais:          return "Cristal de gloire";
                     case LanguageKey.Italiano:          return "Gloria Cristallo";
-                    case LanguageKey.Russian:           return "Cristal da Glória";
+                    case LanguageKey.Russian:           return "Кристалл славы";
                     default:
                         break;
                 }
@@ -2076,7 +2068,7 @@ public class Localize_Skill : MonoBehaviour
                     case LanguageKey.Espanol:           return "Esquivar rápido";
                     case LanguageKey.Francais:          return "Esquive rapide";
                     case LanguageKey.Italiano:          return "Schivata veloce";
-                    case LanguageKey.Russian:           return "Esquiva Rápida";
+                    case LanguageKey.Russian:           return "Быстрый уворот";
                     default:
                         break;
                 }
@@ -2096,7 +2088,7 @@ public class Localize_Skill : MonoBehaviour
                     case LanguageKey.Espanol:           return "pique";
                     case LanguageKey.Francais:          return "Sprint";
                     case LanguageKey.Italiano:          return "Sprint";
-                    case LanguageKey.Russian:           return "Corrida";
+                    case LanguageKey.Russian:           return "Рывок";
                     default:
                         break;
                 }
