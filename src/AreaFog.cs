@@ -51,8 +51,19 @@ public class AreaFog : MonoBehaviour {
             Collider[] colliders = Physics.OverlapSphere(Player.position, 0.1f, Layer);
             if(colliders != null && colliders.Length > 0){
                 // Acts only when the zone changes, so staying inside does nothing. A zone without
-                // FogSettings is still remembered, but no blend starts.
+                // FogSettings is still remembered, but no blend starts. The zone left behind first
+                // undoes its object toggles.
                 if (currCollider != colliders[0]){
+                    if (currFogSettings != null){
+                        for (int i = 0; i < currFogSettings.Disables.Count; i++){
+                            currFogSettings.Disables[i].SetActive(true);
+                        }
+
+                        for (int i = 0; i < currFogSettings.Enables.Count; i++){
+                            currFogSettings.Enables[i].SetActive(false);
+                        }
+                    }
+
                     currCollider = colliders[0];
                     currFogSettings = colliders[0].transform.GetComponent<FogSettings>();
 

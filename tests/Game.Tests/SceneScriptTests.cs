@@ -59,6 +59,16 @@ public class SceneScriptTests
         Assert.Equal(new Color(0, 1, 0, 1), RenderSettings.fogColor);
         Assert.Equal(20f, RenderSettings.fogEndDistance);
 
+        // Straight on into an overlapping zone without settings: the swamp's toggles are undone.
+        GameObject bog = new GameObject("Bog");
+        bog.layer = 13;
+        bog.transform.position = new Vector3(60, 0, 0);
+        bog.AddComponent<BoxCollider>().size = new Vector3(10, 10, 10);
+        player.position = new Vector3(58, 0, 2);
+        Play.Frames(60);
+        Assert.True(birds.activeSelf);
+        Assert.False(frogs.activeSelf);
+
         player.position = Vector3.zero;
         Play.Frames(60 + 61);
         Assert.True(birds.activeSelf);
