@@ -337,6 +337,7 @@ public class GOAnimation : MonoBehaviour
   {
     private Vector3 from;
     private Vector3 to;
+    private bool isStart = false;
 
     public AnimationRotation(AnimationFrame frame, Vector3 to, GOAnimation.MovingType type)
       : base(frame, type)
@@ -351,6 +352,7 @@ public class GOAnimation : MonoBehaviour
       // interpolated directly, so offsets past 360 turn more than once.
       from = frame.go.transform.eulerAngles;
       to = to + from;
+      isStart = true;
     }
 
     public override void Update(float currTimeFrame)
@@ -368,6 +370,9 @@ public class GOAnimation : MonoBehaviour
 
     public override void Finish()
     {
+      // A frame skipped to before it started takes its target from the angles it has now.
+      if (!isStart)
+        Start();
       frame.go.transform.rotation = Quaternion.Euler(to.x, to.y, to.z);
     }
   }
@@ -640,13 +645,15 @@ public class GOAnimation : MonoBehaviour
     }
 
     {
-      // The index advances only when nothing was removed, since RemoveAt shifts the rest down.
-      // Events count down by the full tick, not by dt.
+      // The index advances only when nothing was removed, since Remove shifts the rest down.
+      // Events count down by the full tick, not by dt. The fired event is removed by reference,
+      // as its call may have cleared the list or added to it.
       for (int i = 0; i < events.Count; ) {
         events[i].time -= Time.deltaTime;
         if (events[i].time <= 0.0f) {
-          events[i].EventCall();
-          events.RemoveAt(i);
+          AnimationEvent fired = events[i];
+          fired.EventCall();
+          events.Remove(fired);
         }
         else
           ++i;

@@ -278,6 +278,23 @@ public class SceneScriptTests
         Assert.True(puff == null);
     }
 
+    [Fact]
+    public void AGOAnimationSkippedToItsEndTurnsByItsOffsetAndACallbackMayClearIt()
+    {
+        GOAnimation tween = Add<GOAnimation>("Flag");
+        Wake(tween);
+        tween.transform.rotation = Quaternion.Euler(0, 10, 0);
+        tween.AddPosAndRot(new Vector3(0, 0, 5), new Vector3(0, 90, 0), 1, GOAnimation.MovingType.Linear);
+        tween.Finish();
+        Assert.Equal(100f, tween.transform.eulerAngles.y, 3);
+
+        tween.AddCallbackEvent(0.1f, (animation, message) => animation.Clear(), "Lowered");
+        tween.Play(0);
+        Play.Frames(40);
+        Assert.False(tween.enabled);
+        Assert.DoesNotContain(Debug.Lines, line => line.StartsWith("Exception"));
+    }
+
     /// <summary>What the editor gives the test scene: every pawn's prefab, here those of the test data bundle.</summary>
     class TestSceneInfo : GameInfo
     {
