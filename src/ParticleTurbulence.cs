@@ -69,6 +69,7 @@ public class ParticleTurbulence : MonoBehaviour
     private int currentImpact;
     private Vector3 currentOffset;
     private float currentDeltaTime;
+    private float lastDeltaTime;
 
     void Start()
     {
@@ -81,6 +82,7 @@ public class ParticleTurbulence : MonoBehaviour
         currentImpact = 0;
         currentTime = 0;
         currentDeltaTime = 0;
+        lastDeltaTime = 0;
         currentOffset = new Vector3(0, 0, 0);
        
     }
@@ -111,6 +113,11 @@ public class ParticleTurbulence : MonoBehaviour
         // frame 2 only accumulates time.
         if (currentSplit < 2)
         {
+            // Each half comes round every third frame: the time since the last processed frame
+            // plus the span before that one is the time since this half's own last turn.
+            float deltaTime = currentDeltaTime;
+            currentDeltaTime += lastDeltaTime;
+            lastDeltaTime = deltaTime;
             int currentParticles = particleSys.GetParticles(particleArray);
             // Impacts must be ordered by OperationalTime. At most one fires per processed frame.
             if (Impacts.Count > currentImpact)

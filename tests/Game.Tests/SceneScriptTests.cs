@@ -295,6 +295,24 @@ public class SceneScriptTests
         Assert.DoesNotContain(Debug.Lines, line => line.StartsWith("Exception"));
     }
 
+    [Fact]
+    public void AirDragSlowsBothHalvesOfTheParticlesByAllTheTimeGone()
+    {
+        ParticleSystem smoke = Particles("Smoke", Vector3.zero, new Vector3(1, 0, 0), new Vector3(-1, 0, 0));
+        ParticleSystem.Particle[] rising = Live(smoke);
+        rising[0].velocity = rising[1].velocity = Vector3.up;
+        smoke.SetParticles(rising, 2);
+        ParticleTurbulence drag = smoke.gameObject.AddComponent<ParticleTurbulence>();
+        drag.EnvSetup = ParticleTurbulence.EnvironmentSetup.AirResistance;
+        drag.AirResistance = AnimationCurve.EaseInOut(0, 1, 1, 1);
+        drag.Amplitude = 0;
+        Wake(smoke);
+
+        // A second at drag 1 leaves each about e^-1 of its speed.
+        Play.Frames(60);
+        Assert.All(Live(smoke), particle => Assert.InRange(particle.velocity.magnitude, 0.33f, 0.4f));
+    }
+
     /// <summary>What the editor gives the test scene: every pawn's prefab, here those of the test data bundle.</summary>
     class TestSceneInfo : GameInfo
     {
