@@ -407,11 +407,11 @@ public class GameInfo : MonoBehaviour
             defenseTimer += Time.deltaTime;
             if (DInfo != null)
             {
-                // An entry stops once it has spawned its SpawnCount; bursts are added whole, so a
-                // burst can pass that count, and then != never matches again and spawning goes on.
+                // An entry stops once it has spawned its SpawnCount; bursts are added whole, so the
+                // last burst can pass that count.
                 for (int i = 0; i < DSInfos.Count; ++i)
                 {
-                    if (DSInfos[i].SpawnCount != DSInfos[i].DSInfo.SpawnCount)
+                    if (DSInfos[i].SpawnCount < DSInfos[i].DSInfo.SpawnCount)
                     {
                         DSInfos[i].SpawnTimer += Time.deltaTime;
                         if ((!DSInfos[i].IsFirst && DSInfos[i].DSInfo.FirstTime <= DSInfos[i].SpawnTimer) ||

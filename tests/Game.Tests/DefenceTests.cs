@@ -75,6 +75,18 @@ public class DefenceTests
     }
 
     [Fact]
+    public void AnEntryInBurstsStopsWithTheBurstThatReachesItsCount()
+    {
+        Seconds(5.1f);
+        // Stage 0's eight Giant Wolves come three at a time after the first: 1, 4, 7, 10.
+        GameData.DefenseInfo stage = (GameData.DefenseInfo)typeof(GameInfo).GetField("DInfo", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(Field.Info);
+        stage.StageInfos[1].BurstCount = 3;
+        Seconds(29);
+        Assert.Equal(1, Field.Info.defenseStage);
+        Assert.Equal(10, Count(PawnType.GiantWolf));
+    }
+
+    [Fact]
     public void MoreThanAHundredAliveLosesTheDefenceAndTheFallenDoNotCount()
     {
         Field.Info.DefenseSpawn(PawnType.Kobold, 100);
