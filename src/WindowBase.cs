@@ -90,6 +90,7 @@ public class WindowBase : MonoBehaviour
 		Transform transform2 = null;
 		for (int i = 0; i < names.Length; i++)
 		{
+			transform2 = null;
 			for (int j = 0; j < transform.childCount; j++)
 			{
 				transform2 = transform.GetChild(j);

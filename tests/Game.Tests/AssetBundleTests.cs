@@ -22,4 +22,15 @@ public class AssetBundleTests
         Assert.NotNull(Play.Window(WindowKey.Menu));
         Assert.DoesNotContain(Debug.Lines, line => line.StartsWith("Exception") || line.StartsWith("Error"));
     }
+
+    [Fact]
+    public void ATreePathThroughAChildlessNodeFindsNothing()
+    {
+        Transform window = new GameObject("Window").transform;
+        Transform bg = new GameObject("Bg").transform;
+        bg.SetParent(window);
+
+        Assert.Same(bg, WindowBase.FindChildByTreePath(window, "bg"));
+        Assert.Null(WindowBase.FindChildByTreePath(window, "Bg", "Ok"));
+    }
 }
