@@ -65,9 +65,11 @@ public class Window_MessageBox : WindowBase
         // box.
         if (onOkCallback != null)
         {
-            onOkCallback();
-            // Cleared so one box's callback cannot fire again for a later box.
+            Action callback = onOkCallback;
+            // Cleared before the call, so one box's callback cannot fire again for a later box and
+            // the box it opens keeps its own.
             onOkCallback = null;
+            callback();
         }
     }
 
@@ -82,8 +84,9 @@ public class Window_MessageBox : WindowBase
 
         Singleton<GUIController>.Instance.CloseWindow(WindowKey.MessageBox);
         if (onCancleCallback != null) {
-            onCancleCallback ();
+            Action callback = onCancleCallback;
             onCancleCallback = null;
+            callback ();
         }
     }
 

@@ -121,6 +121,25 @@ public class LobbyTests
     }
 
     [Fact]
+    public void AMessageBoxOpenedFromTheOkOfAnotherKeepsItsOwnOk()
+    {
+        Play.ToLobby();
+        Window_MessageBox box = Singleton<GUIController>.Instance.OpenWindow(WindowKey.MessageBox) as Window_MessageBox;
+        int confirmed = 0;
+        box.MessageBox("Reset?", Window_MessageBox.ButtonType.OK, () =>
+        {
+            Singleton<GUIController>.Instance.OpenWindow(WindowKey.MessageBox);
+            box.MessageBox("Done", Window_MessageBox.ButtonType.OK, () => confirmed++, null);
+        }, null);
+
+        Play.Click(box, "Window", "Buttons", "Ok");
+        Assert.NotNull(Play.Window(WindowKey.MessageBox));
+        Play.Click(box, "Window", "Buttons", "Ok");
+        Assert.Equal(1, confirmed);
+        Assert.Null(Play.Window(WindowKey.MessageBox));
+    }
+
+    [Fact]
     public void ExitQuits()
     {
         Play.ToLobby();
