@@ -67,14 +67,21 @@ public class EffectManager : Singleton<EffectManager>
 		}
 		else if (effectInstances.ContainsKey(key))
 		{
+			if (effectInstances[key] == null)
+			{
+				return null;
+			}
 			gameObject = UnityEngine.Object.Instantiate(effectInstances[key]) as GameObject;
 			activeEffects.Add(gameObject.GetComponent<GameEffect>());
 		}
 		else
 		{
-			// Unknown keys are loaded on demand here; if the load fails, Instantiate gets a null
-			// prefab.
+			// Unknown keys are loaded on demand here; a key whose load failed gives no effect.
 			CreateEffect(key);
+			if (effectInstances[key] == null)
+			{
+				return null;
+			}
 			gameObject = UnityEngine.Object.Instantiate(effectInstances[key]) as GameObject;
 			activeEffects.Add(gameObject.GetComponent<GameEffect>());
 		}

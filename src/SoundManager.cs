@@ -73,6 +73,7 @@ public class SoundManager : Singleton<SoundManager>
         audio.loop = isLoop;
         audio.enabled = true;
         audio.Play();
+        totalSound++;
 
         if (!sounds.ContainsKey(name))
         {
@@ -148,8 +149,7 @@ public class SoundManager : Singleton<SoundManager>
     }
 
     /// <summary>
-    /// Decrements totalSound for each stopped source, including ones started through Play, which
-    /// never incremented it.
+    /// Decrements totalSound for each stopped source.
     /// </summary>
     public void Stop(string name)
     {

@@ -797,7 +797,7 @@ public class Window_Ingame : WindowBase
 		{
 			this.equipSkills[i].MyUpdate();
 		}
-		float num3 = GameData.StatisticValue(GameData.QuickDodgeIndex, 1u, StatisticsKey.ManaConsumption, true);
+		float num3 = GameData.StatisticValue(GameData.Sprint, 1u, StatisticsKey.ManaConsumption, true);
 		if (Singleton<PlayerInfo>.Instance.Player.currMP < num3)
 		{
 			this.skillSprint.SetActive(true);

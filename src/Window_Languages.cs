@@ -85,6 +85,7 @@ public class Window_Languages : WindowBase
 		// Remembered on open; OnClick changes PlayerInfo.CurrLanguage directly, so this is the
 		// only record of the language before the window opened.
 		startKey = PlayerInfo.CurrLanguage;
+		isInit = false;
 		foreach (var v in languages) {
 			v.Value.isOn = false;
 		}

@@ -75,6 +75,7 @@ public class Window_Settings : WindowBase
         tBackSound.text = Localize_Base.Word(LocalizeKey.BackgroundSound);
         tEffectSound.text = Localize_Base.Word(LocalizeKey.SoundEffect);
         tSoundVolume.text = Localize_Base.Word(LocalizeKey.SoundVolume);
+        tMousesSensitivity.text = Localize_Base.Word(LocalizeKey.MouseSensitivity);
     }
     public void OnClose()
     {
