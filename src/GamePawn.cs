@@ -1000,6 +1000,7 @@ public class GamePawn : GameActor
             float pushPower = Statistics[StatisticsKey.KnockBack_Attack] * (1f - target.Statistics[StatisticsKey.KnockBack_Defense]);
 
             bool isBoss = false;
+            bool isInstantDeath = false;
 
             MonsterPawn monster = target as MonsterPawn;
             if (monster != null)
@@ -1008,12 +1009,13 @@ public class GamePawn : GameActor
             }
 
             // Bosses are immune to instant death. For other targets, the damage is set to their
-            // full max Health before magic damage and the random roll are applied.
+            // full max Health, magic damage is added and the random roll is skipped.
             if (isBoss == false)
             {
                 if (Statistics[StatisticsKey.InstantDeathChance] - target.Statistics[StatisticsKey.InstantDeathDefense] > Random.Range(0f, 1f))
                 {
                     damage = target.Statistics[StatisticsKey.Health];
+                    isInstantDeath = true;
 
                     Singleton<EffectManager>.Instance.ActiveEffect(target, "InstantDeath_Impact", target.transform, Vector3.zero, EffectManager.FollowingType.StartPosition);
                 }
@@ -1037,7 +1039,10 @@ public class GamePawn : GameActor
 
             damage += magicDamage;
             // The final damage varies from 70% to 100% of the computed value.
-            damage *= Random.Range(0.7f, 1f);
+            if (isInstantDeath == false)
+            {
+                damage *= Random.Range(0.7f, 1f);
+            }
 
             if (isInvincibility == false)
             {
@@ -1465,8 +1470,7 @@ public class GamePawn : GameActor
     }
 
     /// <summary>
-    /// Applies the stats of a skill being cast and refreshes animator speeds and agent speed. The
-    /// agent must exist, since agent.speed is set without a null check.
+    /// Applies the stats of a skill being cast and refreshes animator speeds and agent speed.
     /// </summary>
     public virtual void AddStatistics(uint skillIndex, uint skillLevel, bool isMy)
     {
@@ -1501,7 +1505,10 @@ public class GamePawn : GameActor
             animator.SetFloat("MoveSpeed", 1f + Statistics[StatisticsKey.MoveSpeed]);
         }
 
-        agent.speed = RunSpeed * OffsetSpeed * (1 + Statistics[StatisticsKey.MoveSpeed]);
+        if (agent != null)
+        {
+            agent.speed = RunSpeed * OffsetSpeed * (1 + Statistics[StatisticsKey.MoveSpeed]);
+        }
     }
 
     /// <summary>
@@ -1541,7 +1548,10 @@ public class GamePawn : GameActor
             animator.SetFloat("MoveSpeed", 1f + Statistics[StatisticsKey.MoveSpeed]);
         }
 
-        agent.speed = RunSpeed * OffsetSpeed * (1 + Statistics[StatisticsKey.MoveSpeed]);
+        if (agent != null)
+        {
+            agent.speed = RunSpeed * OffsetSpeed * (1 + Statistics[StatisticsKey.MoveSpeed]);
+        }
     }
     #endregion;
 

@@ -61,9 +61,23 @@ public class CombatTests
     }
 
     [Fact]
-    public void ADebuffRaisesTheDamageTakenForItsTime()
+    public void AnInstantDeathTakesTheWholeHealth()
     {
-        MonsterPawn kobold = Field.Spawn(PawnType.Kobold, new Vector3(0, 0, 5));
+        MonsterPawn kobold = Attacker();
+        kobold.Statistics[StatisticsKey.InstantDeathChance] = 1;
+        Field.Player.currHP = (int)Field.Player.Statistics[StatisticsKey.Health];
+
+        Loss(kobold);
+        Assert.Equal(GameActor.PawnStates.Death, Field.Player.CurrState);
+    }
+
+    // The orc of the test data has no navigation agent.
+    [Theory]
+    [InlineData(PawnType.Kobold)]
+    [InlineData(PawnType.Orc)]
+    public void ADebuffRaisesTheDamageTakenForItsTime(PawnType type)
+    {
+        MonsterPawn kobold = Field.Spawn(type, new Vector3(0, 0, 5));
 
         kobold.AddBuff(7, 1, false);
         Assert.Equal(0.15f, kobold.Statistics[StatisticsKey.ArmorBreak]);
