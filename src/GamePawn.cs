@@ -717,9 +717,8 @@ public class GamePawn : GameActor
                 {
                     if (nextTargetPawn != null)
                     {
-                        // This range check adds the target's Radius instead of subtracting it, so
-                        // it is stricter than the one SkillUse applies before casting.
-                        if (Vector3.Distance(nextTargetPawn.transform.position, transform.position) + nextTargetPawn.Radius <= GetAttackDist() + GameData.SkillBases[nextSkillIndex].SkillDist)
+                        // Measured to the target's surface, as SkillUse measures before casting.
+                        if (Vector3.Distance(nextTargetPawn.transform.position, transform.position) - nextTargetPawn.Radius <= GetAttackDist() + GameData.SkillBases[nextSkillIndex].SkillDist)
                         {
                             SkillUse(nextSkillIndex, nextSkillLevel, nextTargetPawn, onSkillUse);
                         }
@@ -2117,6 +2116,7 @@ public class GamePawn : GameActor
                 nextSkillLevel = skillLevel;
                 nextAction = NextActionState.Skill;
                 this.onSkillUse = onSkillUse;
+                return;
             }
             else
             {
@@ -2171,8 +2171,8 @@ public class GamePawn : GameActor
                 }
             }
         }
-        // This also clears the action that was queued just above for a pawn already in Skill
-        // state, so that queued skill is never replayed.
+        // A pawn already in Skill state returned above with the skill queued; any other call
+        // leaves no queued action.
         nextAction = NextActionState.None;
     }
 

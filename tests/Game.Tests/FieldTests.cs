@@ -65,6 +65,40 @@ public class FieldTests
     }
 
     [Fact]
+    public void ASelfCastSkillAskedForDuringAnotherIsCastWhenThatOneEnds()
+    {
+        Field.Start(SceneKey.Castle);
+        IngameData data = Singleton<PlayerInfo>.Instance.ingameData;
+        data.EquipSkills[0] = 10;
+        data.EquipSkills[1] = 30;
+        data.SkillLevels[10] = 1;
+        data.SkillLevels[30] = 1;
+
+        PlayerInfo.GameInfo.PC.SkillUse(0);
+        PlayerInfo.GameInfo.PC.SkillUse(1);
+        Assert.Equal("Health Potion", Field.Player.animator.CurrentState);
+
+        // The potion's clip ends.
+        Field.Player.OnSkillAnimEnd();
+        Field.Player.OnAnimEnd(0.5f);
+        Play.Until(() => Field.Player.animator.CurrentState == "Arrow Storm", 60);
+        Assert.True(Field.Player.skillDelayTimes.ContainsKey(30));
+    }
+
+    [Fact]
+    public void AnAimedSkillIsCastWhenTheRunReachesABigTargetsEdge()
+    {
+        Field.Start(SceneKey.Castle);
+        MonsterPawn kobold = Field.Spawn(PawnType.Kobold, new Vector3(0, 0, 15));
+        kobold.Radius = 3;
+        kobold.Stun(10f);
+
+        Field.Player.SkillUse(27, 1, kobold, null);
+        Play.Until(() => Field.Player.CurrState == GameActor.PawnStates.Skill, 120);
+        Assert.InRange(kobold.transform.position.z - Field.Player.transform.position.z, 3f, 3.01f + Field.Player.GetAttackDist());
+    }
+
+    [Fact]
     public void ThePlayerStandsWhereTheLeadersDialogueOpens()
     {
         Field.Start(SceneKey.Castle, progress => progress.QuestKills = 10);
