@@ -38,9 +38,8 @@ public class Chimera : MonsterPawn
             Statistics[StatisticsKey.AttackPower] += 1;
             Statistics[StatisticsKey.Hit_Defense] += 10;
             Statistics[StatisticsKey.KnockBack_Defense] += 10;
-            // The cast to PlayerPawn gives null, and this line throws, for any target that is not
-            // a player and is not running.
-            if (targetPawn.CurrState == PawnStates.Run || (targetPawn as PlayerPawn).isStorm)
+            // Only a player can be storming; any other target counts only when it runs.
+            if (targetPawn.CurrState == PawnStates.Run || (targetPawn is PlayerPawn && (targetPawn as PlayerPawn).isStorm))
             {
                 PlaySkill("CriticalF");
                 bq = 1.0f;
@@ -64,7 +63,7 @@ public class Chimera : MonsterPawn
             else postAttack = "R";
 
             // 타겟이 달리고 있는 중이거나 폭풍우 상태이면 조건부 발동
-            if (targetPawn.CurrState == PawnStates.Run || (targetPawn as PlayerPawn).isStorm)
+            if (targetPawn.CurrState == PawnStates.Run || (targetPawn is PlayerPawn && (targetPawn as PlayerPawn).isStorm))
             {
                 PlayAttack(PawnStates.Attack, postAttack + "F");
                 bq = 1.0f;

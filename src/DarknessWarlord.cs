@@ -69,7 +69,7 @@ public class DarknessWarlord : MonsterPawn
             Statistics[StatisticsKey.AttackPower] += 5;
             Statistics[StatisticsKey.Hit_Defense] += 10;
             Statistics[StatisticsKey.KnockBack_Defense] += 10;
-            if (targetPawn.CurrState == PawnStates.Run || (targetPawn as PlayerPawn).isStorm)
+            if (targetPawn.CurrState == PawnStates.Run || (targetPawn is PlayerPawn && (targetPawn as PlayerPawn).isStorm))
             {
                 PlaySkill("SkillF");
                 bq = 1.0f;
@@ -92,7 +92,7 @@ public class DarknessWarlord : MonsterPawn
                 Statistics[StatisticsKey.AttackPower] += 1;
                 Statistics[StatisticsKey.Hit_Defense] += 10;
                 Statistics[StatisticsKey.KnockBack_Defense] += 10;
-                if (targetPawn.CurrState == PawnStates.Run || (targetPawn as PlayerPawn).isStorm)
+                if (targetPawn.CurrState == PawnStates.Run || (targetPawn is PlayerPawn && (targetPawn as PlayerPawn).isStorm))
                 {
                     PlayAttack(PawnStates.Attack, "1F");
                     bq = 1.0f;
@@ -108,7 +108,7 @@ public class DarknessWarlord : MonsterPawn
             }
             else
             {
-                if (targetPawn.CurrState == PawnStates.Run || (targetPawn as PlayerPawn).isStorm)
+                if (targetPawn.CurrState == PawnStates.Run || (targetPawn is PlayerPawn && (targetPawn as PlayerPawn).isStorm))
                 {
                     PlayAttack(PawnStates.Attack, "2F");
                     bq = 1.0f;

@@ -32,7 +32,7 @@ public class DemonBrute : MonsterPawn
             Statistics[StatisticsKey.AttackPower] += 1;
             Statistics[StatisticsKey.Hit_Defense] += 10;
             Statistics[StatisticsKey.KnockBack_Defense] += 10;
-            if (targetPawn.CurrState == PawnStates.Run || (targetPawn as PlayerPawn).isStorm)
+            if (targetPawn.CurrState == PawnStates.Run || (targetPawn is PlayerPawn && (targetPawn as PlayerPawn).isStorm))
             {
                 PlaySkill("CriticalF");
                 bq = 1.0f;
@@ -49,7 +49,7 @@ public class DemonBrute : MonsterPawn
         else
         {
             // 타겟이 달리고 있는 중이거나 폭풍우 상태이면 조건부 발동
-            if (targetPawn.CurrState == PawnStates.Run || (targetPawn as PlayerPawn).isStorm)
+            if (targetPawn.CurrState == PawnStates.Run || (targetPawn is PlayerPawn && (targetPawn as PlayerPawn).isStorm))
             {
                 PlayAttack(PawnStates.Attack, "F");
                 bq = 1.0f;

@@ -76,7 +76,7 @@ public class DemonButcher : MonsterPawn
         if (attackMode == 0)
         {
             // 타겟이 달리고 있는 중이거나 폭풍우 상태이면 조건부 발동
-            if (targetPawn.CurrState == PawnStates.Run || (targetPawn as PlayerPawn).isStorm)
+            if (targetPawn.CurrState == PawnStates.Run || (targetPawn is PlayerPawn && (targetPawn as PlayerPawn).isStorm))
             {
                 PlayAttack(PawnStates.Attack, "1F");
                 bq = 1.0f;
@@ -97,7 +97,7 @@ public class DemonButcher : MonsterPawn
         if (attackMode == 1)
         {
             // 타겟이 달리고 있는 중이거나 폭풍우 상태이면 조건부 발동
-            if (targetPawn.CurrState == PawnStates.Run || (targetPawn as PlayerPawn).isStorm)
+            if (targetPawn.CurrState == PawnStates.Run || (targetPawn is PlayerPawn && (targetPawn as PlayerPawn).isStorm))
             {
                 PlayAttack(PawnStates.Attack, "2F");
                 bq = 1.0f;

@@ -396,7 +396,7 @@ public class GamePawn : GameActor
             // every frame.
             if (corruptionTimer > 0.5f)
             {
-                List<GameActor> actors = GameInfo.OverlapActor(transform.position, 8f, Layer());
+                List<GameActor> actors = GameInfo.OverlapActor(transform.position, 8f, 1 << Layer());
                 for (int i = 0; i < actors.Count; ++i)
                 {
                     GamePawn pawn = actors[i] as GamePawn;

@@ -43,9 +43,8 @@ public class GiantScorpion : MonsterPawn
         }
         else
         {
-            // The cast assumes the target is a PlayerPawn; a running or storming target gets the
-            // forward-moving "F" attack.
-            if (targetPawn.CurrState == PawnStates.Run || ((PlayerPawn)targetPawn).isStorm)
+            // A running target, or a storming player, gets the forward-moving "F" attack.
+            if (targetPawn.CurrState == PawnStates.Run || (targetPawn is PlayerPawn && ((PlayerPawn)targetPawn).isStorm))
             {
                 PlayAttack(PawnStates.Attack, "F");
                 keepingTime = 1;

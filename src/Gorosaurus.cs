@@ -39,9 +39,8 @@ public class Gorosaurus : MonsterPawn
             Statistics[StatisticsKey.Hit_Defense] += 10;
             Statistics[StatisticsKey.KnockBack_Defense] += 10;
 
-            // A running or storming target gets the forward-moving variants. The cast assumes the
-            // target is a PlayerPawn.
-            if (targetPawn.CurrState == PawnStates.Run || ((PlayerPawn)targetPawn).isStorm)
+            // A running target, or a storming player, gets the forward-moving variants.
+            if (targetPawn.CurrState == PawnStates.Run || (targetPawn is PlayerPawn && ((PlayerPawn)targetPawn).isStorm))
             {
                 PlaySkill("Attack2F");
                 keepingTime = 1;
@@ -58,7 +57,7 @@ public class Gorosaurus : MonsterPawn
         }
         else
         {
-            if (targetPawn.CurrState == PawnStates.Run || ((PlayerPawn)targetPawn).isStorm)
+            if (targetPawn.CurrState == PawnStates.Run || (targetPawn is PlayerPawn && ((PlayerPawn)targetPawn).isStorm))
             {
                 PlayAttack(PawnStates.Attack, "1F");
                 keepingTime = 1;

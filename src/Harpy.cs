@@ -67,7 +67,7 @@ public class Harpy : MonsterPawn
 
             // Both branches play attack "2"; they differ only in the forward move and the keep
             // time.
-            if (targetPawn.CurrState == PawnStates.Run || ((PlayerPawn)targetPawn).isStorm)
+            if (targetPawn.CurrState == PawnStates.Run || (targetPawn is PlayerPawn && ((PlayerPawn)targetPawn).isStorm))
             {
                 PlayAttack(PawnStates.Attack, "2");
                 keepingTime = 1;

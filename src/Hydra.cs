@@ -71,7 +71,7 @@ public class Hydra : MonsterPawn
         }
         else
         {
-            if (targetPawn.CurrState == PawnStates.Run || ((PlayerPawn)targetPawn).isStorm)
+            if (targetPawn.CurrState == PawnStates.Run || (targetPawn is PlayerPawn && ((PlayerPawn)targetPawn).isStorm))
             {
                 PlayAttack(PawnStates.Attack, "F");
                 keepingTime = 1;

@@ -22,7 +22,7 @@ public class LizardKnight : MonsterPawn
         bool mixAttack = Random.Range(0, 100) >= 70;
         if (mixAttack == false)
         {
-            if (targetPawn.CurrState == PawnStates.Run || ((PlayerPawn)targetPawn).isStorm)
+            if (targetPawn.CurrState == PawnStates.Run || (targetPawn is PlayerPawn && ((PlayerPawn)targetPawn).isStorm))
             {
                 PlayAttack(PawnStates.Attack, "F");
                 keepingTime = 1;
@@ -47,7 +47,7 @@ public class LizardKnight : MonsterPawn
 
             PlaySkill("Skill");
 
-            if (targetPawn.CurrState == PawnStates.Run || ((PlayerPawn)targetPawn).isStorm)
+            if (targetPawn.CurrState == PawnStates.Run || (targetPawn is PlayerPawn && ((PlayerPawn)targetPawn).isStorm))
             {
                 keepingTime = 1;
                 isAttackMove = true;

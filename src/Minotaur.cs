@@ -36,8 +36,8 @@ public class Minotaur : MonsterPawn
             this.Statistics[StatisticsKey.Hit_Defense] += 10.0f;
             this.Statistics[StatisticsKey.KnockBack_Defense] += 10.0f;
 
-            // The cast assumes every target is a PlayerPawn; any other target throws here.
-            if (targetPawn.CurrState == PawnStates.Run || ((PlayerPawn)targetPawn).isStorm)
+            // Only a player can be storming; any other target counts only when it runs.
+            if (targetPawn.CurrState == PawnStates.Run || (targetPawn is PlayerPawn && ((PlayerPawn)targetPawn).isStorm))
             {
                 PlaySkill("SkillF");
                 bq = 1.0f;
@@ -53,7 +53,7 @@ public class Minotaur : MonsterPawn
         }
         else
         {
-            if (targetPawn.CurrState == PawnStates.Run || ((PlayerPawn)targetPawn).isStorm)
+            if (targetPawn.CurrState == PawnStates.Run || (targetPawn is PlayerPawn && ((PlayerPawn)targetPawn).isStorm))
             {
                 this.PlayAttack(PawnStates.Attack, "F");
                 this.bq = 1.0f;

@@ -601,7 +601,7 @@ public class MonsterPawn : GamePawn
             {
                 if (UnityEngine.Random.Range(0.0f, 1.0f) < Statistics[StatisticsKey.CriticalHitChance])
                 {
-                    if (targetPawn.CurrState == PawnStates.Run || ((PlayerPawn)targetPawn).isStorm)
+                    if (targetPawn.CurrState == PawnStates.Run || (targetPawn is PlayerPawn && ((PlayerPawn)targetPawn).isStorm))
                     {
                         // Only pawns with a reach of 10 or less lunge forward at a running target.
                         if(AttackDist <= 10.0f)
@@ -626,7 +626,7 @@ public class MonsterPawn : GamePawn
                 }
                 else
                 {
-                    if (targetPawn.CurrState == PawnStates.Run || ((PlayerPawn)targetPawn).isStorm)
+                    if (targetPawn.CurrState == PawnStates.Run || (targetPawn is PlayerPawn && ((PlayerPawn)targetPawn).isStorm))
                     {
                         if (AttackDist <= 10.0f)
                         {
@@ -651,7 +651,7 @@ public class MonsterPawn : GamePawn
             }
             else
             {
-                if (targetPawn.CurrState == PawnStates.Run || ((PlayerPawn)targetPawn).isStorm)
+                if (targetPawn.CurrState == PawnStates.Run || (targetPawn is PlayerPawn && ((PlayerPawn)targetPawn).isStorm))
                 {
                     if (AttackDist <= 10.0f)
                     {

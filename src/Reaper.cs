@@ -61,9 +61,8 @@ public class Reaper : MonsterPawn
         {
           Vector3 vector3_2 = new Vector3(this.targetPawn.transform.position.x - this.transform.position.x, 0.0f, this.targetPawn.transform.position.z - this.transform.position.z);
           this.transform.rotation = Quaternion.LookRotation(vector3_2);
-          // The cast assumes the target is a PlayerPawn; any other pawn that is not running gives
-          // a null reference here.
-          if (this.targetPawn.CurrState == GameActor.PawnStates.Run || (this.targetPawn as PlayerPawn).isStorm)
+          // Only a player can be storming; any other target counts only when it runs.
+          if (this.targetPawn.CurrState == GameActor.PawnStates.Run || (this.targetPawn is PlayerPawn && (this.targetPawn as PlayerPawn).isStorm))
           {
             this.PlayAttack(GameActor.PawnStates.Attack, "F");
             this.bq = 1f;

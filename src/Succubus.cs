@@ -60,9 +60,8 @@ public class Succubus : MonsterPawn
         {
           Vector3 vector3_2 = new Vector3(this.targetPawn.transform.position.x - this.transform.position.x, 0.0f, this.targetPawn.transform.position.z - this.transform.position.z);
           this.transform.rotation = Quaternion.LookRotation(vector3_2);
-          // Running or storming targets get the forward-moving "F" attack; the PlayerPawn cast
-          // fails for any other non-running target.
-          if (this.targetPawn.CurrState == GameActor.PawnStates.Run || (this.targetPawn as PlayerPawn).isStorm)
+          // A running target, or a storming player, gets the forward-moving "F" attack.
+          if (this.targetPawn.CurrState == GameActor.PawnStates.Run || (this.targetPawn is PlayerPawn && (this.targetPawn as PlayerPawn).isStorm))
           {
             this.PlayAttack(GameActor.PawnStates.Attack, "F");
             this.bq = 1f;

@@ -73,7 +73,7 @@ public class Titan : MonsterPawn
           // A skill costs 2 stamina and a melee swing costs 1.
           this.stamina -= 2f;
         }
-        else if (this.targetPawn.CurrState == GameActor.PawnStates.Run || (this.targetPawn as PlayerPawn).isStorm)
+        else if (this.targetPawn.CurrState == GameActor.PawnStates.Run || (this.targetPawn is PlayerPawn && (this.targetPawn as PlayerPawn).isStorm))
         {
           this.PlayAttack(GameActor.PawnStates.Attack, "F");
           this.bq = 1f;

@@ -124,6 +124,40 @@ public class MonsterTests
     }
 
     [Fact]
+    public void MonstersSwingAtTheLeaderStandingBeforeThem()
+    {
+        // The leader is neither the hunter nor running; held where it stands.
+        GameActor leader = Object.FindObjectOfType<Warlock>();
+        leader.Stun(60f);
+        Vector3[] sides = { Vector3.forward, Vector3.right, -Vector3.forward };
+        PawnType[] types = { PawnType.Kobold, PawnType.DarknessWarlord, PawnType.Succubus };
+        for (int t = 0; t < types.Length; t++)
+        {
+            MonsterPawn monster = Field.Spawn(types[t], leader.transform.position + sides[t] * 1.5f);
+            monster.transform.rotation = Quaternion.LookRotation(-sides[t]);
+
+            // The succubus casts from afar until its stamina is spent, then swings.
+            for (int i = 0; i < 40 && monster.CurrState != GameActor.PawnStates.Attack; i++)
+            {
+                monster.PlayIdle();
+                monster.TargetPawn(leader);
+                Play.Frames(1);
+            }
+            Assert.Equal(GameActor.PawnStates.Attack, monster.CurrState);
+        }
+    }
+
+    [Fact]
+    public void ACorruptedMonsterDrawsItsNeighbours()
+    {
+        MonsterPawn corrupted = Field.Spawn(PawnType.Kobold, new Vector3(0, 0, 20));
+        MonsterPawn neighbour = Field.Spawn(PawnType.Kobold, new Vector3(4, 0, 20));
+        corrupted.Statistics[StatisticsKey.Corruption] = 1;
+
+        Play.Until(() => neighbour.targetPawn == corrupted, 60);
+    }
+
+    [Fact]
     public void AMonsterThatChasesEightyUnitsFromItsSpawnGoesHome()
     {
         MonsterPawn kobold = Field.Spawn(PawnType.Kobold, new Vector3(0, 0, 4));
