@@ -159,6 +159,12 @@ public class GiantWorm : MonsterPawn
                 nextTargetPawn = targetPawn;
             }
 
+            // The stun cuts the surfacing short, so it ends here as its animation event would.
+            if (giantWormState == GiantWormState.Arising)
+            {
+                OnAriseEnd();
+            }
+
             targetPawn = null;
 
             if (agent != null)
@@ -184,6 +190,12 @@ public class GiantWorm : MonsterPawn
         }
         else
         {
+            // The stun cuts the burrowing short, so it ends here as its animation event would.
+            if (giantWormState == GiantWormState.Disappearing)
+            {
+                OnDisappearEnd();
+            }
+
             base.PlayStun();
         }
     }

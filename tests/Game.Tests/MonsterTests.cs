@@ -158,6 +158,29 @@ public class MonsterTests
     }
 
     [Fact]
+    public void AWormStunnedWhileItSurfacesOrBurrowsFinishesTheMoveAndFightsOn()
+    {
+        GameObject prefab = AssetBundleManager.LoadAsset<GameObject>("testpawns", "Volcrate");
+        prefab.GetComponent<GiantWorm>().Collision = prefab.transform.Find("Collision").gameObject;
+        MonsterPawn worm = Field.Spawn(PawnType.Volcrate, new Vector3(0, 0, 2));
+        float defence = worm.Statistics[StatisticsKey.Hit_Defense];
+
+        Play.Until(() => worm.animator.CurrentState == "Arise", 60);
+        worm.Stun(1f);
+        Assert.Equal(defence, worm.Statistics[StatisticsKey.Hit_Defense]);
+        Play.Until(() => worm.CurrState == GameActor.PawnStates.Skill, 90);
+        Assert.StartsWith("Attack", worm.animator.CurrentState);
+
+        // Stunned while it burrows, it ends below ground and comes up again.
+        worm.OnSkillAnimEnd();
+        worm.PlayRun(new Vector3(0, 0, 20));
+        Assert.Equal("Disappear", worm.animator.CurrentState);
+        worm.Stun(1f);
+        Assert.Equal(defence, worm.Statistics[StatisticsKey.Hit_Defense]);
+        Play.Until(() => worm.animator.CurrentState == "Arise", 150);
+    }
+
+    [Fact]
     public void AMonsterThatChasesEightyUnitsFromItsSpawnGoesHome()
     {
         MonsterPawn kobold = Field.Spawn(PawnType.Kobold, new Vector3(0, 0, 4));
