@@ -521,11 +521,9 @@ public class MonsterPawn : GamePawn
                                 angle = Random.Range(0.0f, 2.0f) - 1.0f;
                                 weight = Random.Range(1.0f, 6.0f);
 
-                                // Only the sign of angle is used for width, so the side offset
-                                // always has size weight; the forward offset is cos(angle) times
-                                // weight, for example an angle of 0.5 and weight 4 give about 4 by
-                                // 3.5.
-                                width = Mathf.Sign(angle) * weight;
+                                // The point lies weight away, at angle radians from ahead; for
+                                // example an angle of 0.5 and weight 4 give about 1.9 by 3.5.
+                                width = Mathf.Sin(angle) * weight;
                                 var altitude = Mathf.Cos(angle) * weight;
 
                                 Vector3 point = this.startPosition + new Vector3(width, 0.5f, altitude);

@@ -65,11 +65,11 @@ public class NPCPawn : GamePawn
                     }
                     else
                     {
-                        // angle is in [-1, 1], so Sign gives x as +dist or -dist and Cos(angle)
-                        // lies in [0.54, 1]; e.g. angle 0.5, dist 4 gives x 4, z about 3.51.
+                        // angle is in [-1, 1] radians, so the point lies dist away, up to about 57
+                        // degrees either side of ahead; e.g. angle 0.5, dist 4 gives x 1.92, z 3.51.
                         float angle = UnityEngine.Random.Range(0f, 2f) - 1f;
                         float dist = UnityEngine.Random.Range(ScopeOfActivityMin, ScopeOfActivityMax);
-                        float x = Mathf.Sign(angle) * dist;
+                        float x = Mathf.Sin(angle) * dist;
                         float z = Mathf.Cos(angle) * dist;
 
                         // The 0.5 lift matches the ray origin height used in

@@ -68,6 +68,17 @@ public class VillagerTests
             }, 60 * 8);
         Assert.InRange(farthest, 1f, 5 * Mathf.Sqrt(2));
         Assert.Equal(0f, woman.transform.position.y, 2);
+
+        // Where she stops lies within her scope (1 to 5), and not only to the sides of her spawn point.
+        List<Vector3> stops = new List<Vector3>();
+        for (int i = 0; i < 60 * 20; i++)
+        {
+            Play.Frames(1);
+            if (woman.CurrState == GameActor.PawnStates.Idle)
+                stops.Add(woman.transform.position - new Vector3(10, 0, 0));
+        }
+        Assert.All(stops, stop => Assert.InRange(stop.magnitude, 0.99f, 5.01f));
+        Assert.Contains(stops, stop => Mathf.Abs(stop.x) < stop.z);
         Assert.DoesNotContain(Debug.Lines, line => line.StartsWith("Exception"));
     }
 }
