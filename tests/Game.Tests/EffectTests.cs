@@ -84,6 +84,11 @@ public class EffectTests
         GameProjectile arrow = Active<GameProjectile>("Arrow").Single();
         Assert.True(arrow.isCritical);
         Assert.False(arrow.IsPierce);
+
+        // So does each arrow of a fan.
+        player.OnMultipleArrosw(0);
+        Assert.Equal(6, Active<GameProjectile>("Arrow").Length);
+        Assert.All(Active<GameProjectile>("Arrow"), shot => Assert.True(shot.isCritical && !shot.IsPierce));
     }
 
     [Fact]
