@@ -143,10 +143,9 @@ public class Drackmahre : MonsterPawn
                     {
                         Fly.transform.localPosition = Vector3.zero;
                         attackState = AttackStates.None;
-                        // Landing effect. ActiveEffect returning null would throw on the next
-                        // line.
+                        // Landing effect; the landing goes on when ActiveEffect returns none.
                         GameObject obj = Singleton<EffectManager>.Instance.ActiveEffect(this, AttachEffectInfos[3].EffectName, AttachEffectInfos[3].AttachPoint, Vector3.zero, EffectManager.FollowingType.StartPosition);
-                        GameEffect effect = obj.GetComponent<GameEffect>();
+                        GameEffect effect = obj != null ? obj.GetComponent<GameEffect>() : null;
 
                         Statistics[StatisticsKey.AttackPower] += 12;
                         Statistics[StatisticsKey.KnockBack_Attack] = 2.0f;

@@ -221,8 +221,7 @@ public class GamePawn : GameActor
     }
 
     /// <summary>
-    /// Resuming restores the agent speed for Run and Walk only. Walk uses WalkSpeed without the
-    /// MoveSpeed stat or OffsetSpeed, unlike PlayWalk.
+    /// Resuming restores the agent speed for Run and Walk only, as PlayRun and PlayWalk set it.
     /// </summary>
     public override void Pause(bool isValue)
     {
@@ -245,7 +244,7 @@ public class GamePawn : GameActor
                 }
                 else if (CurrState == PawnStates.Walk)
                 {
-                    agent.speed = WalkSpeed;
+                    agent.speed = WalkSpeed * OffsetSpeed * (1 + Statistics[StatisticsKey.MoveSpeed]);
                 }
             }
         }
@@ -350,9 +349,11 @@ public class GamePawn : GameActor
                 buffs[i].Timer -= Time.deltaTime;
                 if (buffs[i].Timer <= 0f)
                 {
-                    // SubBuff removes the first buff with this SkillIndex, which may not be entry
-                    // i when overlapping buffs share an index.
-                    SubBuff(buffs[i].SkillIndex);
+                    // SubBuff removes the first buff with this SkillIndex, so the expired entry is
+                    // moved first when overlapping buffs share an index.
+                    buffs.Insert(0, buffs[i]);
+                    buffs.RemoveAt(i + 1);
+                    SubBuff(buffs[0].SkillIndex);
                 }
                 else
                 {
@@ -1253,6 +1254,7 @@ public class GamePawn : GameActor
             {
                 projectile.IsSkill = true;
                 projectile.SkillIndex = skillIndex;
+                projectile.SkillLevel = skillLevel;
 
                 projectile.Fire(null);
             }
@@ -1271,6 +1273,10 @@ public class GamePawn : GameActor
         Quaternion q2 = Quaternion.AngleAxis(Random.Range(-spread, spread), transform.up);
 
         GameObject ob = Singleton<EffectManager>.Instance.ActiveEffect(this, AttachEffectInfos[index].EffectName, AttachEffectInfos[index].AttachPoint.position, q1 * q2 * Quaternion.LookRotation(dir, Vector3.up));
+        if (ob == null)
+        {
+            return;
+        }
         GameProjectile projectile = ob.GetComponent<GameProjectile>();
         if (CurrState == PawnStates.Skill)
         {

@@ -66,7 +66,8 @@ public class Mastosaurus : MonsterPawn
 
         Vector3 target_dir = new Vector3(targetPawn.transform.position.x - this.transform.position.x, 0.0f, targetPawn.transform.position.z - this.transform.position.z);
         // Facing is snapped flat to the target before either branch, so the skill always fires
-        // straight ahead.
+        // straight ahead; melee checks the facing from before the snap.
+        Quaternion facing = this.transform.rotation;
         this.transform.rotation = Quaternion.LookRotation(target_dir);
 
         if (isRangedAttack)
@@ -103,10 +104,10 @@ public class Mastosaurus : MonsterPawn
             Vector3 dir = targetPawn.transform.position - transform.position;
             dir.y = 0.0f;
 
-            // The turn check is applied only to melee; the ranged branch has already snapped its
-            // facing.
-            if (Vector3.Dot(dir.normalized, transform.forward) < 0.6f)
+            // The turn check is applied only to melee; a turn starts from the old facing.
+            if (Vector3.Dot(dir.normalized, facing * Vector3.forward) < 0.6f)
             {
+                this.transform.rotation = facing;
                 CurrState = PawnStates.Targetting;
                 return;
             }

@@ -1010,7 +1010,7 @@ public class PlayerPawn : GamePawn
             projPos = this.transform.forward;
         }
 
-        OnDirectionProjectile(this.transform.forward, index);
+        OnDirectionProjectile(projPos, index);
     }
 
     public void OnMultipleArrosw(int index)

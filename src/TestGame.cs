@@ -73,6 +73,10 @@ public class TestGame : MonoBehaviour {
 			}
 
 			currDemmyMonster=DummyMonster;
+			if(DummyMonster==PawnType.None){
+				monster=null;
+				return;
+			}
 			monster=PlayerInfo.GameInfo.CreateActor(DummyMonster, DummyMonsterPoints1.position, Quaternion.identity)as GamePawn;
 			GameData.PawnStatistics(monster,0);
 			PlayerInfo.GameInfo.ingame.AddUnit(monster);
