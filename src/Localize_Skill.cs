@@ -78,7 +78,7 @@ public class Localize_Skill : MonoBehaviour
 
         // The TriggerValue results are only used by cases 4, 7 and 12, but they are computed for
         // every index.
-        float temp1 = GameData.TriggerValue(index, level), temp2 = GameData.TriggerValue(index, level + 1);
+        float triggerChance = GameData.TriggerValue(index, level), nextTriggerChance = GameData.TriggerValue(index, level + 1);
 
 
         // Each case reads its stat keys with the dictionary indexer. If a key is missing from the
@@ -240,7 +240,7 @@ public class Localize_Skill : MonoBehaviour
                 {
                     // The trigger chance comes from TriggerValue, not from the stat dictionaries,
                     // so it is scaled by 100 here like the other chances.
-                    poisonArrowChance = UpgradeText(temp1 * 100, temp2 * 100, false);
+                    poisonArrowChance = UpgradeText(triggerChance * 100, nextTriggerChance * 100, false);
                     // The figures below use dic3/dic4, the stats fetched with false, rather than
                     // dic1/dic2.
                     poisonDamage = UpgradeText(dic3[StatisticsKey.HealthReducedRecovery], dic4[StatisticsKey.HealthReducedRecovery], false);
@@ -250,7 +250,7 @@ public class Localize_Skill : MonoBehaviour
                 }
                 else
                 {
-                    poisonArrowChance = RedText(temp1 * 100, false);
+                    poisonArrowChance = RedText(triggerChance * 100, false);
                     poisonDamage = RedText(dic3[StatisticsKey.HealthReducedRecovery], false);
                     atkspeed = RedText(dic3[StatisticsKey.AttackSpeed] * 100, true);
                     movspeed = RedText(dic3[StatisticsKey.MoveSpeed] * 100, true);
@@ -359,13 +359,13 @@ public class Localize_Skill : MonoBehaviour
                 {
                     // Case 7 shows ArmorBreak as a percent (0.2 shows as "20") and takes the
                     // duration from the dic3/dic4 stats.
-                    iceArrowChance = UpgradeText(temp1 * 100, temp2 * 100, false);
+                    iceArrowChance = UpgradeText(triggerChance * 100, nextTriggerChance * 100, false);
                     damageBuff = UpgradeText(dic3[StatisticsKey.ArmorBreak] * 100, dic4[StatisticsKey.ArmorBreak] * 100, false);
                     duration = UpgradeText(dic3[StatisticsKey.AbilityTime], dic4[StatisticsKey.AbilityTime], false);
                 }
                 else
                 {
-                    iceArrowChance = RedText(temp1 * 100, false);
+                    iceArrowChance = RedText(triggerChance * 100, false);
                     damageBuff = RedText(dic3[StatisticsKey.ArmorBreak] * 100, false);
                     duration = RedText(dic3[StatisticsKey.AbilityTime], false);
                 }
@@ -540,11 +540,11 @@ public class Localize_Skill : MonoBehaviour
                 {
                     // The trigger chance keeps one decimal place here, unlike cases 4 and 7 where
                     // it is rounded to a whole number.
-                    shootthreeChance = UpgradeText(temp1 * 100, temp2 * 100, true);
+                    shootthreeChance = UpgradeText(triggerChance * 100, nextTriggerChance * 100, true);
                 }
                 else
                 {
-                    shootthreeChance = RedText(temp1 * 100, true);
+                    shootthreeChance = RedText(triggerChance * 100, true);
                 }
 
                 switch (PlayerInfo.CurrLanguage)
