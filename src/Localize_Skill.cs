@@ -67,14 +67,14 @@ public class Localize_Skill : MonoBehaviour
     {
         // The stats are fetched for both level and level + 1 even when isUpgrade is false. So
         // GameData must answer for level + 1, including at the highest level.
-        Dictionary<StatisticsKey, float> dic1 = GameData.GetSkillStat(index, level, true);
-        Dictionary<StatisticsKey, float> dic2 = GameData.GetSkillStat(index, level + 1, true);
+        Dictionary<StatisticsKey, float> stats = GameData.GetSkillStat(index, level, true);
+        Dictionary<StatisticsKey, float> nextStats = GameData.GetSkillStat(index, level + 1, true);
 
-        // dic3/dic4 are read with false as the third argument, while dic1/dic2 use true. Only
-        // cases 4 and 7 read dic3/dic4. Every other case reads dic1/dic2, so a case's figures
-        // depend on which pair it indexes.
-        Dictionary<StatisticsKey, float> dic3 = GameData.GetSkillStat(index, level, false);
-        Dictionary<StatisticsKey, float> dic4 = GameData.GetSkillStat(index, level + 1, false);
+        // targetStats/nextTargetStats are read with false as the third argument, while
+        // stats/nextStats use true. Only cases 4 and 7 read targetStats/nextTargetStats. Every
+        // other case reads stats/nextStats, so a case's figures depend on which pair it indexes.
+        Dictionary<StatisticsKey, float> targetStats = GameData.GetSkillStat(index, level, false);
+        Dictionary<StatisticsKey, float> nextTargetStats = GameData.GetSkillStat(index, level + 1, false);
 
         // The TriggerValue results are only used by cases 4, 7 and 12, but they are computed for
         // every index.
@@ -91,11 +91,11 @@ public class Localize_Skill : MonoBehaviour
 
                 if(isUpgrade)
                 {
-                    atkDamage = UpgradeText(dic1[StatisticsKey.AttackDamage], dic2[StatisticsKey.AttackDamage], false);
+                    atkDamage = UpgradeText(stats[StatisticsKey.AttackDamage], nextStats[StatisticsKey.AttackDamage], false);
                 }
                 else
                 {
-                    atkDamage = RedText(dic1[StatisticsKey.AttackDamage], false);
+                    atkDamage = RedText(stats[StatisticsKey.AttackDamage], false);
                 }
 
 
@@ -127,11 +127,11 @@ public class Localize_Skill : MonoBehaviour
                 {
                     // The stat is stored as a fraction and scaled by 100 for display as a percent,
                     // so 0.15 shows as "15" followed by the "%" the string adds.
-                    atkSpeed = UpgradeText(dic1[StatisticsKey.AttackSpeed] * 100, dic2[StatisticsKey.AttackSpeed] * 100, false);
+                    atkSpeed = UpgradeText(stats[StatisticsKey.AttackSpeed] * 100, nextStats[StatisticsKey.AttackSpeed] * 100, false);
                 }
                 else
                 {
-                    atkSpeed = RedText(dic1[StatisticsKey.AttackSpeed] * 100, false);
+                    atkSpeed = RedText(stats[StatisticsKey.AttackSpeed] * 100, false);
                 }
 
                
@@ -163,11 +163,11 @@ public class Localize_Skill : MonoBehaviour
                 {
                     // The decimal form keeps small chances readable, so 0.005 × 100 shows "0.5"
                     // rather than rounding to "0".
-                    deathBlowChance = UpgradeText(dic1[StatisticsKey.InstantDeathChance] * 100, dic2[StatisticsKey.InstantDeathChance] * 100, true);
+                    deathBlowChance = UpgradeText(stats[StatisticsKey.InstantDeathChance] * 100, nextStats[StatisticsKey.InstantDeathChance] * 100, true);
                 }
                 else
                 {
-                    deathBlowChance = RedText(dic1[StatisticsKey.InstantDeathChance] * 100, true);
+                    deathBlowChance = RedText(stats[StatisticsKey.InstantDeathChance] * 100, true);
                 }
 
                 
@@ -200,13 +200,13 @@ public class Localize_Skill : MonoBehaviour
                 {
                     // Critical chance is scaled to a percent, while defense is shown as stored.
                     // Both use one decimal place in this case.
-                    critRat = UpgradeText(dic1[StatisticsKey.CriticalHitChance] * 100, dic2[StatisticsKey.CriticalHitChance] * 100, true);
-                    defense = UpgradeText(dic1[StatisticsKey.Defense], dic2[StatisticsKey.Defense], true);
+                    critRat = UpgradeText(stats[StatisticsKey.CriticalHitChance] * 100, nextStats[StatisticsKey.CriticalHitChance] * 100, true);
+                    defense = UpgradeText(stats[StatisticsKey.Defense], nextStats[StatisticsKey.Defense], true);
                 }
                 else
                 {
-                    critRat = RedText(dic1[StatisticsKey.CriticalHitChance] * 100, true);
-                    defense = RedText(dic1[StatisticsKey.Defense], true);
+                    critRat = RedText(stats[StatisticsKey.CriticalHitChance] * 100, true);
+                    defense = RedText(stats[StatisticsKey.Defense], true);
                 }
 
                 switch (PlayerInfo.CurrLanguage)
@@ -241,20 +241,20 @@ public class Localize_Skill : MonoBehaviour
                     // The trigger chance comes from TriggerValue, not from the stat dictionaries,
                     // so it is scaled by 100 here like the other chances.
                     poisonArrowChance = UpgradeText(triggerChance * 100, nextTriggerChance * 100, false);
-                    // The figures below use dic3/dic4, the stats fetched with false, rather than
-                    // dic1/dic2.
-                    poisonDamage = UpgradeText(dic3[StatisticsKey.HealthReducedRecovery], dic4[StatisticsKey.HealthReducedRecovery], false);
-                    atkspeed = UpgradeText(dic3[StatisticsKey.AttackSpeed] * 100, dic4[StatisticsKey.AttackSpeed] * 100, true);
-                    movspeed = UpgradeText(dic3[StatisticsKey.MoveSpeed] * 100, dic4[StatisticsKey.MoveSpeed] * 100, true);
-                    poisonDuration = UpgradeText(dic3[StatisticsKey.AbilityTime], dic4[StatisticsKey.AbilityTime], false);
+                    // The figures below use targetStats/nextTargetStats, the stats fetched with
+                    // false, rather than stats/nextStats.
+                    poisonDamage = UpgradeText(targetStats[StatisticsKey.HealthReducedRecovery], nextTargetStats[StatisticsKey.HealthReducedRecovery], false);
+                    atkspeed = UpgradeText(targetStats[StatisticsKey.AttackSpeed] * 100, nextTargetStats[StatisticsKey.AttackSpeed] * 100, true);
+                    movspeed = UpgradeText(targetStats[StatisticsKey.MoveSpeed] * 100, nextTargetStats[StatisticsKey.MoveSpeed] * 100, true);
+                    poisonDuration = UpgradeText(targetStats[StatisticsKey.AbilityTime], nextTargetStats[StatisticsKey.AbilityTime], false);
                 }
                 else
                 {
                     poisonArrowChance = RedText(triggerChance * 100, false);
-                    poisonDamage = RedText(dic3[StatisticsKey.HealthReducedRecovery], false);
-                    atkspeed = RedText(dic3[StatisticsKey.AttackSpeed] * 100, true);
-                    movspeed = RedText(dic3[StatisticsKey.MoveSpeed] * 100, true);
-                    poisonDuration = RedText(dic3[StatisticsKey.AbilityTime], false);
+                    poisonDamage = RedText(targetStats[StatisticsKey.HealthReducedRecovery], false);
+                    atkspeed = RedText(targetStats[StatisticsKey.AttackSpeed] * 100, true);
+                    movspeed = RedText(targetStats[StatisticsKey.MoveSpeed] * 100, true);
+                    poisonDuration = RedText(targetStats[StatisticsKey.AbilityTime], false);
                 }
                 
                 switch (PlayerInfo.CurrLanguage)
@@ -285,13 +285,13 @@ public class Localize_Skill : MonoBehaviour
 
                 if (isUpgrade)
                 {
-                    healthText = UpgradeText(dic1[StatisticsKey.Health], dic2[StatisticsKey.Health], false);
-                    healthRecovery = UpgradeText(dic1[StatisticsKey.HealthRecovery], dic2[StatisticsKey.HealthRecovery], false);
+                    healthText = UpgradeText(stats[StatisticsKey.Health], nextStats[StatisticsKey.Health], false);
+                    healthRecovery = UpgradeText(stats[StatisticsKey.HealthRecovery], nextStats[StatisticsKey.HealthRecovery], false);
                 }
                 else
                 {
-                    healthText = RedText(dic1[StatisticsKey.Health], false);
-                    healthRecovery = RedText(dic1[StatisticsKey.HealthRecovery], false);
+                    healthText = RedText(stats[StatisticsKey.Health], false);
+                    healthRecovery = RedText(stats[StatisticsKey.HealthRecovery], false);
                 }
 
                 switch (PlayerInfo.CurrLanguage)
@@ -320,13 +320,13 @@ public class Localize_Skill : MonoBehaviour
 
                 if (isUpgrade)
                 {
-                    lightningStrikeChance = UpgradeText(dic1[StatisticsKey.LightningStrikeChance] * 100, dic2[StatisticsKey.LightningStrikeChance] * 100, false);
-                    lightningStrikeDamage = UpgradeText(dic1[StatisticsKey.LightningStrikeDamage], dic2[StatisticsKey.LightningStrikeDamage], false);
+                    lightningStrikeChance = UpgradeText(stats[StatisticsKey.LightningStrikeChance] * 100, nextStats[StatisticsKey.LightningStrikeChance] * 100, false);
+                    lightningStrikeDamage = UpgradeText(stats[StatisticsKey.LightningStrikeDamage], nextStats[StatisticsKey.LightningStrikeDamage], false);
                 }
                 else
                 {
-                    lightningStrikeChance = RedText(dic1[StatisticsKey.LightningStrikeChance] * 100, false);
-                    lightningStrikeDamage = RedText(dic1[StatisticsKey.LightningStrikeDamage], false);
+                    lightningStrikeChance = RedText(stats[StatisticsKey.LightningStrikeChance] * 100, false);
+                    lightningStrikeDamage = RedText(stats[StatisticsKey.LightningStrikeDamage], false);
                 }
                 
 
@@ -358,16 +358,16 @@ public class Localize_Skill : MonoBehaviour
                 if (isUpgrade)
                 {
                     // Case 7 shows ArmorBreak as a percent (0.2 shows as "20") and takes the
-                    // duration from the dic3/dic4 stats.
+                    // duration from targetStats/nextTargetStats.
                     iceArrowChance = UpgradeText(triggerChance * 100, nextTriggerChance * 100, false);
-                    damageBuff = UpgradeText(dic3[StatisticsKey.ArmorBreak] * 100, dic4[StatisticsKey.ArmorBreak] * 100, false);
-                    duration = UpgradeText(dic3[StatisticsKey.AbilityTime], dic4[StatisticsKey.AbilityTime], false);
+                    damageBuff = UpgradeText(targetStats[StatisticsKey.ArmorBreak] * 100, nextTargetStats[StatisticsKey.ArmorBreak] * 100, false);
+                    duration = UpgradeText(targetStats[StatisticsKey.AbilityTime], nextTargetStats[StatisticsKey.AbilityTime], false);
                 }
                 else
                 {
                     iceArrowChance = RedText(triggerChance * 100, false);
-                    damageBuff = RedText(dic3[StatisticsKey.ArmorBreak] * 100, false);
-                    duration = RedText(dic3[StatisticsKey.AbilityTime], false);
+                    damageBuff = RedText(targetStats[StatisticsKey.ArmorBreak] * 100, false);
+                    duration = RedText(targetStats[StatisticsKey.AbilityTime], false);
                 }
 
                 
@@ -398,14 +398,14 @@ public class Localize_Skill : MonoBehaviour
 
                 if (isUpgrade)
                 {
-                    wingAtkSpeed = UpgradeText(dic1[StatisticsKey.AttackSpeed] * 100, dic2[StatisticsKey.AttackSpeed] * 100, true);
-                    wingDefense = UpgradeText(dic1[StatisticsKey.Defense], dic2[StatisticsKey.Defense], false);
+                    wingAtkSpeed = UpgradeText(stats[StatisticsKey.AttackSpeed] * 100, nextStats[StatisticsKey.AttackSpeed] * 100, true);
+                    wingDefense = UpgradeText(stats[StatisticsKey.Defense], nextStats[StatisticsKey.Defense], false);
 
                 }
                 else
                 {
-                    wingAtkSpeed = RedText(dic1[StatisticsKey.AttackSpeed] * 100, true);
-                    wingDefense = RedText(dic1[StatisticsKey.Defense], false);
+                    wingAtkSpeed = RedText(stats[StatisticsKey.AttackSpeed] * 100, true);
+                    wingDefense = RedText(stats[StatisticsKey.Defense], false);
                 }
 
                 switch (PlayerInfo.CurrLanguage)
@@ -435,13 +435,13 @@ public class Localize_Skill : MonoBehaviour
 
                 if (isUpgrade)
                 {
-                    atkPower = UpgradeText(dic1[StatisticsKey.AttackPower] * 100, dic2[StatisticsKey.AttackPower] * 100, true);
-                    faithPower = UpgradeText(dic1[StatisticsKey.HealthPower] * 100, dic2[StatisticsKey.HealthPower] * 100, true);
+                    atkPower = UpgradeText(stats[StatisticsKey.AttackPower] * 100, nextStats[StatisticsKey.AttackPower] * 100, true);
+                    faithPower = UpgradeText(stats[StatisticsKey.HealthPower] * 100, nextStats[StatisticsKey.HealthPower] * 100, true);
                 }
                 else
                 {
-                    atkPower = RedText(dic1[StatisticsKey.AttackPower] * 100, true);
-                    faithPower = RedText(dic1[StatisticsKey.HealthPower] * 100, true);
+                    atkPower = RedText(stats[StatisticsKey.AttackPower] * 100, true);
+                    faithPower = RedText(stats[StatisticsKey.HealthPower] * 100, true);
                 }
 
 
@@ -471,11 +471,11 @@ public class Localize_Skill : MonoBehaviour
                 {
                     // The stored recovery value is multiplied by 20 before display, so a stored 5
                     // shows as "100" HP. The text then presents it as an instant amount.
-                    healthPotion_Recovery = UpgradeText(dic1[StatisticsKey.HealthInstantRecovery] * 20, dic2[StatisticsKey.HealthInstantRecovery] * 20, false);
+                    healthPotion_Recovery = UpgradeText(stats[StatisticsKey.HealthInstantRecovery] * 20, nextStats[StatisticsKey.HealthInstantRecovery] * 20, false);
                 }
                 else
                 {
-                    healthPotion_Recovery = RedText(dic1[StatisticsKey.HealthInstantRecovery] * 20, false);
+                    healthPotion_Recovery = RedText(stats[StatisticsKey.HealthInstantRecovery] * 20, false);
                 }
 
 
@@ -504,13 +504,13 @@ public class Localize_Skill : MonoBehaviour
 
                 if (isUpgrade)
                 {
-                    attackPower = UpgradeText(dic1[StatisticsKey.AttackPower] * 100, dic2[StatisticsKey.AttackPower] * 100, true);
-                    magicPower = UpgradeText(dic1[StatisticsKey.MagicAttackPower] * 100, dic2[StatisticsKey.MagicAttackPower] * 100, true);
+                    attackPower = UpgradeText(stats[StatisticsKey.AttackPower] * 100, nextStats[StatisticsKey.AttackPower] * 100, true);
+                    magicPower = UpgradeText(stats[StatisticsKey.MagicAttackPower] * 100, nextStats[StatisticsKey.MagicAttackPower] * 100, true);
                 }
                 else
                 {
-                    attackPower = RedText(dic1[StatisticsKey.AttackPower] * 100, true);
-                    magicPower = RedText(dic1[StatisticsKey.MagicAttackPower] * 100, true);
+                    attackPower = RedText(stats[StatisticsKey.AttackPower] * 100, true);
+                    magicPower = RedText(stats[StatisticsKey.MagicAttackPower] * 100, true);
                 }
 
 
@@ -575,13 +575,13 @@ public class Localize_Skill : MonoBehaviour
 
                 if (isUpgrade)
                 {
-                    cursedAtk = UpgradeText(dic1[StatisticsKey.AttackDamage], dic2[StatisticsKey.AttackDamage], false);
-                    cursedCrit = UpgradeText(dic1[StatisticsKey.CriticalHitChance] * 100, dic2[StatisticsKey.CriticalHitChance] * 100, true);
+                    cursedAtk = UpgradeText(stats[StatisticsKey.AttackDamage], nextStats[StatisticsKey.AttackDamage], false);
+                    cursedCrit = UpgradeText(stats[StatisticsKey.CriticalHitChance] * 100, nextStats[StatisticsKey.CriticalHitChance] * 100, true);
                 }
                 else
                 {
-                    cursedAtk = RedText(dic1[StatisticsKey.AttackDamage], false);
-                    cursedCrit = RedText(dic1[StatisticsKey.CriticalHitChance] * 100, true);
+                    cursedAtk = RedText(stats[StatisticsKey.AttackDamage], false);
+                    cursedCrit = RedText(stats[StatisticsKey.CriticalHitChance] * 100, true);
                 }
 
                 switch (PlayerInfo.CurrLanguage)
@@ -611,13 +611,13 @@ public class Localize_Skill : MonoBehaviour
 
                 if (isUpgrade)
                 {
-                    magicAtk = UpgradeText(dic1[StatisticsKey.MagicAttackPower] * 100, dic2[StatisticsKey.MagicAttackPower] * 100, true);
-                    mpRecovery = UpgradeText(dic1[StatisticsKey.ManaRecovery], dic2[StatisticsKey.ManaRecovery], false);
+                    magicAtk = UpgradeText(stats[StatisticsKey.MagicAttackPower] * 100, nextStats[StatisticsKey.MagicAttackPower] * 100, true);
+                    mpRecovery = UpgradeText(stats[StatisticsKey.ManaRecovery], nextStats[StatisticsKey.ManaRecovery], false);
                 }
                 else
                 {
-                    magicAtk = RedText(dic1[StatisticsKey.MagicAttackPower] * 100, true);
-                    mpRecovery = RedText(dic1[StatisticsKey.ManaRecovery], false);
+                    magicAtk = RedText(stats[StatisticsKey.MagicAttackPower] * 100, true);
+                    mpRecovery = RedText(stats[StatisticsKey.ManaRecovery], false);
                 }
 
                 switch (PlayerInfo.CurrLanguage)
@@ -646,14 +646,14 @@ public class Localize_Skill : MonoBehaviour
 
                 if (isUpgrade)
                 {
-                    chainChance = UpgradeText(dic1[StatisticsKey.ChainLightningChance] * 100, dic2[StatisticsKey.ChainLightningChance] * 100, false);
-                    chainDamage = UpgradeText(dic1[StatisticsKey.ChainLightningDamage], dic2[StatisticsKey.ChainLightningDamage], false);
+                    chainChance = UpgradeText(stats[StatisticsKey.ChainLightningChance] * 100, nextStats[StatisticsKey.ChainLightningChance] * 100, false);
+                    chainDamage = UpgradeText(stats[StatisticsKey.ChainLightningDamage], nextStats[StatisticsKey.ChainLightningDamage], false);
                     
                 }
                 else
                 {
-                    chainChance = RedText(dic1[StatisticsKey.ChainLightningChance] * 100, false);
-                    chainDamage = RedText(dic1[StatisticsKey.ChainLightningDamage], false);
+                    chainChance = RedText(stats[StatisticsKey.ChainLightningChance] * 100, false);
+                    chainDamage = RedText(stats[StatisticsKey.ChainLightningDamage], false);
                 }
 
                 switch (PlayerInfo.CurrLanguage)
@@ -680,11 +680,11 @@ public class Localize_Skill : MonoBehaviour
                 string rainDamage = "";
                 if (isUpgrade)
                 {
-                    rainDamage = UpgradeText(dic1[StatisticsKey.MagicAttackDamage], dic2[StatisticsKey.MagicAttackDamage], false);
+                    rainDamage = UpgradeText(stats[StatisticsKey.MagicAttackDamage], nextStats[StatisticsKey.MagicAttackDamage], false);
                 }
                 else
                 {
-                    rainDamage = RedText(dic1[StatisticsKey.MagicAttackDamage], false);
+                    rainDamage = RedText(stats[StatisticsKey.MagicAttackDamage], false);
                 }
                 // Range comes from SkillBases and is truncated, so 2.9 shows as "2". Unlike the
                 // stats, it does not change with level and has no upgrade preview.
@@ -716,11 +716,11 @@ public class Localize_Skill : MonoBehaviour
                 string avoidability = "";
                 if (isUpgrade)
                 {
-                    avoidability = UpgradeText(dic1[StatisticsKey.Avoidability] * 100, dic2[StatisticsKey.Avoidability] * 100, true);
+                    avoidability = UpgradeText(stats[StatisticsKey.Avoidability] * 100, nextStats[StatisticsKey.Avoidability] * 100, true);
                 }
                 else
                 {
-                    avoidability = RedText(dic1[StatisticsKey.Avoidability] * 100, true);
+                    avoidability = RedText(stats[StatisticsKey.Avoidability] * 100, true);
                 }
 
                 switch (PlayerInfo.CurrLanguage)
@@ -749,13 +749,13 @@ public class Localize_Skill : MonoBehaviour
 
                 if (isUpgrade)
                 {
-                    flagatk = UpgradeText(dic1[StatisticsKey.AttackDamage], dic2[StatisticsKey.AttackDamage], false);
-                    flagAtkPower = UpgradeText(dic1[StatisticsKey.AttackPower] * 100, dic2[StatisticsKey.AttackPower] * 100, true);
+                    flagatk = UpgradeText(stats[StatisticsKey.AttackDamage], nextStats[StatisticsKey.AttackDamage], false);
+                    flagAtkPower = UpgradeText(stats[StatisticsKey.AttackPower] * 100, nextStats[StatisticsKey.AttackPower] * 100, true);
                 }
                 else
                 {
-                    flagatk = RedText(dic1[StatisticsKey.AttackDamage], false);
-                    flagAtkPower = RedText(dic1[StatisticsKey.AttackPower] * 100, true);
+                    flagatk = RedText(stats[StatisticsKey.AttackDamage], false);
+                    flagAtkPower = RedText(stats[StatisticsKey.AttackPower] * 100, true);
                 }
 
                 switch (PlayerInfo.CurrLanguage)
@@ -781,11 +781,11 @@ public class Localize_Skill : MonoBehaviour
                 string lightningOrbDamage = "";
                 if (isUpgrade)
                 {
-                    lightningOrbDamage = UpgradeText(dic1[StatisticsKey.MagicAttackDamage], dic2[StatisticsKey.MagicAttackDamage], false);
+                    lightningOrbDamage = UpgradeText(stats[StatisticsKey.MagicAttackDamage], nextStats[StatisticsKey.MagicAttackDamage], false);
                 }
                 else
                 {
-                    lightningOrbDamage = RedText(dic1[StatisticsKey.MagicAttackDamage], false);
+                    lightningOrbDamage = RedText(stats[StatisticsKey.MagicAttackDamage], false);
                 }
 
                 switch (PlayerInfo.CurrLanguage)
@@ -814,13 +814,13 @@ public class Localize_Skill : MonoBehaviour
 
                 if (isUpgrade)
                 {
-                    healthHelmet = UpgradeText(dic1[StatisticsKey.Health], dic2[StatisticsKey.Health], false);
-                    atkSpdHelmet = UpgradeText(dic1[StatisticsKey.AttackSpeed] * 100, dic2[StatisticsKey.AttackSpeed] * 100, true);
+                    healthHelmet = UpgradeText(stats[StatisticsKey.Health], nextStats[StatisticsKey.Health], false);
+                    atkSpdHelmet = UpgradeText(stats[StatisticsKey.AttackSpeed] * 100, nextStats[StatisticsKey.AttackSpeed] * 100, true);
                 }
                 else
                 {
-                    healthHelmet = RedText(dic1[StatisticsKey.Health], false);
-                    atkSpdHelmet = RedText(dic1[StatisticsKey.AttackSpeed] * 100, true);
+                    healthHelmet = RedText(stats[StatisticsKey.Health], false);
+                    atkSpdHelmet = RedText(stats[StatisticsKey.AttackSpeed] * 100, true);
                 }
 
                 switch (PlayerInfo.CurrLanguage)
@@ -849,13 +849,13 @@ public class Localize_Skill : MonoBehaviour
 
                 if (isUpgrade)
                 {
-                    maskAtk = UpgradeText(dic1[StatisticsKey.LockAttackDamage], dic2[StatisticsKey.LockAttackDamage], false);
-                    maskArmor = UpgradeText(dic1[StatisticsKey.LockArmor], dic2[StatisticsKey.LockArmor], false);
+                    maskAtk = UpgradeText(stats[StatisticsKey.LockAttackDamage], nextStats[StatisticsKey.LockAttackDamage], false);
+                    maskArmor = UpgradeText(stats[StatisticsKey.LockArmor], nextStats[StatisticsKey.LockArmor], false);
                 }
                 else
                 {
-                    maskAtk = RedText(dic1[StatisticsKey.LockAttackDamage], false);
-                    maskArmor = RedText(dic1[StatisticsKey.LockArmor], false);
+                    maskAtk = RedText(stats[StatisticsKey.LockAttackDamage], false);
+                    maskArmor = RedText(stats[StatisticsKey.LockArmor], false);
                 }
                 switch (PlayerInfo.CurrLanguage)
                 {
@@ -884,13 +884,13 @@ public class Localize_Skill : MonoBehaviour
 
                 if (isUpgrade)
                 {
-                    armorDefense = UpgradeText(dic1[StatisticsKey.Defense], dic2[StatisticsKey.Defense], false);
-                    armorHealth = UpgradeText(dic1[StatisticsKey.Health], dic2[StatisticsKey.Health], false);
+                    armorDefense = UpgradeText(stats[StatisticsKey.Defense], nextStats[StatisticsKey.Defense], false);
+                    armorHealth = UpgradeText(stats[StatisticsKey.Health], nextStats[StatisticsKey.Health], false);
                 }
                 else
                 {
-                    armorDefense = RedText(dic1[StatisticsKey.Defense], false);
-                    armorHealth = RedText(dic1[StatisticsKey.Health], false);
+                    armorDefense = RedText(stats[StatisticsKey.Defense], false);
+                    armorHealth = RedText(stats[StatisticsKey.Health], false);
                 }
 
                 switch (PlayerInfo.CurrLanguage)
@@ -918,11 +918,11 @@ public class Localize_Skill : MonoBehaviour
                 {
                     // The invulnerability time shows one decimal place, but the cooldown below
                     // comes from SkillBases and is written with plain ToString.
-                    shieldInvincibleTime = UpgradeText(dic1[StatisticsKey.AbilityTime], dic2[StatisticsKey.AbilityTime], true);
+                    shieldInvincibleTime = UpgradeText(stats[StatisticsKey.AbilityTime], nextStats[StatisticsKey.AbilityTime], true);
                 }
                 else
                 {
-                    shieldInvincibleTime = RedText(dic1[StatisticsKey.AbilityTime], true);
+                    shieldInvincibleTime = RedText(stats[StatisticsKey.AbilityTime], true);
                 }
 
                 switch (PlayerInfo.CurrLanguage)
@@ -953,11 +953,11 @@ public class Localize_Skill : MonoBehaviour
 
                 if (isUpgrade)
                 {
-                    damage = UpgradeText(dic1[StatisticsKey.MagicAttackPower] * 100, dic2[StatisticsKey.MagicAttackPower] * 100, false);
+                    damage = UpgradeText(stats[StatisticsKey.MagicAttackPower] * 100, nextStats[StatisticsKey.MagicAttackPower] * 100, false);
                 }
                 else
                 {
-                    damage = RedText(dic1[StatisticsKey.MagicAttackPower] * 100, false);
+                    damage = RedText(stats[StatisticsKey.MagicAttackPower] * 100, false);
                 }
 
                 switch (PlayerInfo.CurrLanguage)
@@ -986,13 +986,13 @@ public class Localize_Skill : MonoBehaviour
 
                 if (isUpgrade)
                 {
-                    runDefense = UpgradeText(dic1[StatisticsKey.Defense], dic2[StatisticsKey.Defense], false);
-                    runDamage = UpgradeText(dic1[StatisticsKey.MagicAttackPower] * 100, dic2[StatisticsKey.MagicAttackPower] * 100, true);
+                    runDefense = UpgradeText(stats[StatisticsKey.Defense], nextStats[StatisticsKey.Defense], false);
+                    runDamage = UpgradeText(stats[StatisticsKey.MagicAttackPower] * 100, nextStats[StatisticsKey.MagicAttackPower] * 100, true);
                 }
                 else
                 {
-                    runDefense = RedText(dic1[StatisticsKey.Defense], false);
-                    runDamage = RedText(dic1[StatisticsKey.MagicAttackPower] * 100, true);
+                    runDefense = RedText(stats[StatisticsKey.Defense], false);
+                    runDamage = RedText(stats[StatisticsKey.MagicAttackPower] * 100, true);
                 }
 
                 switch (PlayerInfo.CurrLanguage)
@@ -1024,13 +1024,13 @@ public class Localize_Skill : MonoBehaviour
 
                 if (isUpgrade)
                 {
-                    deathBombChance = UpgradeText(dic1[StatisticsKey.DeathBombChance] * 100, dic2[StatisticsKey.DeathBombChance] * 100, false);
-                    deathBombDamage = UpgradeText(dic1[StatisticsKey.DeathBombDamage], dic2[StatisticsKey.DeathBombDamage], false);
+                    deathBombChance = UpgradeText(stats[StatisticsKey.DeathBombChance] * 100, nextStats[StatisticsKey.DeathBombChance] * 100, false);
+                    deathBombDamage = UpgradeText(stats[StatisticsKey.DeathBombDamage], nextStats[StatisticsKey.DeathBombDamage], false);
                 }
                 else
                 {
-                    deathBombChance = RedText(dic1[StatisticsKey.DeathBombChance] * 100, false);
-                    deathBombDamage = RedText(dic1[StatisticsKey.DeathBombDamage], false);
+                    deathBombChance = RedText(stats[StatisticsKey.DeathBombChance] * 100, false);
+                    deathBombDamage = RedText(stats[StatisticsKey.DeathBombDamage], false);
                 }
 
                 switch (PlayerInfo.CurrLanguage)
@@ -1061,15 +1061,15 @@ public class Localize_Skill : MonoBehaviour
 
                 if (isUpgrade)
                 {
-                    bombDamage = UpgradeText(dic1[StatisticsKey.MagicAttackDamage], dic2[StatisticsKey.MagicAttackDamage], false);
+                    bombDamage = UpgradeText(stats[StatisticsKey.MagicAttackDamage], nextStats[StatisticsKey.MagicAttackDamage], false);
                     // StunSkillPower is shown with one decimal place and labelled in seconds. The
                     // stun length in case 28 is instead fixed text.
-                    bombStunDuration = UpgradeText(dic1[StatisticsKey.StunSkillPower], dic2[StatisticsKey.StunSkillPower], true);
+                    bombStunDuration = UpgradeText(stats[StatisticsKey.StunSkillPower], nextStats[StatisticsKey.StunSkillPower], true);
                 }
                 else
                 {
-                    bombDamage = RedText(dic1[StatisticsKey.MagicAttackDamage], false);
-                    bombStunDuration = RedText(dic1[StatisticsKey.StunSkillPower], true);
+                    bombDamage = RedText(stats[StatisticsKey.MagicAttackDamage], false);
+                    bombStunDuration = RedText(stats[StatisticsKey.StunSkillPower], true);
                 }
 
                 switch (PlayerInfo.CurrLanguage)
@@ -1099,18 +1099,18 @@ public class Localize_Skill : MonoBehaviour
 
                 if (isUpgrade)
                 {
-                    stunring_atkSpeed = UpgradeText(dic1[StatisticsKey.AttackSpeed] * 100, dic2[StatisticsKey.AttackSpeed] * 100, true);
-                    stunring_chance = UpgradeText(dic1[StatisticsKey.StunChance] * 100, dic2[StatisticsKey.StunChance] * 100, false);
+                    stunring_atkSpeed = UpgradeText(stats[StatisticsKey.AttackSpeed] * 100, nextStats[StatisticsKey.AttackSpeed] * 100, true);
+                    stunring_chance = UpgradeText(stats[StatisticsKey.StunChance] * 100, nextStats[StatisticsKey.StunChance] * 100, false);
                     // This return value is discarded, so StunPower has no effect on the text. The
                     // description states a fixed 1-second stun.
-                    UpgradeText(dic1[StatisticsKey.StunPower], dic2[StatisticsKey.StunPower], true);
+                    UpgradeText(stats[StatisticsKey.StunPower], nextStats[StatisticsKey.StunPower], true);
                 }
                 else
                 {
-                    stunring_atkSpeed = RedText(dic1[StatisticsKey.AttackSpeed] * 100, true);
-                    stunring_chance = RedText(dic1[StatisticsKey.StunChance] * 100, false);
+                    stunring_atkSpeed = RedText(stats[StatisticsKey.AttackSpeed] * 100, true);
+                    stunring_chance = RedText(stats[StatisticsKey.StunChance] * 100, false);
                     // This result is discarded as well, matching the upgrade branch.
-                    RedText(dic1[StatisticsKey.StunPower], true);
+                    RedText(stats[StatisticsKey.StunPower], true);
                 }
 
                 switch (PlayerInfo.CurrLanguage)
@@ -1138,13 +1138,13 @@ public class Localize_Skill : MonoBehaviour
 
                 if (isUpgrade)
                 {
-                    atkspeedMFairing = UpgradeText(dic1[StatisticsKey.AttackSpeed] * 100, dic2[StatisticsKey.AttackSpeed] * 100, true);
-                    manaMFairing = UpgradeText(dic1[StatisticsKey.ManaRecovery], dic2[StatisticsKey.ManaRecovery], false);
+                    atkspeedMFairing = UpgradeText(stats[StatisticsKey.AttackSpeed] * 100, nextStats[StatisticsKey.AttackSpeed] * 100, true);
+                    manaMFairing = UpgradeText(stats[StatisticsKey.ManaRecovery], nextStats[StatisticsKey.ManaRecovery], false);
                 }
                 else
                 {
-                    atkspeedMFairing = RedText(dic1[StatisticsKey.AttackSpeed] * 100, true);
-                    manaMFairing = RedText(dic1[StatisticsKey.ManaRecovery], false);
+                    atkspeedMFairing = RedText(stats[StatisticsKey.AttackSpeed] * 100, true);
+                    manaMFairing = RedText(stats[StatisticsKey.ManaRecovery], false);
                 }
 
                 switch (PlayerInfo.CurrLanguage)
@@ -1174,19 +1174,19 @@ public class Localize_Skill : MonoBehaviour
 
                 if (isUpgrade)
                 {
-                    durationStorm = UpgradeText(dic1[StatisticsKey.AbilityTime], dic2[StatisticsKey.AbilityTime], false);
+                    durationStorm = UpgradeText(stats[StatisticsKey.AbilityTime], nextStats[StatisticsKey.AbilityTime], false);
                     // Every figure in this case uses the integer form, so fractional percents such
                     // as 12.5 show as "12".
-                    speedStorm = UpgradeText(dic1[StatisticsKey.AttackSpeed] * 100, dic2[StatisticsKey.AttackSpeed] * 100, false);
-                    atkStorm = UpgradeText(dic1[StatisticsKey.AttackPower] * 100, dic2[StatisticsKey.AttackPower] * 100, false);
-                    defStorm = UpgradeText(dic1[StatisticsKey.Defense], dic2[StatisticsKey.Defense], false);
+                    speedStorm = UpgradeText(stats[StatisticsKey.AttackSpeed] * 100, nextStats[StatisticsKey.AttackSpeed] * 100, false);
+                    atkStorm = UpgradeText(stats[StatisticsKey.AttackPower] * 100, nextStats[StatisticsKey.AttackPower] * 100, false);
+                    defStorm = UpgradeText(stats[StatisticsKey.Defense], nextStats[StatisticsKey.Defense], false);
                 }
                 else
                 {
-                    durationStorm = RedText(dic1[StatisticsKey.AbilityTime], false);
-                    speedStorm = RedText(dic1[StatisticsKey.AttackSpeed] * 100, false);
-                    atkStorm = RedText(dic1[StatisticsKey.AttackPower] * 100, false);
-                    defStorm = RedText(dic1[StatisticsKey.Defense], false);
+                    durationStorm = RedText(stats[StatisticsKey.AbilityTime], false);
+                    speedStorm = RedText(stats[StatisticsKey.AttackSpeed] * 100, false);
+                    atkStorm = RedText(stats[StatisticsKey.AttackPower] * 100, false);
+                    defStorm = RedText(stats[StatisticsKey.Defense], false);
                 }
 
                 switch (PlayerInfo.CurrLanguage)
@@ -1214,13 +1214,13 @@ public class Localize_Skill : MonoBehaviour
 
                 if (isUpgrade)
                 {
-                    boostBowAtk = UpgradeText(dic1[StatisticsKey.AttackDamage], dic2[StatisticsKey.AttackDamage], false);
-                    pierceChance = UpgradeText(dic1[StatisticsKey.PierceChance] * 100, dic2[StatisticsKey.PierceChance] * 100, true);
+                    boostBowAtk = UpgradeText(stats[StatisticsKey.AttackDamage], nextStats[StatisticsKey.AttackDamage], false);
+                    pierceChance = UpgradeText(stats[StatisticsKey.PierceChance] * 100, nextStats[StatisticsKey.PierceChance] * 100, true);
                 }
                 else
                 {
-                    boostBowAtk = RedText(dic1[StatisticsKey.AttackDamage], false);
-                    pierceChance = RedText(dic1[StatisticsKey.PierceChance] * 100, true);
+                    boostBowAtk = RedText(stats[StatisticsKey.AttackDamage], false);
+                    pierceChance = RedText(stats[StatisticsKey.PierceChance] * 100, true);
                 }
 
                 switch (PlayerInfo.CurrLanguage)
@@ -1249,13 +1249,13 @@ public class Localize_Skill : MonoBehaviour
 
                 if (isUpgrade)
                 {
-                    mPowerChance = UpgradeText(dic1[StatisticsKey.PowerMeteorChance] * 100, dic2[StatisticsKey.PowerMeteorChance] * 100, false);
-                    mPowerDamage = UpgradeText(dic1[StatisticsKey.PowerMeteorDamage], dic2[StatisticsKey.PowerMeteorDamage], false);
+                    mPowerChance = UpgradeText(stats[StatisticsKey.PowerMeteorChance] * 100, nextStats[StatisticsKey.PowerMeteorChance] * 100, false);
+                    mPowerDamage = UpgradeText(stats[StatisticsKey.PowerMeteorDamage], nextStats[StatisticsKey.PowerMeteorDamage], false);
                 }
                 else
                 {
-                    mPowerChance = RedText(dic1[StatisticsKey.PowerMeteorChance] * 100, false);
-                    mPowerDamage = RedText(dic1[StatisticsKey.PowerMeteorDamage], false);
+                    mPowerChance = RedText(stats[StatisticsKey.PowerMeteorChance] * 100, false);
+                    mPowerDamage = RedText(stats[StatisticsKey.PowerMeteorDamage], false);
                 }
 
                 switch (PlayerInfo.CurrLanguage)
@@ -1285,13 +1285,13 @@ public class Localize_Skill : MonoBehaviour
 
                 if (isUpgrade)
                 {
-                    weaponDefense = UpgradeText(dic1[StatisticsKey.Defense], dic2[StatisticsKey.Defense], false);
-                    weaponAtkPower = UpgradeText(dic1[StatisticsKey.AttackPower] * 100, dic2[StatisticsKey.AttackPower] * 100, true);
+                    weaponDefense = UpgradeText(stats[StatisticsKey.Defense], nextStats[StatisticsKey.Defense], false);
+                    weaponAtkPower = UpgradeText(stats[StatisticsKey.AttackPower] * 100, nextStats[StatisticsKey.AttackPower] * 100, true);
                 }
                 else
                 {
-                    weaponDefense = RedText(dic1[StatisticsKey.Defense], false);
-                    weaponAtkPower = RedText(dic1[StatisticsKey.AttackPower] * 100, true);
+                    weaponDefense = RedText(stats[StatisticsKey.Defense], false);
+                    weaponAtkPower = RedText(stats[StatisticsKey.AttackPower] * 100, true);
                 }
 
                 switch (PlayerInfo.CurrLanguage)
@@ -1321,13 +1321,13 @@ public class Localize_Skill : MonoBehaviour
 
                 if (isUpgrade)
                 {
-                    hornHealth = UpgradeText(dic1[StatisticsKey.Health], dic2[StatisticsKey.Health], false);
-                    hornDamageRefelection = UpgradeText(dic1[StatisticsKey.DamageReflection] * 100, dic2[StatisticsKey.DamageReflection] * 100, false);
+                    hornHealth = UpgradeText(stats[StatisticsKey.Health], nextStats[StatisticsKey.Health], false);
+                    hornDamageRefelection = UpgradeText(stats[StatisticsKey.DamageReflection] * 100, nextStats[StatisticsKey.DamageReflection] * 100, false);
                 }
                 else
                 {
-                    hornHealth = RedText(dic1[StatisticsKey.Health], false);
-                    hornDamageRefelection = RedText(dic1[StatisticsKey.DamageReflection] * 100, false);
+                    hornHealth = RedText(stats[StatisticsKey.Health], false);
+                    hornDamageRefelection = RedText(stats[StatisticsKey.DamageReflection] * 100, false);
                 }
 
                 switch (PlayerInfo.CurrLanguage)
@@ -1356,13 +1356,13 @@ public class Localize_Skill : MonoBehaviour
 
                 if (isUpgrade)
                 {
-                    mana = UpgradeText(dic1[StatisticsKey.Mana], dic2[StatisticsKey.Mana], false);
-                    manaRecovery = UpgradeText(dic1[StatisticsKey.ManaRecovery], dic2[StatisticsKey.ManaRecovery], false);
+                    mana = UpgradeText(stats[StatisticsKey.Mana], nextStats[StatisticsKey.Mana], false);
+                    manaRecovery = UpgradeText(stats[StatisticsKey.ManaRecovery], nextStats[StatisticsKey.ManaRecovery], false);
                 }
                 else
                 {
-                    mana = RedText(dic1[StatisticsKey.Mana], false);
-                    manaRecovery = RedText(dic1[StatisticsKey.ManaRecovery], false);
+                    mana = RedText(stats[StatisticsKey.Mana], false);
+                    manaRecovery = RedText(stats[StatisticsKey.ManaRecovery], false);
                 }
 
                 switch (PlayerInfo.CurrLanguage)
