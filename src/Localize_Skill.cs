@@ -535,32 +535,32 @@ public class Localize_Skill : MonoBehaviour
 
             case 12:
 
-                string shootthreeChance = "";
+                string multipleArrowsChance = "";
                 if (isUpgrade)
                 {
                     // The trigger chance keeps one decimal place here, unlike cases 4 and 7 where
                     // it is rounded to a whole number.
-                    shootthreeChance = UpgradeText(triggerChance * 100, nextTriggerChance * 100, true);
+                    multipleArrowsChance = UpgradeText(triggerChance * 100, nextTriggerChance * 100, true);
                 }
                 else
                 {
-                    shootthreeChance = RedText(triggerChance * 100, true);
+                    multipleArrowsChance = RedText(triggerChance * 100, true);
                 }
 
                 switch (PlayerInfo.CurrLanguage)
                 {
                     // The count of 5 arrows is fixed text in every language. It is not read from
                     // game data.
-                    case LanguageKey.Korean: return shootthreeChance + "% 확률로 5개의 화살을 발사합니다";
-                    case LanguageKey.English: return shootthreeChance + "% chance to fire 5 arrows";
-                    case LanguageKey.ChinaSimplified: return shootthreeChance + "% 几率发射 5 支箭";
-                    case LanguageKey.ChinaTraditional: return shootthreeChance + "% 機率發射 5 支箭";
-                    case LanguageKey.Deutsch: return shootthreeChance + "% Chance, 5 Pfeile abzufeuern";
-                    case LanguageKey.Japanese: return shootthreeChance + "%の確率で矢を5本発射する";
-                    case LanguageKey.Espanol: return shootthreeChance + "% de probabilidad de disparar 5 flechas";
-                    case LanguageKey.Francais: return shootthreeChance + "% de chance de tirer 5 flèches";
-                    case LanguageKey.Italiano: return "Probabilità dell'" + shootthreeChance + "% di scoccare 5 frecce";
-                    case LanguageKey.Russian: return shootthreeChance + "% шанс выпустить 5 стрел";
+                    case LanguageKey.Korean: return multipleArrowsChance + "% 확률로 5개의 화살을 발사합니다";
+                    case LanguageKey.English: return multipleArrowsChance + "% chance to fire 5 arrows";
+                    case LanguageKey.ChinaSimplified: return multipleArrowsChance + "% 几率发射 5 支箭";
+                    case LanguageKey.ChinaTraditional: return multipleArrowsChance + "% 機率發射 5 支箭";
+                    case LanguageKey.Deutsch: return multipleArrowsChance + "% Chance, 5 Pfeile abzufeuern";
+                    case LanguageKey.Japanese: return multipleArrowsChance + "%の確率で矢を5本発射する";
+                    case LanguageKey.Espanol: return multipleArrowsChance + "% de probabilidad de disparar 5 flechas";
+                    case LanguageKey.Francais: return multipleArrowsChance + "% de chance de tirer 5 flèches";
+                    case LanguageKey.Italiano: return "Probabilità dell'" + multipleArrowsChance + "% di scoccare 5 frecce";
+                    case LanguageKey.Russian: return multipleArrowsChance + "% шанс выпустить 5 стрел";
                     default:
 
                         break;
