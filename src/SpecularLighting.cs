@@ -15,7 +15,7 @@ public class SpecularLighting : MonoBehaviour
         // Fetched again here in case Update runs before Start has assigned it.
         if (!this.waterBase)
             this.waterBase = (WaterBase) this.gameObject.GetComponent(typeof (WaterBase));
-        if (!(bool) ((UnityEngine.Object) this.specularLight) || !(bool) ((UnityEngine.Object) this.waterBase.sharedMaterial))
+        if (!this.specularLight || !this.waterBase.sharedMaterial)
             return;
         // The Vector3 to Vector4 conversion sets w to 0.
         this.waterBase.sharedMaterial.SetVector("_WorldLightDir", (Vector4) this.specularLight.transform.forward);

@@ -15,14 +15,14 @@ public class WaterTile : MonoBehaviour
     /// </summary>
     private void AcquireComponents()
     {
-        if (!(bool) ((UnityEngine.Object) this.reflection)) {
-            if ((bool) ((UnityEngine.Object) this.transform.parent))
+        if (!this.reflection) {
+            if (this.transform.parent)
                 this.reflection = this.transform.parent.GetComponent<PlanarReflection>();
             else
                 this.reflection = this.transform.GetComponent<PlanarReflection>();
         }
-        if (!(bool) ((UnityEngine.Object) this.waterBase)) {
-            if ((bool) ((UnityEngine.Object) this.transform.parent))
+        if (!this.waterBase) {
+            if (this.transform.parent)
                 this.waterBase = this.transform.parent.GetComponent<WaterBase>();
             else
                 this.waterBase = this.transform.GetComponent<WaterBase>();
@@ -35,9 +35,9 @@ public class WaterTile : MonoBehaviour
     /// </summary>
     public void OnWillRenderObject()
     {
-        if ((bool) ((UnityEngine.Object) this.reflection))
+        if (this.reflection)
             this.reflection.WaterTileBeingRendered(this.transform, Camera.current);
-        if (!(bool) ((UnityEngine.Object) this.waterBase))
+        if (!this.waterBase)
             return;
         this.waterBase.WaterTileBeingRendered(this.transform, Camera.current);
     }
