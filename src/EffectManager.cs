@@ -71,7 +71,7 @@ public class EffectManager : Singleton<EffectManager>
 			{
 				return null;
 			}
-			gameObject = UnityEngine.Object.Instantiate(effectInstances[key]) as GameObject;
+			gameObject = UnityEngine.Object.Instantiate(effectInstances[key]);
 			activeEffects.Add(gameObject.GetComponent<GameEffect>());
 		}
 		else
@@ -82,7 +82,7 @@ public class EffectManager : Singleton<EffectManager>
 			{
 				return null;
 			}
-			gameObject = UnityEngine.Object.Instantiate(effectInstances[key]) as GameObject;
+			gameObject = UnityEngine.Object.Instantiate(effectInstances[key]);
 			activeEffects.Add(gameObject.GetComponent<GameEffect>());
 		}
 		if (gameObject == null)
@@ -165,7 +165,7 @@ public class EffectManager : Singleton<EffectManager>
 	{
 		if (!Singleton<GameEngine>.Instance.IsLoading)
 		{
-			if (!(effect == null))
+			if (effect != null)
 			{
 				// Detached from any parent so the pooled copy is not destroyed along with the
 				// actor it was attached to.
@@ -226,7 +226,7 @@ public class EffectManager : Singleton<EffectManager>
 	{
 		for (int i = 0; i < deleteEffects.Count; i++)
 		{
-			if (!(deleteEffects[i] == null))
+			if (deleteEffects[i] != null)
 			{
 				for (int j = 0; j < activeEffects.Count; j++)
 				{
