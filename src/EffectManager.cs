@@ -57,12 +57,12 @@ public class EffectManager : Singleton<EffectManager>
 
 	private GameObject GetEffect(GameActor parent, string key)
 	{
-		GameObject gameObject = null;
+		GameObject effect = null;
 		// A pooled copy is reused first; it is already in activeEffects from when it was
 		// instantiated, so it is not added again.
 		if (effects.ContainsKey(key) && effects[key].Count > 0)
 		{
-			gameObject = effects[key][0];
+			effect = effects[key][0];
 			effects[key].RemoveAt(0);
 		}
 		else if (effectInstances.ContainsKey(key))
@@ -71,8 +71,8 @@ public class EffectManager : Singleton<EffectManager>
 			{
 				return null;
 			}
-			gameObject = UnityEngine.Object.Instantiate(effectInstances[key]);
-			activeEffects.Add(gameObject.GetComponent<GameEffect>());
+			effect = UnityEngine.Object.Instantiate(effectInstances[key]);
+			activeEffects.Add(effect.GetComponent<GameEffect>());
 		}
 		else
 		{
@@ -82,16 +82,16 @@ public class EffectManager : Singleton<EffectManager>
 			{
 				return null;
 			}
-			gameObject = UnityEngine.Object.Instantiate(effectInstances[key]);
-			activeEffects.Add(gameObject.GetComponent<GameEffect>());
+			effect = UnityEngine.Object.Instantiate(effectInstances[key]);
+			activeEffects.Add(effect.GetComponent<GameEffect>());
 		}
-		if (gameObject == null)
+		if (effect == null)
 		{
 			return null;
 		}
 		// Init deactivates the object, so the caller must place it and then call SetActive(true).
-		gameObject.GetComponent<GameEffect>().Init(key, parent);
-		return gameObject;
+		effect.GetComponent<GameEffect>().Init(key, parent);
+		return effect;
 	}
 
 	private void SetEffectTransform(GameObject effect, Transform transform, Vector3 offset, FollowingType followType)
@@ -151,9 +151,9 @@ public class EffectManager : Singleton<EffectManager>
 		{
 			return null;
 		}
-		GameEffect component = effect.GetComponent<GameEffect>();
-		component.tf.position = startPosition;
-		component.tf.rotation = startQuaternion;
+		GameEffect gameEffect = effect.GetComponent<GameEffect>();
+		gameEffect.tf.position = startPosition;
+		gameEffect.tf.rotation = startQuaternion;
 		effect.SetActive(value: true);
 		return effect;
 	}
@@ -192,16 +192,16 @@ public class EffectManager : Singleton<EffectManager>
 
 	public void RemoveAll()
 	{
-		foreach (KeyValuePair<string, List<GameObject>> effect2 in effects)
+		foreach (KeyValuePair<string, List<GameObject>> pool in effects)
 		{
-			for (int i = 0; i < effect2.Value.Count; i++)
+			for (int i = 0; i < pool.Value.Count; i++)
 			{
-				if (effect2.Value[i] != null)
+				if (pool.Value[i] != null)
 				{
-					UnityEngine.Object.Destroy(effect2.Value[i]);
+					UnityEngine.Object.Destroy(pool.Value[i]);
 				}
 			}
-			effect2.Value.Clear();
+			pool.Value.Clear();
 		}
 		// Pooled objects are already destroyed above; deleted objects are destroyed here, and any
 		// other active effects are only dropped from the list.
@@ -240,22 +240,22 @@ public class EffectManager : Singleton<EffectManager>
 			}
 		}
 		deleteEffects.Clear();
-		int num = 0;
+		int index = 0;
 		// The index advances only when nothing was removed, so no entry is skipped. Destroyed
 		// objects compare equal to null in Unity and are removed here.
-		while (num < activeEffects.Count)
+		while (index < activeEffects.Count)
 		{
-			if (activeEffects[num] == null)
+			if (activeEffects[index] == null)
 			{
-				activeEffects.RemoveAt(num);
+				activeEffects.RemoveAt(index);
 			}
 			else
 			{
-				if (activeEffects[num].gameObject.activeSelf)
+				if (activeEffects[index].gameObject.activeSelf)
 				{
-					activeEffects[num].MyUpdate();
+					activeEffects[index].MyUpdate();
 				}
-				num++;
+				index++;
 			}
 		}
 	}
