@@ -70,7 +70,7 @@ public class GameEffect : MonoBehaviour
 		this.parent = parent;
 		localRotation = tf.rotation;
 		localPosition = tf.position;
-		base.gameObject.SetActive(value: false);
+		gameObject.SetActive(value: false);
 	}
 
 	public void SetFollow(Transform value, Vector3 offset)
@@ -85,7 +85,7 @@ public class GameEffect : MonoBehaviour
 		targetAnchor.hideFlags = HideFlags.HideAndDontSave;
 		targetAnchor.transform.parent = parent;
 		targetAnchor.transform.position = point;
-		targetAnchor.transform.rotation = base.transform.rotation;
+		targetAnchor.transform.rotation = transform.rotation;
 	}
 
 	public void SetShapeMesh(string name, SkinnedMeshRenderer mesh)
@@ -140,7 +140,7 @@ public class GameEffect : MonoBehaviour
 	{
 		if (targetAnchor != null)
 		{
-			UnityEngine.Object.Destroy(targetAnchor);
+			Destroy(targetAnchor);
 		}
 		// IsDelete chooses between going back to the pool and being destroyed.
 		if (!IsDelete)
