@@ -130,29 +130,29 @@ public class TrailTurbulence : UnityEngine.MonoBehaviour
 			return;
 		}
 		currentLifeTime += UnityEngine.Time.deltaTime;
-		UnityEngine.Vector3 vector = ((positions.Count != 0) ? positions[positions.Count - 1] : this.transform.position);
-		float magnitude = (this.transform.position - vector).magnitude;
-		if (magnitude > MinVertexDistance && positions.Count > 0)
+		UnityEngine.Vector3 lastPosition = ((positions.Count != 0) ? positions[positions.Count - 1] : this.transform.position);
+		float distance = (this.transform.position - lastPosition).magnitude;
+		if (distance > MinVertexDistance && positions.Count > 0)
 		{
-			// Fills the gap with num-1 evenly spaced points and leaves the remainder for later
-			// frames. With distance 0.35 and spacing 0.1, num is 3 and points go at 1/3 and 2/3.
-			int num = (int)(magnitude / MinVertexDistance);
-			float num2 = currentTimes.LastOrDefault();
-			UnityEngine.Vector3 zero = UnityEngine.Vector3.zero;
-			for (int i = 1; i <= num - 1; i++)
+			// Fills the gap with segments-1 evenly spaced points and leaves the remainder for
+			// later frames. With distance 0.35 and spacing 0.1, segments is 3 and points go at 1/3
+			// and 2/3.
+			int segments = (int)(distance / MinVertexDistance);
+			float lastTime = currentTimes.LastOrDefault();
+			for (int i = 1; i <= segments - 1; i++)
 			{
-				UnityEngine.Vector3 item = vector + (this.transform.position - vector) * i * 1f / num;
-				// Times move from the last point's time toward VertexLifeTime. With 0.4, 1 and num
-				// 3 they are 0.6 and 0.8.
-				float item2 = num2 + (VertexLifeTime - num2) * i * 1f / num;
-				positions.Add(item);
-				currentTimes.Add(item2);
-				velocities.Add(zero);
+				UnityEngine.Vector3 position = lastPosition + (this.transform.position - lastPosition) * i * 1f / segments;
+				// Times move from the last point's time toward VertexLifeTime. With 0.4, 1 and
+				// segments 3 they are 0.6 and 0.8.
+				float time = lastTime + (VertexLifeTime - lastTime) * i * 1f / segments;
+				positions.Add(position);
+				currentTimes.Add(time);
+				velocities.Add(UnityEngine.Vector3.zero);
 			}
 		}
 		else if (positions.Count == 0)
 		{
-			positions.Add(vector);
+			positions.Add(lastPosition);
 			currentTimes.Add(currentLifeTime);
 			velocities.Add(UnityEngine.Vector3.zero);
 		}
@@ -166,28 +166,28 @@ public class TrailTurbulence : UnityEngine.MonoBehaviour
 		}
 		for (int i = 0; i < positions.Count; i++)
 		{
-			UnityEngine.Vector3 vector = positions[i];
-			float num = currentLifeTime - currentTimes[i];
-			float num2 = 1f;
+			UnityEngine.Vector3 pos = positions[i];
+			float age = currentLifeTime - currentTimes[i];
+			float strength = 1f;
 			if (IsTurbulenceStrengthCurve)
 			{
 				// When the curve is off, the strength is 1 and TurbulenceStrength is ignored.
-				num2 = TurbulenceStrengthCurve.Evaluate(num / VertexLifeTime) * TurbulenceStrength;
+				strength = TurbulenceStrengthCurve.Evaluate(age / VertexLifeTime) * TurbulenceStrength;
 			}
 			// Dividing by Frequency scales the noise sampling coordinates. The epsilon avoids
 			// division by zero when a component is 0.
-			vector.x /= Frequency.x + 1E-07f;
-			vector.y /= Frequency.y + 1E-07f;
-			vector.z /= Frequency.z + 1E-07f;
-			UnityEngine.Vector3 vector2 = default(UnityEngine.Vector3);
+			pos.x /= Frequency.x + 1E-07f;
+			pos.y /= Frequency.y + 1E-07f;
+			pos.z /= Frequency.z + 1E-07f;
+			UnityEngine.Vector3 displacement = default(UnityEngine.Vector3);
 			// PerlinNoise in [0,1] is mapped to [-1,1]. Each axis samples the other two
 			// coordinates, and deltaTime makes Amplitude a per-second displacement.
-			vector2.x = (UnityEngine.Mathf.PerlinNoise(vector.z - currentOffset.z, vector.y - currentOffset.y) * 2f - 1f) * Amplitude * num2 * UnityEngine.Time.deltaTime;
-			vector2.y = (UnityEngine.Mathf.PerlinNoise(vector.x - currentOffset.x, vector.z - currentOffset.z) * 2f - 1f) * Amplitude * num2 * UnityEngine.Time.deltaTime;
-			vector2.z = (UnityEngine.Mathf.PerlinNoise(vector.y - currentOffset.y, vector.x - currentOffset.x) * 2f - 1f) * Amplitude * num2 * UnityEngine.Time.deltaTime;
+			displacement.x = (UnityEngine.Mathf.PerlinNoise(pos.z - currentOffset.z, pos.y - currentOffset.y) * 2f - 1f) * Amplitude * strength * UnityEngine.Time.deltaTime;
+			displacement.y = (UnityEngine.Mathf.PerlinNoise(pos.x - currentOffset.x, pos.z - currentOffset.z) * 2f - 1f) * Amplitude * strength * UnityEngine.Time.deltaTime;
+			displacement.z = (UnityEngine.Mathf.PerlinNoise(pos.y - currentOffset.y, pos.x - currentOffset.x) * 2f - 1f) * Amplitude * strength * UnityEngine.Time.deltaTime;
 			// Gravity is added as a fixed displacement per second, not an accumulating velocity.
-			vector2.y += Gravity * UnityEngine.Time.deltaTime;
-			positions[i] += vector2;
+			displacement.y += Gravity * UnityEngine.Time.deltaTime;
+			positions[i] += displacement;
 		}
 	}
 }
