@@ -23,41 +23,41 @@ public class Translucent : UnityEngine.MonoBehaviour
 		{
 			for (int i = 0; i < ObjectInfos.Count; i++)
 			{
-				UnityEngine.MeshRenderer component = ObjectInfos[i].Obj.GetComponent<UnityEngine.MeshRenderer>();
+				UnityEngine.MeshRenderer meshRenderer = ObjectInfos[i].Obj.GetComponent<UnityEngine.MeshRenderer>();
 				if (TranslucentMat != null)
 				{
 					// Originals are captured only once, so repeated true calls don't store the
 					// translucent material as an original.
 					if (ObjectInfos[i].OriginMats.Count == 0)
 					{
-						for (int j = 0; j < component.materials.Length; j++)
+						for (int j = 0; j < meshRenderer.materials.Length; j++)
 						{
-							ObjectInfos[i].OriginMats.Add(component.materials[j]);
+							ObjectInfos[i].OriginMats.Add(meshRenderer.materials[j]);
 						}
 					}
 					// All submesh materials are replaced by one material.
-					component.materials = new UnityEngine.Material[1] { TranslucentMat };
+					meshRenderer.materials = new UnityEngine.Material[1] { TranslucentMat };
 				}
 				else
 				{
-					component.enabled = false;
+					meshRenderer.enabled = false;
 				}
 			}
 			return;
 		}
 		for (int k = 0; k < ObjectInfos.Count; k++)
 		{
-			UnityEngine.MeshRenderer component2 = ObjectInfos[k].Obj.GetComponent<UnityEngine.MeshRenderer>();
+			UnityEngine.MeshRenderer meshRenderer = ObjectInfos[k].Obj.GetComponent<UnityEngine.MeshRenderer>();
 			if (TranslucentMat != null)
 			{
 				if (ObjectInfos[k].OriginMats.Count > 0)
 				{
-					component2.materials = ObjectInfos[k].OriginMats.ToArray();
+					meshRenderer.materials = ObjectInfos[k].OriginMats.ToArray();
 				}
 			}
 			else
 			{
-				component2.enabled = true;
+				meshRenderer.enabled = true;
 			}
 		}
 	}
