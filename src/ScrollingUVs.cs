@@ -1,22 +1,24 @@
-public class ScrollingUVs : UnityEngine.MonoBehaviour
+using UnityEngine;
+
+public class ScrollingUVs : MonoBehaviour
 {
-	public UnityEngine.Vector2 uvAnimationRate = new UnityEngine.Vector2(1f, 0f);
+	public Vector2 uvAnimationRate = new Vector2(1f, 0f);
 
 	public string textureName = "_MainTex";
 
 	public int materialIndex;
 
-	private UnityEngine.Vector2 uvOffset = UnityEngine.Vector2.zero;
+	private Vector2 uvOffset = Vector2.zero;
 
 	private void LateUpdate()
 	{
 		// Offset keeps advancing while the renderer is disabled, so scrolling resumes where it
 		// would have been.
-		uvOffset += uvAnimationRate * UnityEngine.Time.deltaTime;
-		if (GetComponent<UnityEngine.Renderer>().enabled)
+		uvOffset += uvAnimationRate * Time.deltaTime;
+		if (GetComponent<Renderer>().enabled)
 		{
 			// materialIndex must be below the renderer's material count.
-			GetComponent<UnityEngine.Renderer>().materials[materialIndex].SetTextureOffset(textureName, uvOffset);
+			GetComponent<Renderer>().materials[materialIndex].SetTextureOffset(textureName, uvOffset);
 		}
 	}
 }

@@ -1,10 +1,12 @@
+using System.Collections.Generic;
 using System.Linq;
+using UnityEngine;
 
 /// <summary>
 /// Trail points live in three lists that share indices: positions, currentTimes and velocities.
 /// Every add and remove must touch all three.
 /// </summary>
-public class TrailTurbulence : UnityEngine.MonoBehaviour
+public class TrailTurbulence : MonoBehaviour
 {
 	public float TrailLifeTime;
 
@@ -16,29 +18,29 @@ public class TrailTurbulence : UnityEngine.MonoBehaviour
 
 	public float MinVertexDistance = 0.1f;
 
-	public UnityEngine.Vector3 Frequency = new UnityEngine.Vector3(1f, 1f, 1f);
+	public Vector3 Frequency = new Vector3(1f, 1f, 1f);
 
-	public UnityEngine.Vector3 OffsetSpeed = new UnityEngine.Vector3(1f, 1f, 1f);
+	public Vector3 OffsetSpeed = new Vector3(1f, 1f, 1f);
 
 	public float Amplitude = 1f;
 
 	public float TurbulenceStrength = 1f;
 
-	public UnityEngine.AnimationCurve TurbulenceStrengthCurve = UnityEngine.AnimationCurve.EaseInOut(0f, 1f, 1f, 1f);
+	public AnimationCurve TurbulenceStrengthCurve = AnimationCurve.EaseInOut(0f, 1f, 1f, 1f);
 
-	private UnityEngine.LineRenderer lineRenderer;
+	private LineRenderer lineRenderer;
 
-	private System.Collections.Generic.List<UnityEngine.Vector3> positions;
+	private List<Vector3> positions;
 
-	private System.Collections.Generic.List<float> currentTimes;
+	private List<float> currentTimes;
 
-	private System.Collections.Generic.List<UnityEngine.Vector3> velocities;
+	private List<Vector3> velocities;
 
-	private UnityEngine.Vector3 currentOffset;
+	private Vector3 currentOffset;
 
-	private UnityEngine.Vector3 prevPosition;
+	private Vector3 prevPosition;
 
-	private UnityEngine.Vector3 startPosition;
+	private Vector3 startPosition;
 
 	private bool isInitialized;
 
@@ -62,19 +64,19 @@ public class TrailTurbulence : UnityEngine.MonoBehaviour
 
 	private void Init()
 	{
-		positions = new System.Collections.Generic.List<UnityEngine.Vector3>();
-		currentTimes = new System.Collections.Generic.List<float>();
-		velocities = new System.Collections.Generic.List<UnityEngine.Vector3>();
+		positions = new List<Vector3>();
+		currentTimes = new List<float>();
+		velocities = new List<Vector3>();
 		currentLifeTime = 0f;
-		currentOffset = new UnityEngine.Vector3(0f, 0f, 0f);
+		currentOffset = new Vector3(0f, 0f, 0f);
 		prevPosition = this.transform.position;
 		startPosition = this.transform.position;
-		lineRenderer = base.GetComponent<UnityEngine.LineRenderer>();
+		lineRenderer = GetComponent<LineRenderer>();
 	}
 
 	private void Update()
 	{
-		currentOffset += OffsetSpeed * UnityEngine.Time.deltaTime;
+		currentOffset += OffsetSpeed * Time.deltaTime;
 		UpdatePositions();
 		UpdateForce();
 		RemovePositions();
@@ -89,7 +91,7 @@ public class TrailTurbulence : UnityEngine.MonoBehaviour
 		// expired index.
 		for (int i = 1; i < currentTimes.Count; i++)
 		{
-			currentTimes[i] -= UnityEngine.Time.deltaTime;
+			currentTimes[i] -= Time.deltaTime;
 			if (currentTimes[i] <= 0f)
 			{
 				result = i;
@@ -129,8 +131,8 @@ public class TrailTurbulence : UnityEngine.MonoBehaviour
 		{
 			return;
 		}
-		currentLifeTime += UnityEngine.Time.deltaTime;
-		UnityEngine.Vector3 lastPosition = ((positions.Count != 0) ? positions[positions.Count - 1] : this.transform.position);
+		currentLifeTime += Time.deltaTime;
+		Vector3 lastPosition = ((positions.Count != 0) ? positions[positions.Count - 1] : this.transform.position);
 		float distance = (this.transform.position - lastPosition).magnitude;
 		if (distance > MinVertexDistance && positions.Count > 0)
 		{
@@ -141,20 +143,20 @@ public class TrailTurbulence : UnityEngine.MonoBehaviour
 			float lastTime = currentTimes.LastOrDefault();
 			for (int i = 1; i <= segments - 1; i++)
 			{
-				UnityEngine.Vector3 position = lastPosition + (this.transform.position - lastPosition) * i * 1f / segments;
+				Vector3 position = lastPosition + (this.transform.position - lastPosition) * i * 1f / segments;
 				// Times move from the last point's time toward VertexLifeTime. With 0.4, 1 and
 				// segments 3 they are 0.6 and 0.8.
 				float time = lastTime + (VertexLifeTime - lastTime) * i * 1f / segments;
 				positions.Add(position);
 				currentTimes.Add(time);
-				velocities.Add(UnityEngine.Vector3.zero);
+				velocities.Add(Vector3.zero);
 			}
 		}
 		else if (positions.Count == 0)
 		{
 			positions.Add(lastPosition);
 			currentTimes.Add(currentLifeTime);
-			velocities.Add(UnityEngine.Vector3.zero);
+			velocities.Add(Vector3.zero);
 		}
 	}
 
@@ -166,7 +168,7 @@ public class TrailTurbulence : UnityEngine.MonoBehaviour
 		}
 		for (int i = 0; i < positions.Count; i++)
 		{
-			UnityEngine.Vector3 pos = positions[i];
+			Vector3 pos = positions[i];
 			float age = currentLifeTime - currentTimes[i];
 			float strength = 1f;
 			if (IsTurbulenceStrengthCurve)
@@ -179,14 +181,14 @@ public class TrailTurbulence : UnityEngine.MonoBehaviour
 			pos.x /= Frequency.x + 1E-07f;
 			pos.y /= Frequency.y + 1E-07f;
 			pos.z /= Frequency.z + 1E-07f;
-			UnityEngine.Vector3 displacement = default(UnityEngine.Vector3);
+			Vector3 displacement = default(Vector3);
 			// PerlinNoise in [0,1] is mapped to [-1,1]. Each axis samples the other two
 			// coordinates, and deltaTime makes Amplitude a per-second displacement.
-			displacement.x = (UnityEngine.Mathf.PerlinNoise(pos.z - currentOffset.z, pos.y - currentOffset.y) * 2f - 1f) * Amplitude * strength * UnityEngine.Time.deltaTime;
-			displacement.y = (UnityEngine.Mathf.PerlinNoise(pos.x - currentOffset.x, pos.z - currentOffset.z) * 2f - 1f) * Amplitude * strength * UnityEngine.Time.deltaTime;
-			displacement.z = (UnityEngine.Mathf.PerlinNoise(pos.y - currentOffset.y, pos.x - currentOffset.x) * 2f - 1f) * Amplitude * strength * UnityEngine.Time.deltaTime;
+			displacement.x = (Mathf.PerlinNoise(pos.z - currentOffset.z, pos.y - currentOffset.y) * 2f - 1f) * Amplitude * strength * Time.deltaTime;
+			displacement.y = (Mathf.PerlinNoise(pos.x - currentOffset.x, pos.z - currentOffset.z) * 2f - 1f) * Amplitude * strength * Time.deltaTime;
+			displacement.z = (Mathf.PerlinNoise(pos.y - currentOffset.y, pos.x - currentOffset.x) * 2f - 1f) * Amplitude * strength * Time.deltaTime;
 			// Gravity is added as a fixed displacement per second, not an accumulating velocity.
-			displacement.y += Gravity * UnityEngine.Time.deltaTime;
+			displacement.y += Gravity * Time.deltaTime;
 			positions[i] += displacement;
 		}
 	}

@@ -1,17 +1,20 @@
-public class Translucent : UnityEngine.MonoBehaviour
+using System.Collections.Generic;
+using UnityEngine;
+
+public class Translucent : MonoBehaviour
 {
 	[System.Serializable]
 	public class ObjectInfo
 	{
-		public UnityEngine.GameObject Obj;
+		public GameObject Obj;
 
-		[UnityEngine.HideInInspector]
-		public System.Collections.Generic.List<UnityEngine.Material> OriginMats = new System.Collections.Generic.List<UnityEngine.Material>();
+		[HideInInspector]
+		public List<Material> OriginMats = new List<Material>();
 	}
 
-	public System.Collections.Generic.List<ObjectInfo> ObjectInfos;
+	public List<ObjectInfo> ObjectInfos;
 
-	public UnityEngine.Material TranslucentMat;
+	public Material TranslucentMat;
 
 	/// <summary>
 	/// Each Obj must have a MeshRenderer. Without TranslucentMat, the renderer is hidden and later
@@ -23,7 +26,7 @@ public class Translucent : UnityEngine.MonoBehaviour
 		{
 			for (int i = 0; i < ObjectInfos.Count; i++)
 			{
-				UnityEngine.MeshRenderer meshRenderer = ObjectInfos[i].Obj.GetComponent<UnityEngine.MeshRenderer>();
+				MeshRenderer meshRenderer = ObjectInfos[i].Obj.GetComponent<MeshRenderer>();
 				if (TranslucentMat != null)
 				{
 					// Originals are captured only once, so repeated true calls don't store the
@@ -36,7 +39,7 @@ public class Translucent : UnityEngine.MonoBehaviour
 						}
 					}
 					// All submesh materials are replaced by one material.
-					meshRenderer.materials = new UnityEngine.Material[1] { TranslucentMat };
+					meshRenderer.materials = new Material[1] { TranslucentMat };
 				}
 				else
 				{
@@ -47,7 +50,7 @@ public class Translucent : UnityEngine.MonoBehaviour
 		}
 		for (int k = 0; k < ObjectInfos.Count; k++)
 		{
-			UnityEngine.MeshRenderer meshRenderer = ObjectInfos[k].Obj.GetComponent<UnityEngine.MeshRenderer>();
+			MeshRenderer meshRenderer = ObjectInfos[k].Obj.GetComponent<MeshRenderer>();
 			if (TranslucentMat != null)
 			{
 				if (ObjectInfos[k].OriginMats.Count > 0)
