@@ -758,7 +758,7 @@ public class GOAnimation : MonoBehaviour
 
     public override void EventCall()
     {
-      GameObject go = (GameObject)GameObject.Instantiate(particle);
+      GameObject go = GameObject.Instantiate(particle);
       // The instance has no parent here, so localPosition is its world position.
       go.transform.localPosition = spawnPos;
       // Only direct children are scaled, not the root or deeper descendants.

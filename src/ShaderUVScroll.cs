@@ -68,7 +68,7 @@ public class ShaderUVScroll : MonoBehaviour
         {
             foreach (string texName  in TextureNames)
             {
-                instanceMaterial.SetTextureOffset(texName.ToString(), vect);
+                instanceMaterial.SetTextureOffset(texName, vect);
             }
         }       
     }
