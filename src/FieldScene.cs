@@ -26,7 +26,7 @@ public class FieldScene : SceneBase
         int sceneIndex = (int)Singleton<GameEngine>.Instance.CurrSceneKey;
         // Scene keys below 21 whose index leaves remainder 2 when divided by 3 are treated as
         // defence maps, e.g. 2, 5, 8; every other key falls through to the per-map music below.
-        if (sceneIndex < 21 && sceneIndex % 3 == 2)
+        if (sceneIndex < (int)SceneKey.Lobby && sceneIndex % 3 == 2)
         {
             PlayerInfo.IsDefense = true;
             Singleton<SoundManager>.Instance.PlayBGM("Defense1", true, 0.15f);

@@ -1123,7 +1123,7 @@ public class GameData : MonoBehaviour
         InitSkill();
     }
     /// <summary>
-    /// The branch on (int)type &gt; 24 separates two stat formulas, so an enum value's position
+    /// The branch above MonsterMaxCount separates two stat formulas, so an enum value's position
     /// decides which formula applies. Example with HealthValue 90 and STR 25: types above 24 get 90
     /// * 0.2 * 25 / 1.5 = 300 health and 10 attack damage. Other types get 450 health, 2.5 health
     /// recovery and 17.5 attack damage.
@@ -1131,7 +1131,7 @@ public class GameData : MonoBehaviour
     public static void AddSTR(PawnType type, float value)
     {
         PawnStatInfo info = PawnStatInfos[type];
-        if ((int)type > 24)
+        if (type > PawnType.MonsterMaxCount)
         {
             info.Stats[StatisticsKey.Health] += HealthValue * 0.2f * value / 1.5f;
 
@@ -1151,7 +1151,7 @@ public class GameData : MonoBehaviour
     public static void AddAGI(PawnType type, float value)
     {
         PawnStatInfo info = PawnStatInfos[type];
-        if ((int)type > 24)
+        if (type > PawnType.MonsterMaxCount)
         {
             info.Stats[StatisticsKey.Defense] += 0.2f * value;
             info.Stats[StatisticsKey.AttackDamage] += 0.4f * value;
@@ -1233,7 +1233,7 @@ public class GameData : MonoBehaviour
 
         // Attribute growth is doubled for types below 24 and single for all others.
         uint stat = 1U;
-        if ((int)actor.PawnType < 24) stat = 2;
+        if (actor.PawnType < PawnType.MonsterMaxCount) stat = 2;
 
         if (info.LevelStatInfo.LevelUpSTR > 0f)
             actor.AddSTR(info.LevelStatInfo.LevelUpSTR * value * stat);
