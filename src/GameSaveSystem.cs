@@ -17,7 +17,7 @@ public class GameSaveSystem : MonoBehaviour {
 
     public static void LoadGameList()
     {
-        string path = Application.persistentDataPath + "/SaveGameList." + "FI";
+        string path = Application.persistentDataPath + "/SaveGameList.FI";
         if (File.Exists(path))
         {
             string json = File.ReadAllText(path);
