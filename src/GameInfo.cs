@@ -381,9 +381,9 @@ public class GameInfo : MonoBehaviour
             // The cooldowns are copied because RemoveActor destroys the old player before the new
             // one is made.
             Dictionary<uint, float> times = new Dictionary<uint, float>();
-            foreach (var sit in Singleton<PlayerInfo>.Instance.Player.skillDelayTimes)
+            foreach (var kv in Singleton<PlayerInfo>.Instance.Player.skillDelayTimes)
             {
-                times[sit.Key] = sit.Value;
+                times[kv.Key] = kv.Value;
             }
             ingame.SubUnit(Singleton<PlayerInfo>.Instance.Player);
             RemoveActor(Singleton<PlayerInfo>.Instance.Player);
@@ -487,17 +487,17 @@ public class GameInfo : MonoBehaviour
         {   // 지역맵에서 죽음
             if (pawn.PawnType > PawnType.MonsterMaxCount)
             {   // 몬스터가 사망했을 때
-                MonsterPawn mp = pawn as MonsterPawn;
-                mp.AreaInfo.OnDeath(mp);
+                MonsterPawn monster = pawn as MonsterPawn;
+                monster.AreaInfo.OnDeath(monster);
             }
         }
         else
         {
-            MonsterPawn mp = pawn as MonsterPawn;
+            MonsterPawn monster = pawn as MonsterPawn;
             // Lowered for every defence death, keeping the overrun check in DefenseSpawn at live
             // monsters.
             defenseMonsterCount--;
-            if (mp.IsBoss && mp.PawnType < PawnType.BossMaxCount)
+            if (monster.IsBoss && monster.PawnType < PawnType.BossMaxCount)
             {
                 (Singleton<GUIController>.Instance.OpenWindow(WindowKey.Result) as Window_Result).Result(true);
                 IsDefensEnd = true;
@@ -509,7 +509,7 @@ public class GameInfo : MonoBehaviour
     public GameActor CreateActor(PawnType type, Vector3 startPosition, Quaternion startRotation)
     {
         GameObject obj = null;
-        GameActor go = null;
+        GameActor actor = null;
         if (pawns.ContainsKey(type) && pawns[type].Count > 0)
         {   // 저장 되어있던 오브젝트 반환
             obj = pawns[type][0];
@@ -517,15 +517,15 @@ public class GameInfo : MonoBehaviour
             // Pooled objects are kept inactive so Init runs after the pose is set and the object
             // reactivated.
             obj.SetActive(false);
-            go = obj.GetComponent<GameActor>();
+            actor = obj.GetComponent<GameActor>();
         }
         else if (pawnInstances.ContainsKey(type))
         {   // 원본에서 생성
             obj = Instantiate(pawnInstances[type]);
             obj.SetActive(false);
-            go = obj.GetComponent<GameActor>();
-            go.PawnType = type;
-            activePawns.Add(go);
+            actor = obj.GetComponent<GameActor>();
+            actor.PawnType = type;
+            activePawns.Add(actor);
         }
         else
         {   // 처음 생성
@@ -537,9 +537,9 @@ public class GameInfo : MonoBehaviour
             pawns[type] = new List<GameObject>();
             obj = Instantiate(pawnInstances[type]);
             obj.SetActive(false);
-            go = obj.GetComponent<GameActor>();
-            go.PawnType = type;
-            activePawns.Add(go);
+            actor = obj.GetComponent<GameActor>();
+            actor.PawnType = type;
+            activePawns.Add(actor);
         }
         if (obj == null)
         {
@@ -548,8 +548,8 @@ public class GameInfo : MonoBehaviour
         obj.transform.position = startPosition;
         obj.transform.rotation = startRotation;
         obj.SetActive(true);
-        go.Init(this);
-        return go;
+        actor.Init(this);
+        return actor;
     }
 
     /// <summary> 액터를 제거 </summary>
@@ -584,27 +584,27 @@ public class GameInfo : MonoBehaviour
     public static List<GameActor> OverlapActor(Vector3 position, float radius, int layerMask, int maxTarget = 0)
     {
         Collider[] targets = Physics.OverlapSphere(position, radius, layerMask);
-        List<GameActor> va = new List<GameActor>();
+        List<GameActor> actors = new List<GameActor>();
         for (int i = 0; i < targets.Length; ++i)
         {
             GameActor ga = targets[i].transform.GetComponentInParent<GameActor>();
             if (ga != null)
             {
                 if (ga.CurrState == GameActor.PawnStates.Death) continue;
-                if (va.Contains(ga)) continue;
+                if (actors.Contains(ga)) continue;
                 // This only matches when layerMask holds exactly one layer.
                 if ((1 << ga.Layer()) != layerMask) continue;   // layermask 테스트
                 // Subtracting Radius lets large actors be hit when their body, not centre, is in
                 // range.
                 if (Vector3.Distance(ga.transform.position, position) - ga.Radius > radius) continue;
-                va.Add(ga);
-                if (maxTarget > 0 && va.Count == maxTarget)
+                actors.Add(ga);
+                if (maxTarget > 0 && actors.Count == maxTarget)
                 {
                     break;
                 }
             }
         }
-        return va;
+        return actors;
     }
 
     /// <summary>
