@@ -365,15 +365,15 @@ public class GameData : MonoBehaviour
     /// Kobold with 50 gives (50 / 4 + 20) * 1.5 = 48.75, cast down to 48. That makes Min = 12 and
     /// Max = 48. A boss level of 3 multiplies first, so Max = 1440 and Min = 360.
     /// </summary>
-    static void InitDropInfo(PawnType type, int value, PriceType minLevel, PriceType maxLevel, int isBoss = 0)
+    static void InitDropInfo(PawnType type, int value, PriceType minLevel, PriceType maxLevel, int bossLevel = 0)
     {
         // The int cast truncates rather than rounds. The boss multiplier is applied after it, to
         // the already truncated value.
         value = (int)((value / 4f + 20f) * 1.5f);
 
-        if (isBoss == 3) value *= 30;
-        else if (isBoss == 2) value *= 10;
-        else if (isBoss == 1) value *= 5;
+        if (bossLevel == 3) value *= 30;
+        else if (bossLevel == 2) value *= 10;
+        else if (bossLevel == 1) value *= 5;
 
         // Counts the price types from min to max inclusive. If maxLevel comes before minLevel, no
         // drop entry is written at all, and any previous entry for this pawn is left in place.
@@ -391,7 +391,7 @@ public class GameData : MonoBehaviour
     /// Needs PawnStatInfos[type] to exist, so the matching PawnStatInfo must be registered in
     /// InitMonster before this call. Otherwise the dictionary lookup throws.
     /// </summary>
-    static void InitMonsterStatistics(PawnType type, float runSpeed, float attackDist, float knockBackDefense, float hitDefense, float STR, float AGI, float INT, int isBoss = 0)
+    static void InitMonsterStatistics(PawnType type, float runSpeed, float attackDist, float knockBackDefense, float hitDefense, float STR, float AGI, float INT, int bossLevel = 0)
     {
         PawnStatInfo info = PawnStatInfos[type];
         info.AttackDist = attackDist;
@@ -414,17 +414,17 @@ public class GameData : MonoBehaviour
         // Boss level 3 gives 30x health and +0.9 attack power, level 2 gives 10x and +0.3, and
         // level 1 gives 5x and +0.15. Any other value leaves the stats as they are. PawnStatistics
         // can apply another boss multiplier on top of these.
-        if (isBoss == 3)
+        if (bossLevel == 3)
         {
             info.Stats[StatisticsKey.Health] *= 30;
             info.Stats[StatisticsKey.AttackPower] += 0.9f;
         }
-        else if (isBoss == 2)
+        else if (bossLevel == 2)
         {
             info.Stats[StatisticsKey.Health] *= 10;
             info.Stats[StatisticsKey.AttackPower] += 0.3f;
         }
-        else if (isBoss == 1)
+        else if (bossLevel == 1)
         {
             info.Stats[StatisticsKey.Health] *= 5;
             info.Stats[StatisticsKey.AttackPower] += 0.15f;
@@ -1178,7 +1178,7 @@ public class GameData : MonoBehaviour
     /// Copies the table stats onto the pawn, overwriting the keys it holds. This boss scaling
     /// stacks on whatever boss scaling InitMonsterStatistics already applied to the table entry.
     /// </summary>
-    public static void PawnStatistics(GamePawn pawn, int isBoss = 0)
+    public static void PawnStatistics(GamePawn pawn, int bossLevel = 0)
     {
         PawnStatInfo info = PawnStatInfos[pawn.PawnType];
         foreach (KeyValuePair<StatisticsKey, float> item in info.Stats)
@@ -1186,9 +1186,9 @@ public class GameData : MonoBehaviour
 
         // Here level 1 gives 5x health only, and level 2 gives 10x health plus 0.25 attack power.
         // Other values add nothing.
-        if (isBoss == 1)
+        if (bossLevel == 1)
             pawn.Statistics[StatisticsKey.Health] *= 5f;
-        else if (isBoss == 2)
+        else if (bossLevel == 2)
         {
             pawn.Statistics[StatisticsKey.Health] *= 10f;
             pawn.Statistics[StatisticsKey.AttackPower] += 0.25f;
