@@ -643,101 +643,101 @@ public class GameData : MonoBehaviour
     }
     public static void InitScene()
     {
-        SecneInfo info0 = new SecneInfo();
-        info0.SceneName = "Meadow of Wind - Infested";
-        SceneInfos[SceneKey.MeadowOfWind_Infested] = info0;
+        SecneInfo infested = new SecneInfo();
+        infested.SceneName = "Meadow of Wind - Infested";
+        SceneInfos[SceneKey.MeadowOfWind_Infested] = infested;
         
-        SecneInfo info3 = new SecneInfo();
-        info3.SceneName = "Meadow of Wind - Antiquity";
-        SceneInfos[SceneKey.MeadowOfWind_Antiquity] = info3;
+        SecneInfo antiquity = new SecneInfo();
+        antiquity.SceneName = "Meadow of Wind - Antiquity";
+        SceneInfos[SceneKey.MeadowOfWind_Antiquity] = antiquity;
 
-        SecneInfo info18 = new SecneInfo();
-        info18.SceneName = "Meadow of Wind - Swarm";
-        SceneInfos[SceneKey.MeadowOfWind_Swarm] = info18;
+        SecneInfo swarm = new SecneInfo();
+        swarm.SceneName = "Meadow of Wind - Swarm";
+        SceneInfos[SceneKey.MeadowOfWind_Swarm] = swarm;
         
-        SecneInfo info4 = new SecneInfo();
-        info4.SceneName = "Gorgon Lake - Securing a Foothold";
-        SceneInfos[SceneKey.GorgonLake_SecuringAFoothold] = info4;
+        SecneInfo securingAFoothold = new SecneInfo();
+        securingAFoothold.SceneName = "Gorgon Lake - Securing a Foothold";
+        SceneInfos[SceneKey.GorgonLake_SecuringAFoothold] = securingAFoothold;
         
-        SecneInfo info8 = new SecneInfo();
-        info8.SceneName = "Gorgon Lake - Magic Tower";
-        SceneInfos[SceneKey.GorgonLake_MagicTower] = info8;
+        SecneInfo magicTower = new SecneInfo();
+        magicTower.SceneName = "Gorgon Lake - Magic Tower";
+        SceneInfos[SceneKey.GorgonLake_MagicTower] = magicTower;
         
-        SecneInfo info12 = new SecneInfo();
-        info12.SceneName = "Gorgon Lake - Domination";
-        SceneInfos[SceneKey.GorgonLake_Domination] = info12;
+        SecneInfo domination = new SecneInfo();
+        domination.SceneName = "Gorgon Lake - Domination";
+        SceneInfos[SceneKey.GorgonLake_Domination] = domination;
         
-        SecneInfo info5 = new SecneInfo();
-        info5.SceneName = "Giant Forest - Welcome to the Jungle";
-        SceneInfos[SceneKey.GiantForest_WelcomeToTheJungle] = info5;
+        SecneInfo welcomeToTheJungle = new SecneInfo();
+        welcomeToTheJungle.SceneName = "Giant Forest - Welcome to the Jungle";
+        SceneInfos[SceneKey.GiantForest_WelcomeToTheJungle] = welcomeToTheJungle;
         
-        SecneInfo info9 = new SecneInfo();
-        info9.SceneName = "Giant Forest - Supreme";
-        SceneInfos[SceneKey.GiantForest_Supreme] = info9;
+        SecneInfo supreme = new SecneInfo();
+        supreme.SceneName = "Giant Forest - Supreme";
+        SceneInfos[SceneKey.GiantForest_Supreme] = supreme;
 
-        SecneInfo info13 = new SecneInfo();
-        info13.SceneName = "Giant Forest - Belly of the Beast";
-        SceneInfos[SceneKey.GiantForest_BellyOfTheBeast] = info13;
+        SecneInfo bellyOfTheBeast = new SecneInfo();
+        bellyOfTheBeast.SceneName = "Giant Forest - Belly of the Beast";
+        SceneInfos[SceneKey.GiantForest_BellyOfTheBeast] = bellyOfTheBeast;
 
-        SecneInfo info6 = new SecneInfo();
-        info6.SceneName = "Tomb of the Dead - Reanimated Corpse";
-        SceneInfos[SceneKey.TombOfTheDead_ReanimatedCorpse] = info6;
+        SecneInfo reanimatedCorpse = new SecneInfo();
+        reanimatedCorpse.SceneName = "Tomb of the Dead - Reanimated Corpse";
+        SceneInfos[SceneKey.TombOfTheDead_ReanimatedCorpse] = reanimatedCorpse;
         
-        SecneInfo info10 = new SecneInfo();
-        info10.SceneName = "Tomb of the Dead - Into the Dark";
-        SceneInfos[SceneKey.TombOfTheDead_IntoTheDark] = info10;
+        SecneInfo intoTheDark = new SecneInfo();
+        intoTheDark.SceneName = "Tomb of the Dead - Into the Dark";
+        SceneInfos[SceneKey.TombOfTheDead_IntoTheDark] = intoTheDark;
         
-        SecneInfo info14 = new SecneInfo();
-        info14.SceneName = "Tomb of the Dead - The Host";
-        SceneInfos[SceneKey.TombOfTheDead_TheHost] = info14;
+        SecneInfo theHost = new SecneInfo();
+        theHost.SceneName = "Tomb of the Dead - The Host";
+        SceneInfos[SceneKey.TombOfTheDead_TheHost] = theHost;
         
-        SecneInfo info7 = new SecneInfo();
-        info7.SceneName = "Swamp of Death - Dark Whispers";
-        SceneInfos[SceneKey.SwampOfDeath_DarkWhispers] = info7;
+        SecneInfo darkWhispers = new SecneInfo();
+        darkWhispers.SceneName = "Swamp of Death - Dark Whispers";
+        SceneInfos[SceneKey.SwampOfDeath_DarkWhispers] = darkWhispers;
 
-        SecneInfo info11 = new SecneInfo();
-        info11.SceneName = "Swamp of Death - Footsteps of Destruction";
-        SceneInfos[SceneKey.SwampOfDeath_FootstepsOfDestruction] = info11;
+        SecneInfo footstepsOfDestruction = new SecneInfo();
+        footstepsOfDestruction.SceneName = "Swamp of Death - Footsteps of Destruction";
+        SceneInfos[SceneKey.SwampOfDeath_FootstepsOfDestruction] = footstepsOfDestruction;
         
-        SecneInfo info15 = new SecneInfo();
-        info15.SceneName = "Swamp of Death - Deadly Poison";
-        SceneInfos[SceneKey.SwampOfDeath_DeadlyPoison] = info15;
+        SecneInfo deadlyPoison = new SecneInfo();
+        deadlyPoison.SceneName = "Swamp of Death - Deadly Poison";
+        SceneInfos[SceneKey.SwampOfDeath_DeadlyPoison] = deadlyPoison;
         
-        SecneInfo info16 = new SecneInfo();
-        info16.SceneName = "Huge Wasteland - Lonely Hunter";
-        SceneInfos[SceneKey.HugeWasteland_LonelyHunter] = info16;
+        SecneInfo lonelyHunter = new SecneInfo();
+        lonelyHunter.SceneName = "Huge Wasteland - Lonely Hunter";
+        SceneInfos[SceneKey.HugeWasteland_LonelyHunter] = lonelyHunter;
         
-        SecneInfo info17 = new SecneInfo();
-        info17.SceneName = "Huge Wasteland - The Threat of Underground";
-        SceneInfos[SceneKey.HugeWasteland_TheThreatOfUnderground] = info17;
+        SecneInfo theThreatOfUnderground = new SecneInfo();
+        theThreatOfUnderground.SceneName = "Huge Wasteland - The Threat of Underground";
+        SceneInfos[SceneKey.HugeWasteland_TheThreatOfUnderground] = theThreatOfUnderground;
         
-        SecneInfo info19 = new SecneInfo();
-        info19.SceneName = "Huge Wasteland - Gates of Hell";
-        SceneInfos[SceneKey.HugeWasteland_GatesOfHell] = info19;
+        SecneInfo gatesOfHell = new SecneInfo();
+        gatesOfHell.SceneName = "Huge Wasteland - Gates of Hell";
+        SceneInfos[SceneKey.HugeWasteland_GatesOfHell] = gatesOfHell;
         
-        SecneInfo info20 = new SecneInfo();
-        info20.SceneName = "Ruined Castle - Recapture";
-        SceneInfos[SceneKey.RuinedCastle_Recapture] = info20;
+        SecneInfo recapture = new SecneInfo();
+        recapture.SceneName = "Ruined Castle - Recapture";
+        SceneInfos[SceneKey.RuinedCastle_Recapture] = recapture;
         
-        SecneInfo info21 = new SecneInfo();
-        info21.SceneName = "Ruined Castle - Dark Dungeon";
-        SceneInfos[SceneKey.RuinedCastle_DarkDungeon] = info21;
+        SecneInfo darkDungeon = new SecneInfo();
+        darkDungeon.SceneName = "Ruined Castle - Dark Dungeon";
+        SceneInfos[SceneKey.RuinedCastle_DarkDungeon] = darkDungeon;
         
-        SecneInfo info22 = new SecneInfo();
-        info22.SceneName = "Ruined Castle - All In";
-        SceneInfos[SceneKey.RuinedCastle_AllIn] = info22;
+        SecneInfo allIn = new SecneInfo();
+        allIn.SceneName = "Ruined Castle - All In";
+        SceneInfos[SceneKey.RuinedCastle_AllIn] = allIn;
 
-        SecneInfo info24 = new SecneInfo();
-        info24.SceneName = "LobbyScene";
-        SceneInfos[SceneKey.Lobby] = info24;
+        SecneInfo lobby = new SecneInfo();
+        lobby.SceneName = "LobbyScene";
+        SceneInfos[SceneKey.Lobby] = lobby;
 
-        SecneInfo info23 = new SecneInfo();
-        info23.SceneName = "Tutorial";
-        SceneInfos[SceneKey.Tutorial] = info23;
+        SecneInfo tutorial = new SecneInfo();
+        tutorial.SceneName = "Tutorial";
+        SceneInfos[SceneKey.Tutorial] = tutorial;
 
-        SecneInfo info25 = new SecneInfo();
-        info25.SceneName = "Castle";
-        SceneInfos[SceneKey.Castle] = info25;
+        SecneInfo castle = new SecneInfo();
+        castle.SceneName = "Castle";
+        SceneInfos[SceneKey.Castle] = castle;
     }
     /// <summary>
     /// Returns 0 for a skill with no trigger entry. Levels 0 and 1 both give the base chance. The
