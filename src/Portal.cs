@@ -37,12 +37,12 @@ public class Portal : MonoBehaviour
 
         // This is a squared distance compared to radius unsquared. A radius of 4 therefore
         // triggers within 2 units.
-        float distance = (Singleton<PlayerInfo>.Instance.Player.transform.position - this.transform.position).sqrMagnitude;
-        if (distance < this.radius)
+        float sqrDistance = (Singleton<PlayerInfo>.Instance.Player.transform.position - this.transform.position).sqrMagnitude;
+        if (sqrDistance < this.radius)
         {
             // inRadius is only set once the player has been outside the radius. The player must
             // leave and come back, so a portal they spawn on does not fire.
-            if (distance <= this.inRadius)
+            if (sqrDistance <= this.inRadius)
             {
                 this.inTimer += Time.deltaTime;
                 // The player has to stay inside for 0.3 s. The portal then disarms until they step
