@@ -750,9 +750,9 @@ public class Window_Ingame : WindowBase
 			{
 				activeHPBarInfos[i].SliderHP.value = activeHPBarInfos[i].Player.currHP / activeHPBarInfos[i].Player.Statistics[StatisticsKey.Health] * 100f;
 				activeHPBarInfos[i].HP.text = activeHPBarInfos[i].Player.currHP.ToString();
-				// Pawn types below 24 take the Red1 bar style. Only for these is the MP slider
-				// updated, although AddUnit hides the MP object for every type.
-				if ((int)activeHPBarInfos[i].Player.PawnType < 24)
+				// Pawn types below MonsterMaxCount take the Red1 bar style. Only for these is the MP
+				// slider updated, although AddUnit hides the MP object for every type.
+				if (activeHPBarInfos[i].Player.PawnType < PawnType.MonsterMaxCount)
 				{
 					activeHPBarInfos[i].SliderMP.value = activeHPBarInfos[i].Player.currMP / activeHPBarInfos[i].Player.Statistics[StatisticsKey.Mana] * 100f;
 				}
@@ -1193,7 +1193,7 @@ public class Window_Ingame : WindowBase
 			if (hpBarInfos[i].Player == null)
 			{
 				hpBarInfos[i].Player = unit;
-				if ((int)unit.PawnType < 24)
+				if (unit.PawnType < PawnType.MonsterMaxCount)
 				{
 					hpBarInfos[i].Red1.SetActive(true);
 					hpBarInfos[i].Red2.SetActive(false);
@@ -1260,7 +1260,7 @@ public class Window_Ingame : WindowBase
 			}).GetComponent<Image>();
 			hpbarInfo.BuffIcons[i].gameObject.SetActive(false);
 		}
-		if ((int)unit.PawnType < 24)
+		if (unit.PawnType < PawnType.MonsterMaxCount)
 		{
 			hpbarInfo.Red1.SetActive(true);
 			hpbarInfo.Red2.SetActive(false);
@@ -1360,7 +1360,7 @@ public class Window_Ingame : WindowBase
 		this.fontInfos.Add(fontInfo);
 	}
 	/// <summary>
-	/// Green when the pawn type is below 24, orange-red otherwise. The icon is hidden.
+	/// Green when the pawn type is below MonsterMaxCount, orange-red otherwise. The icon is hidden.
 	/// </summary>
 	public void AddMiss(GameActor actor)
 	{
@@ -1382,7 +1382,7 @@ public class Window_Ingame : WindowBase
 		}
 		fontInfo.Owner.SetActive(false);
 		fontInfo.Font.text = "Miss";
-		if ((int)actor.PawnType < 24)
+		if (actor.PawnType < PawnType.MonsterMaxCount)
 		{
 			fontInfo.Font.color = new Color(0.2f, 1f, 0.2f, 1f);
 		}
