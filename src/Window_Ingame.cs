@@ -1082,9 +1082,7 @@ public class Window_Ingame : WindowBase
 		{
 			uint resources = Singleton<PlayerInfo>.Instance.ingameData.Resources;
 			uint num = Singleton<PlayerInfo>.Instance.SkillUpgradePrice((uint)i);
-			// The level cap is hard-coded to 10 here, while OnSelectedSkill compares against
-			// GameData.MaxLevel.
-			if (resources >= num && Singleton<PlayerInfo>.Instance.ingameData.SkillLevels[i] < 10u)
+			if (resources >= num && Singleton<PlayerInfo>.Instance.ingameData.SkillLevels[i] < GameData.MaxLevel)
 			{
 				flag = true;
 				array[(int)GameData.SkillBases[(uint)i].PriceType] = true;
