@@ -19,7 +19,7 @@ public class Window_Ingame : WindowBase
 	private Image mapImage;
 	private GameObject skillBut;
 	private GameObject menuBut;
-	private Window_Ingame.SkillItem[] skillItems = new Window_Ingame.SkillItem[36];
+	private SkillItem[] skillItems = new SkillItem[36];
 	private GameObject[] skillGrades = new GameObject[7];
 	private Text[] tSkillGrades = new Text[7];
 	private GameObject[] skillActiveGrades = new GameObject[6];
@@ -54,13 +54,13 @@ public class Window_Ingame : WindowBase
 	private Image priceType;
 	private Text tUpgradePrice;
 	private GameObject skillActive;
-	private List<Window_Ingame.FontInfo> fontInfos = new List<Window_Ingame.FontInfo>();
-	private List<Window_Ingame.FontInfo> stockFontInfos = new List<Window_Ingame.FontInfo>();
+	private List<FontInfo> fontInfos = new List<FontInfo>();
+	private List<FontInfo> stockFontInfos = new List<FontInfo>();
 	private GameObject font;
-	private List<Window_Ingame.HPBarInfo> hpBarInfos = new List<Window_Ingame.HPBarInfo>();
-	private List<Window_Ingame.HPBarInfo> activeHPBarInfos = new List<Window_Ingame.HPBarInfo>();
-	private List<Window_Ingame.FocusInfo> focusInfos = new List<Window_Ingame.FocusInfo>();
-	private List<Window_Ingame.PointInfo> pointInfos = new List<Window_Ingame.PointInfo>();
+	private List<HPBarInfo> hpBarInfos = new List<HPBarInfo>();
+	private List<HPBarInfo> activeHPBarInfos = new List<HPBarInfo>();
+	private List<FocusInfo> focusInfos = new List<FocusInfo>();
+	private List<PointInfo> pointInfos = new List<PointInfo>();
 	private int selectedSkillIndex;
 	private Camera mainCamera;
 	private float updateData;
@@ -307,7 +307,7 @@ public class Window_Ingame : WindowBase
 			{
 				break;
 			}
-			Window_Ingame.SkillItem skillItem = new Window_Ingame.SkillItem();
+			SkillItem skillItem = new SkillItem();
 			skillItem.Obj = WindowBase.FindChildByTreePath(transform2, new string[]
 			{
 				"Skill" + (keyValuePair.Key + 1u).ToString()
@@ -1154,7 +1154,7 @@ public class Window_Ingame : WindowBase
 
 		Vector3 localPosition = new Vector3(point.x / 2f - 75f, point.z / 2f - 75f, 0f);
 		owner.transform.localPosition = localPosition;
-		this.pointInfos.Add(new Window_Ingame.PointInfo
+		this.pointInfos.Add(new PointInfo
 		{
 			Owner = owner,
 			Actor = null
@@ -1174,7 +1174,7 @@ public class Window_Ingame : WindowBase
 		GameObject owner = UnityEngine.Object.Instantiate<GameObject>(original, this.minimap.transform);
 		Vector3 localPosition = new Vector3(unit.transform.position.x / 2f - 75f, unit.transform.position.z / 2f - 75f, 0f);
 		owner.transform.localPosition = localPosition;
-		this.pointInfos.Add(new Window_Ingame.PointInfo
+		this.pointInfos.Add(new PointInfo
 		{
 			Owner = owner,
 			Actor = unit
@@ -1208,7 +1208,7 @@ public class Window_Ingame : WindowBase
 			}
 		}
 		GameObject gameObject = AssetBundleManager.LoadAsset<GameObject>("gui", "Hpbar");
-		Window_Ingame.HPBarInfo hpbarInfo = new Window_Ingame.HPBarInfo();
+		HPBarInfo hpbarInfo = new HPBarInfo();
 		hpbarInfo.Object = UnityEngine.Object.Instantiate<GameObject>(gameObject, this.playerHPBars);
 		hpbarInfo.HP = WindowBase.FindChildByTreePath(hpbarInfo.Object.transform, new string[]
 		{
@@ -1318,7 +1318,7 @@ public class Window_Ingame : WindowBase
 	/// </summary>
 	public void AddDamage(GameActor actor, int damage, int type)
 	{
-		Window_Ingame.FontInfo fontInfo;
+		FontInfo fontInfo;
 		if (this.stockFontInfos.Count > 0)
 		{
 			fontInfo = this.stockFontInfos[0];
@@ -1326,7 +1326,7 @@ public class Window_Ingame : WindowBase
 		}
 		else
 		{
-			fontInfo = new Window_Ingame.FontInfo();
+			fontInfo = new FontInfo();
 			fontInfo.Owner = UnityEngine.Object.Instantiate<GameObject>(this.font, this.fontParent);
 			fontInfo.Font = fontInfo.Owner.GetComponent<Text>();
 			fontInfo.Icon = WindowBase.FindChildByTreePath(fontInfo.Owner.transform, new string[]
@@ -1362,7 +1362,7 @@ public class Window_Ingame : WindowBase
 	/// </summary>
 	public void AddMiss(GameActor actor)
 	{
-		Window_Ingame.FontInfo fontInfo;
+		FontInfo fontInfo;
 		if (this.stockFontInfos.Count > 0)
 		{
 			fontInfo = this.stockFontInfos[0];
@@ -1370,7 +1370,7 @@ public class Window_Ingame : WindowBase
 		}
 		else
 		{
-			fontInfo = new Window_Ingame.FontInfo();
+			fontInfo = new FontInfo();
 			fontInfo.Owner = UnityEngine.Object.Instantiate<GameObject>(this.font, this.fontParent);
 			fontInfo.Font = fontInfo.Owner.GetComponent<Text>();
 			fontInfo.Icon = WindowBase.FindChildByTreePath(fontInfo.Owner.transform, new string[]
@@ -1401,7 +1401,7 @@ public class Window_Ingame : WindowBase
 	/// </summary>
 	public void AddResource(GameActor actor, uint value, PriceType type)
 	{
-		Window_Ingame.FontInfo fontInfo;
+		FontInfo fontInfo;
 		if (this.stockFontInfos.Count > 0)
 		{
 			fontInfo = this.stockFontInfos[0];
@@ -1409,13 +1409,13 @@ public class Window_Ingame : WindowBase
 		}
 		else
 		{
-			fontInfo = new Window_Ingame.FontInfo();
+			fontInfo = new FontInfo();
 			fontInfo.Owner = UnityEngine.Object.Instantiate<GameObject>(this.font, this.fontParent);
 			fontInfo.Font = fontInfo.Owner.GetComponent<Text>();
 			fontInfo.Icon = WindowBase.FindChildByTreePath(fontInfo.Owner.transform, new string[]
 			{
 				"Icon"
-			}).GetComponent<UnityEngine.UI.Image>();
+			}).GetComponent<Image>();
 		}
 		fontInfo.Owner.SetActive(false);
 		fontInfo.Font.text = value.ToString();
