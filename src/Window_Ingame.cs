@@ -888,8 +888,7 @@ public class Window_Ingame : WindowBase
 		{
 			skillTooltipActive.SetActive(true);
 			tSkillTooltipReuseTime.text = GameData.SkillBases[(uint)index].Cooltime.ToString();
-			Text text = tSkillTooltipReuseTime;
-			text.text = text.text + " " + Localize_Base.Word(LocalizeKey.Second);
+			tSkillTooltipReuseTime.text += " " + Localize_Base.Word(LocalizeKey.Second);
 		}
 		else
 		{
@@ -988,10 +987,7 @@ public class Window_Ingame : WindowBase
 		Dictionary<StatisticsKey, float> skillStat = GameData.GetSkillStat((uint)index, Singleton<PlayerInfo>.Instance.ingameData.SkillLevels[index], true);
 		if (skillStat.ContainsKey(StatisticsKey.ManaConsumption))
 		{
-			Text text = tSkillMP;
-			string text2 = "MP : ";
-			float num = skillStat[StatisticsKey.ManaConsumption];
-			text.text = text2 + num.ToString();
+			tSkillMP.text = "MP : " + skillStat[StatisticsKey.ManaConsumption].ToString();
 		}
 		else
 		{
@@ -1000,8 +996,7 @@ public class Window_Ingame : WindowBase
 		if (GameData.SkillBases[(uint)index].SkillType == SkillType.Active)
 		{
 			this.tSkillReuseTime.text = GameData.SkillBases[(uint)index].Cooltime.ToString();
-			Text text = tSkillReuseTime;
-			text.text = text.text + " " + Localize_Base.Word(LocalizeKey.Second);
+			tSkillReuseTime.text += " " + Localize_Base.Word(LocalizeKey.Second);
 		}
 		else
 		{
