@@ -171,25 +171,25 @@ public class Window_Ingame : WindowBase
 			}).gameObject;
 			// An equipped slot holds a skill index, which is then used to index SkillLevels for
 			// that skill's level.
-			uint num = Singleton<PlayerInfo>.Instance.ingameData.EquipSkills[i];
-			uint level = Singleton<PlayerInfo>.Instance.ingameData.SkillLevels[(int)num];
-			this.equipSkills[i].SetSkill(num, level);
+			uint skillIndex = Singleton<PlayerInfo>.Instance.ingameData.EquipSkills[i];
+			uint level = Singleton<PlayerInfo>.Instance.ingameData.SkillLevels[(int)skillIndex];
+			this.equipSkills[i].SetSkill(skillIndex, level);
 		}
-		Transform transform = WindowBase.FindChildByTreePath(this.main.transform, new string[]
+		Transform dodgeSlot = WindowBase.FindChildByTreePath(this.main.transform, new string[]
 		{
 			"Hotkey",
 			"Skill5"
 		});
-		this.dodgeCooltimer = WindowBase.FindChildByTreePath(transform, new string[]
+		this.dodgeCooltimer = WindowBase.FindChildByTreePath(dodgeSlot, new string[]
 		{
 			"Cooltime"
 		}).gameObject;
-		this.dodgeTCoolTime = WindowBase.FindChildByTreePath(transform, new string[]
+		this.dodgeTCoolTime = WindowBase.FindChildByTreePath(dodgeSlot, new string[]
 		{
 			"Cooltime",
 			"Text"
 		}).GetComponent<Text>();
-		this.dodgeDisable = WindowBase.FindChildByTreePath(transform, new string[]
+		this.dodgeDisable = WindowBase.FindChildByTreePath(dodgeSlot, new string[]
 		{
 			"Disable"
 		}).gameObject;
@@ -292,7 +292,7 @@ public class Window_Ingame : WindowBase
 				}).gameObject;
 			}
 		}
-		Transform transform2 = WindowBase.FindChildByTreePath(this.skills.transform, new string[]
+		Transform skillContent = WindowBase.FindChildByTreePath(this.skills.transform, new string[]
 		{
 			"Scroll View",
 			"Viewport",
@@ -308,7 +308,7 @@ public class Window_Ingame : WindowBase
 				break;
 			}
 			SkillItem skillItem = new SkillItem();
-			skillItem.Obj = WindowBase.FindChildByTreePath(transform2, new string[]
+			skillItem.Obj = WindowBase.FindChildByTreePath(skillContent, new string[]
 			{
 				"Skill" + (keyValuePair.Key + 1u).ToString()
 			}).gameObject;
@@ -341,11 +341,11 @@ public class Window_Ingame : WindowBase
 			this.skillItems[(int)keyValuePair.Key] = skillItem;
 			// The key is copied to a local so each listener keeps its own index rather than
 			// sharing one variable.
-			int index2 = (int)keyValuePair.Key;
+			int skillIndex = (int)keyValuePair.Key;
 			skillItem.Icon.gameObject.AddComponent<Button>().onClick.AddListener(delegate
 			{
 				Singleton<SoundManager>.Instance.Play("Click", 0.5f, false);
-				this.OnSelectedSkill(index2);
+				this.OnSelectedSkill(skillIndex);
 			});
 			WindowBase.FindChildByTreePath(skillItem.Obj.transform, new string[]
 			{
@@ -353,7 +353,7 @@ public class Window_Ingame : WindowBase
 			}).gameObject.AddComponent<Button>().onClick.AddListener(delegate
 			{
 				Singleton<SoundManager>.Instance.Play("Click", 0.5f, false);
-				this.OnSelectedSkill(index2);
+				this.OnSelectedSkill(skillIndex);
 			});
 		}
 		this.skillTooltipBG = WindowBase.FindChildByTreePath(this.skills.transform, new string[]
@@ -603,10 +603,10 @@ public class Window_Ingame : WindowBase
 				{
 					fontInfos[i].Timer = 0f;
 				}
-				Color color = fontInfos[i].Font.color;
-				Color color2 = fontInfos[i].Icon.color;
-				fontInfos[i].Font.color = new Color(color.r, color.g, color.b, fontInfos[i].Timer);
-				fontInfos[i].Icon.color = new Color(color2.r, color2.g, color2.b, fontInfos[i].Timer);
+				Color fontColor = fontInfos[i].Font.color;
+				Color iconColor = fontInfos[i].Icon.color;
+				fontInfos[i].Font.color = new Color(fontColor.r, fontColor.g, fontColor.b, fontInfos[i].Timer);
+				fontInfos[i].Icon.color = new Color(iconColor.r, iconColor.g, iconColor.b, fontInfos[i].Timer);
 				i++;
 			}
 			else
@@ -636,32 +636,32 @@ public class Window_Ingame : WindowBase
 		if (this.updateData >= 0.1f)
 		{
 			this.updateData -= 0.1f;
-			float num = Singleton<PlayerInfo>.Instance.Player.Statistics[StatisticsKey.AttackDamage];
+			float stat = Singleton<PlayerInfo>.Instance.Player.Statistics[StatisticsKey.AttackDamage];
 			if (Singleton<PlayerInfo>.Instance.Player.Statistics[StatisticsKey.LockAttackDamage] > 0f)
 			{
 				// One step is counted for each full 7% of missing health. For example, at 30%
 				// missing, 0.30 / 0.07 = 4.28, which truncates to 4 steps, each worth the
 				// LockAttackDamage stat.
-				int num2 = (int)((1f - Singleton<PlayerInfo>.Instance.Player.currHP / Singleton<PlayerInfo>.Instance.Player.Statistics[StatisticsKey.Health]) / 0.07f);
-				num += (float)num2 * Singleton<PlayerInfo>.Instance.Player.Statistics[StatisticsKey.LockAttackDamage];
+				int missingSteps = (int)((1f - Singleton<PlayerInfo>.Instance.Player.currHP / Singleton<PlayerInfo>.Instance.Player.Statistics[StatisticsKey.Health]) / 0.07f);
+				stat += (float)missingSteps * Singleton<PlayerInfo>.Instance.Player.Statistics[StatisticsKey.LockAttackDamage];
 			}
 			// AttackPower is a fraction added on top, applied after the missing-health bonus. For
 			// example, 100 with 0.2 gives 120.
-			num += num * Singleton<PlayerInfo>.Instance.Player.Statistics[StatisticsKey.AttackPower];
-			this.tAttackDamage.text = ((int)num).ToString();
-			num = Singleton<PlayerInfo>.Instance.Player.Statistics[StatisticsKey.Defense];
+			stat += stat * Singleton<PlayerInfo>.Instance.Player.Statistics[StatisticsKey.AttackPower];
+			this.tAttackDamage.text = ((int)stat).ToString();
+			stat = Singleton<PlayerInfo>.Instance.Player.Statistics[StatisticsKey.Defense];
 			if (Singleton<PlayerInfo>.Instance.Player.Statistics[StatisticsKey.LockArmor] > 0f)
 			{
-				int num2 = (int)((1f - Singleton<PlayerInfo>.Instance.Player.currHP / Singleton<PlayerInfo>.Instance.Player.Statistics[StatisticsKey.Health]) / 0.07f);
-				num += (float)num2 * Singleton<PlayerInfo>.Instance.Player.Statistics[StatisticsKey.LockArmor];
+				int missingSteps = (int)((1f - Singleton<PlayerInfo>.Instance.Player.currHP / Singleton<PlayerInfo>.Instance.Player.Statistics[StatisticsKey.Health]) / 0.07f);
+				stat += (float)missingSteps * Singleton<PlayerInfo>.Instance.Player.Statistics[StatisticsKey.LockArmor];
 			}
 			// DefensePower is applied only when positive, while AttackPower above is applied even
 			// when negative.
 			if (Singleton<PlayerInfo>.Instance.Player.Statistics[StatisticsKey.DefensePower] > 0f)
 			{
-				num += num * Singleton<PlayerInfo>.Instance.Player.Statistics[StatisticsKey.DefensePower];
+				stat += stat * Singleton<PlayerInfo>.Instance.Player.Statistics[StatisticsKey.DefensePower];
 			}
-			this.tDefense.text = ((int)num).ToString();
+			this.tDefense.text = ((int)stat).ToString();
 			if (PlayerInfo.IsDefense)
 			{
 				// The world timer counts 0.1 per throttled tick rather than real elapsed time, so
@@ -797,8 +797,8 @@ public class Window_Ingame : WindowBase
 		{
 			this.equipSkills[i].MyUpdate();
 		}
-		float num3 = GameData.StatisticValue(GameData.Sprint, 1u, StatisticsKey.ManaConsumption, true);
-		if (Singleton<PlayerInfo>.Instance.Player.currMP < num3)
+		float sprintCost = GameData.StatisticValue(GameData.Sprint, 1u, StatisticsKey.ManaConsumption, true);
+		if (Singleton<PlayerInfo>.Instance.Player.currMP < sprintCost)
 		{
 			this.skillSprint.SetActive(true);
 		}
@@ -814,15 +814,15 @@ public class Window_Ingame : WindowBase
 		if (Singleton<PlayerInfo>.Instance.Player.skillDelayTimes.ContainsKey(GameData.QuickDodgeIndex))
 		{
 			this.dodgeCooltimer.SetActive(true);
-			float num4 = Singleton<PlayerInfo>.Instance.Player.skillDelayTimes[GameData.QuickDodgeIndex];
-			this.dodgeTCoolTime.text = string.Format("{0:N1}", num4);
+			float dodgeDelay = Singleton<PlayerInfo>.Instance.Player.skillDelayTimes[GameData.QuickDodgeIndex];
+			this.dodgeTCoolTime.text = string.Format("{0:N1}", dodgeDelay);
 			this.dodgeDisable.SetActive(false);
 		}
 		else
 		{
 			this.dodgeCooltimer.SetActive(false);
-			float num5 = GameData.StatisticValue(GameData.QuickDodgeIndex, 1u, StatisticsKey.ManaConsumption, true);
-			if (Singleton<PlayerInfo>.Instance.Player.currMP < num5)
+			float dodgeCost = GameData.StatisticValue(GameData.QuickDodgeIndex, 1u, StatisticsKey.ManaConsumption, true);
+			if (Singleton<PlayerInfo>.Instance.Player.currMP < dodgeCost)
 			{
 				this.dodgeDisable.SetActive(true);
 			}
@@ -1057,12 +1057,12 @@ public class Window_Ingame : WindowBase
 			UpdateUI();
 			// The score is the sum of all skill levels. For example, three skills at levels 2, 5
 			// and 1 post 8, so resetting a skill lowers the value next sent.
-			int num = 0;
+			int score = 0;
 			for (int i = 0; i < Singleton<PlayerInfo>.Instance.ingameData.SkillLevels.Length; i++)
 			{
-				num += (int)Singleton<PlayerInfo>.Instance.ingameData.SkillLevels[i];
+				score += (int)Singleton<PlayerInfo>.Instance.ingameData.SkillLevels[i];
 			}
-			StartCoroutine(UploadScore("DH_SCORE", num));
+			StartCoroutine(UploadScore("DH_SCORE", score));
 		}
 	}
 	/// <summary>
@@ -1071,16 +1071,16 @@ public class Window_Ingame : WindowBase
 	/// </summary>
 	public void UpdateMark()
 	{
-		bool flag = false;
-		bool[] array = new bool[6];
+		bool anyUpgradable = false;
+		bool[] gradeUpgradable = new bool[6];
 		for (int i = 0; i < this.skillItems.Length; i++)
 		{
 			uint resources = Singleton<PlayerInfo>.Instance.ingameData.Resources;
-			uint num = Singleton<PlayerInfo>.Instance.SkillUpgradePrice((uint)i);
-			if (resources >= num && Singleton<PlayerInfo>.Instance.ingameData.SkillLevels[i] < GameData.MaxLevel)
+			uint price = Singleton<PlayerInfo>.Instance.SkillUpgradePrice((uint)i);
+			if (resources >= price && Singleton<PlayerInfo>.Instance.ingameData.SkillLevels[i] < GameData.MaxLevel)
 			{
-				flag = true;
-				array[(int)GameData.SkillBases[(uint)i].PriceType] = true;
+				anyUpgradable = true;
+				gradeUpgradable[(int)GameData.SkillBases[(uint)i].PriceType] = true;
 				this.skillItems[i].Active.SetActive(true);
 			}
 			else
@@ -1088,10 +1088,10 @@ public class Window_Ingame : WindowBase
 				this.skillItems[i].Active.SetActive(false);
 			}
 		}
-		this.skillActive.SetActive(flag);
+		this.skillActive.SetActive(anyUpgradable);
 		for (int j = 0; j < 6; j++)
 		{
-			this.skillActiveGrades[j].SetActive(array[j]);
+			this.skillActiveGrades[j].SetActive(gradeUpgradable[j]);
 		}
 	}
 	/// <summary>
@@ -1102,9 +1102,9 @@ public class Window_Ingame : WindowBase
 	{
 		for (int i = 0; i < 4; i++)
 		{
-			uint num = Singleton<PlayerInfo>.Instance.ingameData.EquipSkills[i];
-			uint level = Singleton<PlayerInfo>.Instance.ingameData.SkillLevels[(int)num];
-			this.equipSkills[i].SetSkill(num, level);
+			uint skillIndex = Singleton<PlayerInfo>.Instance.ingameData.EquipSkills[i];
+			uint level = Singleton<PlayerInfo>.Instance.ingameData.SkillLevels[(int)skillIndex];
+			this.equipSkills[i].SetSkill(skillIndex, level);
 		}
 		if (Singleton<PlayerInfo>.Instance.ingameData.SkillLevels[this.selectedSkillIndex] == 0u)
 		{
@@ -1202,9 +1202,9 @@ public class Window_Ingame : WindowBase
 				return;
 			}
 		}
-		GameObject gameObject = AssetBundleManager.LoadAsset<GameObject>("gui", "Hpbar");
+		GameObject hpBarPrefab = AssetBundleManager.LoadAsset<GameObject>("gui", "Hpbar");
 		HPBarInfo hpbarInfo = new HPBarInfo();
-		hpbarInfo.Object = UnityEngine.Object.Instantiate<GameObject>(gameObject, this.playerHPBars);
+		hpbarInfo.Object = UnityEngine.Object.Instantiate<GameObject>(hpBarPrefab, this.playerHPBars);
 		hpbarInfo.HP = WindowBase.FindChildByTreePath(hpbarInfo.Object.transform, new string[]
 		{
 			"Hp"
@@ -1447,26 +1447,26 @@ public class Window_Ingame : WindowBase
 		yield return new WaitUntil(() => !steamAPIProcessing);
 		if (!steamAPIFailure)
 		{
-			CSteamID[] array = new CSteamID[]
+			CSteamID[] users = new CSteamID[]
 			{
 				SteamUser.GetSteamID()
 			};
-			hAPICall = SteamUserStats.DownloadLeaderboardEntriesForUsers(leaderboard, array, array.Length);
+			hAPICall = SteamUserStats.DownloadLeaderboardEntriesForUsers(leaderboard, users, users.Length);
 			bool shouldUploadNewScore = true;
-			CallResult<LeaderboardScoresDownloaded_t> callResult2 = new CallResult<LeaderboardScoresDownloaded_t>(null);
+			CallResult<LeaderboardScoresDownloaded_t> downloadCallResult = new CallResult<LeaderboardScoresDownloaded_t>(null);
 			steamAPIProcessing = true;
-			callResult2.Set(hAPICall, delegate(LeaderboardScoresDownloaded_t pCallback, bool failure)
+			downloadCallResult.Set(hAPICall, delegate(LeaderboardScoresDownloaded_t pCallback, bool failure)
 			{
 				steamAPIFailure = failure;
 				if (!failure && pCallback.m_cEntryCount > 0)
 				{
-					LeaderboardEntry_t leaderboardEntry_t;
-					SteamUserStats.GetDownloadedLeaderboardEntry(pCallback.m_hSteamLeaderboardEntries, 0, out leaderboardEntry_t, null, 0);
-					SteamFriends.GetFriendPersonaName(leaderboardEntry_t.m_steamIDUser);
+					LeaderboardEntry_t entry;
+					SteamUserStats.GetDownloadedLeaderboardEntry(pCallback.m_hSteamLeaderboardEntries, 0, out entry, null, 0);
+					SteamFriends.GetFriendPersonaName(entry.m_steamIDUser);
 					// Only a strictly higher stored score blocks the upload. When the user has no
 					// entry yet, or the download fails, the flag stays true and the score is
 					// uploaded.
-					if (leaderboardEntry_t.m_nScore > score)
+					if (entry.m_nScore > score)
 					{
 						shouldUploadNewScore = false;
 					}
@@ -1476,13 +1476,13 @@ public class Window_Ingame : WindowBase
 			yield return new WaitUntil(() => !steamAPIProcessing);
 			if (shouldUploadNewScore)
 			{
-				CallResult<LeaderboardScoreUploaded_t> callResult3 = new CallResult<LeaderboardScoreUploaded_t>(null);
+				CallResult<LeaderboardScoreUploaded_t> uploadCallResult = new CallResult<LeaderboardScoreUploaded_t>(null);
 				steamAPIProcessing = true;
 				// ForceUpdate replaces the stored value even when it is lower, so the download
 				// check above is the only thing that keeps a higher stored score from being
 				// overwritten. An equal score is still uploaded.
 				hAPICall = SteamUserStats.UploadLeaderboardScore(leaderboard, ELeaderboardUploadScoreMethod.k_ELeaderboardUploadScoreMethodForceUpdate, score, null, 0);
-				callResult3.Set(hAPICall, delegate(LeaderboardScoreUploaded_t pCallback, bool failure)
+				uploadCallResult.Set(hAPICall, delegate(LeaderboardScoreUploaded_t pCallback, bool failure)
 				{
 					steamAPIFailure = failure;
 					steamAPIProcessing = false;
