@@ -643,7 +643,7 @@ public class Window_Ingame : WindowBase
 				// missing, 0.30 / 0.07 = 4.28, which truncates to 4 steps, each worth the
 				// LockAttackDamage stat.
 				int missingSteps = (int)((1f - Singleton<PlayerInfo>.Instance.Player.currHP / Singleton<PlayerInfo>.Instance.Player.Statistics[StatisticsKey.Health]) / 0.07f);
-				stat += (float)missingSteps * Singleton<PlayerInfo>.Instance.Player.Statistics[StatisticsKey.LockAttackDamage];
+				stat += missingSteps * Singleton<PlayerInfo>.Instance.Player.Statistics[StatisticsKey.LockAttackDamage];
 			}
 			// AttackPower is a fraction added on top, applied after the missing-health bonus. For
 			// example, 100 with 0.2 gives 120.
@@ -653,7 +653,7 @@ public class Window_Ingame : WindowBase
 			if (Singleton<PlayerInfo>.Instance.Player.Statistics[StatisticsKey.LockArmor] > 0f)
 			{
 				int missingSteps = (int)((1f - Singleton<PlayerInfo>.Instance.Player.currHP / Singleton<PlayerInfo>.Instance.Player.Statistics[StatisticsKey.Health]) / 0.07f);
-				stat += (float)missingSteps * Singleton<PlayerInfo>.Instance.Player.Statistics[StatisticsKey.LockArmor];
+				stat += missingSteps * Singleton<PlayerInfo>.Instance.Player.Statistics[StatisticsKey.LockArmor];
 			}
 			// DefensePower is applied only when positive, while AttackPower above is applied even
 			// when negative.
