@@ -10,8 +10,8 @@ public class UIEquipSkillReceiver : MonoBehaviour, IDropHandler, IEventSystemHan
 {
 	public void OnDrop(PointerEventData eventData)
 	{
-		UISlotSkill uislotSkill = (eventData.pointerDrag != null) ? eventData.pointerDrag.GetComponent<UISlotSkill>() : null;
-		if (uislotSkill == null)
+		UISlotSkill draggedSlot = (eventData.pointerDrag != null) ? eventData.pointerDrag.GetComponent<UISlotSkill>() : null;
+		if (draggedSlot == null)
 		{
 			return;
 		}
@@ -19,10 +19,10 @@ public class UIEquipSkillReceiver : MonoBehaviour, IDropHandler, IEventSystemHan
 		{
 			return;
 		}
-		if (uislotSkill.currentDraggedObject != null)
+		if (draggedSlot.currentDraggedObject != null)
 		{
-			UnityEngine.Object.Destroy(uislotSkill.currentDraggedObject);
-			uislotSkill.currentDraggedObject = null;
+			UnityEngine.Object.Destroy(draggedSlot.currentDraggedObject);
+			draggedSlot.currentDraggedObject = null;
 		}
 		Window_Ingame window_Ingame = Singleton<GUIController>.Instance.GetOpenWindow(WindowKey.Ingame) as Window_Ingame;
 		if (window_Ingame != null)
@@ -30,7 +30,7 @@ public class UIEquipSkillReceiver : MonoBehaviour, IDropHandler, IEventSystemHan
 			window_Ingame.EquipReceiver(false);
 		}
 		// Finishes the drag on the source slot so its end-of-drag cleanup and callbacks run.
-		uislotSkill.OnEndDrag(eventData);
+		draggedSlot.OnEndDrag(eventData);
 	}
 
 	public SlotType SlotType;

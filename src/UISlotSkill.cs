@@ -59,8 +59,8 @@ public class UISlotSkill : MonoBehaviour, IBeginDragHandler, IEventSystemHandler
 			if (Singleton<PlayerInfo>.Instance.Player.skillDelayTimes.ContainsKey(this.SkillIndex))
 			{
 				this.cooltimer.SetActive(true);
-				float num = Singleton<PlayerInfo>.Instance.Player.skillDelayTimes[this.SkillIndex];
-				this.tCoolTime.text = string.Format("{0:N1}", num);
+				float delay = Singleton<PlayerInfo>.Instance.Player.skillDelayTimes[this.SkillIndex];
+				this.tCoolTime.text = string.Format("{0:N1}", delay);
 				this.disable.SetActive(false);
 				return;
 			}
@@ -121,8 +121,8 @@ public class UISlotSkill : MonoBehaviour, IBeginDragHandler, IEventSystemHandler
 	/// </summary>
 	public virtual void OnDrop(PointerEventData eventData)
 	{
-		UISlotSkill uislotSkill = (eventData.pointerDrag != null) ? eventData.pointerDrag.GetComponent<UISlotSkill>() : null;
-		if (uislotSkill == null || uislotSkill.SkillIndex == uint.MaxValue)
+		UISlotSkill draggedSlot = (eventData.pointerDrag != null) ? eventData.pointerDrag.GetComponent<UISlotSkill>() : null;
+		if (draggedSlot == null || draggedSlot.SkillIndex == uint.MaxValue)
 		{
 			return;
 		}
@@ -133,21 +133,21 @@ public class UISlotSkill : MonoBehaviour, IBeginDragHandler, IEventSystemHandler
 		}
 		// Only a move between two different equipped slots changes the loadout; other drops just
 		// end the drag.
-		if (uislotSkill.SlotType == SlotType.EquipSkill && this.SlotType == uislotSkill.SlotType && this.Index != uislotSkill.Index)
+		if (draggedSlot.SlotType == SlotType.EquipSkill && this.SlotType == draggedSlot.SlotType && this.Index != draggedSlot.Index)
 		{
-			Singleton<PlayerInfo>.Instance.EquipSkillMove(uislotSkill.Index, this.Index);
+			Singleton<PlayerInfo>.Instance.EquipSkillMove(draggedSlot.Index, this.Index);
 			if (window_Ingame != null)
 			{
 				window_Ingame.UpdateSkillInfo();
 			}
 		}
-		if (uislotSkill.currentDraggedObject != null)
+		if (draggedSlot.currentDraggedObject != null)
 		{
-			UnityEngine.Object.Destroy(uislotSkill.currentDraggedObject);
-			uislotSkill.currentDraggedObject = null;
+			UnityEngine.Object.Destroy(draggedSlot.currentDraggedObject);
+			draggedSlot.currentDraggedObject = null;
 		}
 		// Set on the source slot so its OnEndDrag skips the second cleanup.
-		uislotSkill.dropPreformed = true;
+		draggedSlot.dropPreformed = true;
 		if (this.onDragEnd != null)
 		{
 			// This is the target slot's callback, not the one on the source slot.
@@ -172,15 +172,15 @@ public class UISlotSkill : MonoBehaviour, IBeginDragHandler, IEventSystemHandler
 			{
 				window_Ingame.EquipReceiver(false);
 			}
-			UISlotSkill uislotSkill = (eventData.pointerDrag != null) ? eventData.pointerDrag.GetComponent<UISlotSkill>() : null;
-			if (uislotSkill == null || uislotSkill.SkillIndex == uint.MaxValue)
+			UISlotSkill draggedSlot = (eventData.pointerDrag != null) ? eventData.pointerDrag.GetComponent<UISlotSkill>() : null;
+			if (draggedSlot == null || draggedSlot.SkillIndex == uint.MaxValue)
 			{
 				return;
 			}
-			if (uislotSkill.currentDraggedObject != null)
+			if (draggedSlot.currentDraggedObject != null)
 			{
-				UnityEngine.Object.Destroy(uislotSkill.currentDraggedObject);
-				uislotSkill.currentDraggedObject = null;
+				UnityEngine.Object.Destroy(draggedSlot.currentDraggedObject);
+				draggedSlot.currentDraggedObject = null;
 			}
 		}
 	}
@@ -196,34 +196,34 @@ public class UISlotSkill : MonoBehaviour, IBeginDragHandler, IEventSystemHandler
 			UnityEngine.Object.Destroy(this.currentDraggedObject);
 			this.currentDraggedObject = null;
 		}
-		Transform transform = Singleton<GUIController>.Instance.OpenWindow(WindowKey.DragIcon).transform;
-		GameObject gameObject = UnityEngine.Object.Instantiate<GameObject>(base.gameObject, transform);
-		gameObject.transform.SetAsLastSibling();
-		(gameObject.transform as RectTransform).pivot = new Vector2(0.5f, 0.5f);
+		Transform dragIconWindow = Singleton<GUIController>.Instance.OpenWindow(WindowKey.DragIcon).transform;
+		GameObject dragIcon = UnityEngine.Object.Instantiate<GameObject>(base.gameObject, dragIconWindow);
+		dragIcon.transform.SetAsLastSibling();
+		(dragIcon.transform as RectTransform).pivot = new Vector2(0.5f, 0.5f);
 		if ((base.transform as RectTransform).sizeDelta.x > 76f)
 		{
-			(gameObject.transform as RectTransform).sizeDelta = new Vector2(76f, 76f);
+			(dragIcon.transform as RectTransform).sizeDelta = new Vector2(76f, 76f);
 		}
 		else
 		{
-			(gameObject.transform as RectTransform).sizeDelta = (base.transform as RectTransform).sizeDelta;
+			(dragIcon.transform as RectTransform).sizeDelta = (base.transform as RectTransform).sizeDelta;
 		}
 		// Without this the copy would sit under the pointer and catch the drop itself.
-		gameObject.AddComponent<UIIgnoreRaycast>();
-		this.currentDraggingPlane = (transform as RectTransform);
+		dragIcon.AddComponent<UIIgnoreRaycast>();
+		this.currentDraggingPlane = (dragIconWindow as RectTransform);
 		this.currentDraggedObject = gameObject;
 		this.UpdateDraggedPosition(eventData);
 	}
 
 	private void UpdateDraggedPosition(PointerEventData data)
 	{
-		RectTransform component = this.currentDraggedObject.GetComponent<RectTransform>();
+		RectTransform iconRect = this.currentDraggedObject.GetComponent<RectTransform>();
 		Vector3 position;
 		// The position is left unchanged when the screen point cannot be mapped onto the plane.
 		if (RectTransformUtility.ScreenPointToWorldPointInRectangle(this.currentDraggingPlane, data.position, data.pressEventCamera, out position))
 		{
-			component.position = position;
-			component.rotation = this.currentDraggingPlane.rotation;
+			iconRect.position = position;
+			iconRect.rotation = this.currentDraggingPlane.rotation;
 		}
 	}
 
