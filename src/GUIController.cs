@@ -35,20 +35,20 @@ public class GUIController : Singleton<GUIController>
 
         // The loaded prefab gets T added as a new component, so the prefab must not already carry
         // it.
-        T temp = GameObject.Instantiate(asset).AddComponent<T>();
-        if (temp == null)
+        T window = GameObject.Instantiate(asset).AddComponent<T>();
+        if (window == null)
             return null;
 
-        registWindows.Add(key, temp);
+        registWindows.Add(key, window);
 
 
-        temp.Init(this.transform);
-        temp.gameObject.SetActive(false);
+        window.Init(this.transform);
+        window.gameObject.SetActive(false);
 
         if (isOpen)
             OpenWindow(key);
 
-        return temp;
+        return window;
     }
 
     public bool IsPopupWindow()
@@ -130,9 +130,9 @@ public class GUIController : Singleton<GUIController>
 
     public void UpdateLocalize()
     {
-        foreach (KeyValuePair<WindowKey, WindowBase> openWindow in registWindows)
+        foreach (KeyValuePair<WindowKey, WindowBase> registWindow in registWindows)
         {
-            openWindow.Value.UpdateLocalize();
+            registWindow.Value.UpdateLocalize();
         }
     }
 

@@ -86,28 +86,28 @@ public class WindowBase : MonoBehaviour
 		{
 			return null;
 		}
-		Transform transform = parent;
-		Transform transform2 = null;
+		Transform current = parent;
+		Transform child = null;
 		for (int i = 0; i < names.Length; i++)
 		{
-			transform2 = null;
-			for (int j = 0; j < transform.childCount; j++)
+			child = null;
+			for (int j = 0; j < current.childCount; j++)
 			{
-				transform2 = transform.GetChild(j);
-				if (transform2.name.ToLower() == names[i].ToLower())
+				child = current.GetChild(j);
+				if (child.name.ToLower() == names[i].ToLower())
 				{
-					transform = transform2;
+					current = child;
 					break;
 				}
 			}
 			// No child at this level matched.
-			if (transform != transform2)
+			if (current != child)
 			{
-				transform = null;
+				current = null;
 				break;
 			}
 		}
-		return transform;
+		return current;
 	}
 
 	/// <summary>
@@ -117,20 +117,20 @@ public class WindowBase : MonoBehaviour
 	public static void AddEventTrigger(Action<int> action, int type, GameObject obj)
 	{
 		EventTrigger eventTrigger = obj.AddComponent<EventTrigger>();
-		EventTrigger.Entry entry = new EventTrigger.Entry();
-		entry.eventID = EventTriggerType.PointerEnter;
-		entry.callback.AddListener(delegate(BaseEventData data)
+		EventTrigger.Entry enterEntry = new EventTrigger.Entry();
+		enterEntry.eventID = EventTriggerType.PointerEnter;
+		enterEntry.callback.AddListener(delegate(BaseEventData data)
 		{
 			action(type);
 		});
-		eventTrigger.triggers.Add(entry);
-		EventTrigger.Entry entry2 = new EventTrigger.Entry();
-		entry2.eventID = EventTriggerType.PointerExit;
-		entry2.callback.AddListener(delegate(BaseEventData data)
+		eventTrigger.triggers.Add(enterEntry);
+		EventTrigger.Entry exitEntry = new EventTrigger.Entry();
+		exitEntry.eventID = EventTriggerType.PointerExit;
+		exitEntry.callback.AddListener(delegate(BaseEventData data)
 		{
 			action(-1);
 		});
-		eventTrigger.triggers.Add(entry2);
+		eventTrigger.triggers.Add(exitEntry);
 	}
 
 	public void RegisterCloseCallback(Action callback)
