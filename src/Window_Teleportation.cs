@@ -25,15 +25,15 @@ public class Window_Teleportation : WindowBase
         Transform scroll = FindChildByTreePath(transform, "BG", "Scroll View", "Viewport", "Content");
         for (int i = 0; i < scroll.childCount; i++)
         {
-            Transform dum = scroll.GetChild(i);
+            Transform item = scroll.GetChild(i);
             MapInfo info = new MapInfo();
-            info.Disable = FindChildByTreePath(dum, "Mask", "Disable").gameObject;
-            info.tName = FindChildByTreePath(dum, "Mask", "Name").GetComponent<Text>();
+            info.Disable = FindChildByTreePath(item, "Mask", "Disable").gameObject;
+            info.tName = FindChildByTreePath(item, "Mask", "Name").GetComponent<Text>();
 
             // The index is copied so each button's closure keeps its own value rather than the
             // shared loop variable.
             int index = i;
-            FindChildByTreePath(dum, "BG").gameObject.GetComponent<Button>().onClick.AddListener(() => { OnSelectedMap(index); });
+            FindChildByTreePath(item, "BG").gameObject.GetComponent<Button>().onClick.AddListener(() => { OnSelectedMap(index); });
 
             mapInfos.Add(info);
         }
