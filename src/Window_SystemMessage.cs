@@ -10,7 +10,7 @@ public class Window_SystemMessage : WindowBase
 {
     class SystemInfo
     {
-        public GameObject Onwer;
+        public GameObject Owner;
         public Text MsgText;
         public float Timer;
         public LocalizeKey Key;
@@ -35,7 +35,7 @@ public class Window_SystemMessage : WindowBase
         base.CloseWindow();
         for (int i = 0; i < systemInfos.Count; i++)
         {
-            systemInfos[i].Onwer.SetActive(false);
+            systemInfos[i].Owner.SetActive(false);
             stockSystemInfos.Add(systemInfos[i]);
         }
         systemInfos.Clear();
@@ -45,7 +45,7 @@ public class Window_SystemMessage : WindowBase
     {
         for (int i = 0; i < systemInfos.Count; i++)
         {
-            systemInfos[i].Onwer.SetActive(false);
+            systemInfos[i].Owner.SetActive(false);
             stockSystemInfos.Add(systemInfos[i]);
         }
         systemInfos.Clear();
@@ -67,7 +67,7 @@ public class Window_SystemMessage : WindowBase
         {
             if (systemInfos[i].MsgText.text == msg)
             {
-                systemInfos[i].Onwer.SetActive(false);
+                systemInfos[i].Owner.SetActive(false);
                 stockSystemInfos.Add(systemInfos[i]);
                 systemInfos.RemoveAt(i);
                 break;
@@ -84,11 +84,11 @@ public class Window_SystemMessage : WindowBase
         {
             GameObject item = Object.Instantiate(systemItem, messages);
             info = new SystemInfo();
-            info.Onwer = item;
+            info.Owner = item;
             info.MsgText = item.GetComponent<Text>();
         }
 
-        info.Onwer.SetActive(true);
+        info.Owner.SetActive(true);
         // Each message lives 7 seconds and fades only over its last second.
         info.Timer = 7.0f;
         info.MsgText.color = new Color(1.0f, 0.3f, 0.0f, 1);
@@ -105,7 +105,7 @@ public class Window_SystemMessage : WindowBase
             systemInfos[i].Timer -= Time.deltaTime;
             if (systemInfos[i].Timer <= 0)
             {
-                systemInfos[i].Onwer.SetActive(false);
+                systemInfos[i].Owner.SetActive(false);
                 stockSystemInfos.Add(systemInfos[i]);
                 systemInfos.RemoveAt(i);
                 continue;
