@@ -27,7 +27,7 @@ public class CircleIndicator : GameEffect
 		}
 	}
 
-	public void Rnage(float size)
+	public void Range(float size)
 	{
 		Projector.orthographicSize = size;
 	}

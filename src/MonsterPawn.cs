@@ -194,7 +194,7 @@ public class MonsterPawn : GamePawn
         OffIndicator();
         // Only one indicator exists at a time; any earlier one is removed first.
         indicator = Singleton<EffectManager>.Instance.ActiveEffect(this, AttachEffectInfos[index].EffectName, AttachEffectInfos[index].AttachPoint, Vector3.zero, EffectManager.FollowingType.StartTransform).GetComponent<CircleIndicator>();
-        indicator.Rnage(AttachEffectInfos[index].SpreadValue);
+        indicator.Range(AttachEffectInfos[index].SpreadValue);
     }
 
     /// <summary>
