@@ -42,13 +42,13 @@ public class Chimera : MonsterPawn
             if (targetPawn.CurrState == PawnStates.Run || (targetPawn is PlayerPawn && (targetPawn as PlayerPawn).isStorm))
             {
                 PlaySkill("CriticalF");
-                bq = 1.0f;
+                attackMoveSpeed = 1.0f;
                 isAttackMove = true;
             }
             else
             {
                 PlaySkill("Critical");
-                bq = 0.0f;
+                attackMoveSpeed = 0.0f;
             }
 
             // A critical costs twice the stamina of a normal swing (2.5 against 1.25).
@@ -66,13 +66,13 @@ public class Chimera : MonsterPawn
             if (targetPawn.CurrState == PawnStates.Run || (targetPawn is PlayerPawn && (targetPawn as PlayerPawn).isStorm))
             {
                 PlayAttack(PawnStates.Attack, postAttack + "F");
-                bq = 1.0f;
+                attackMoveSpeed = 1.0f;
                 isAttackMove = true;
             }
             else
             {
                 PlayAttack(PawnStates.Attack, postAttack);
-                bq = 0.0f;
+                attackMoveSpeed = 0.0f;
             }
 
             stamina -= 1.25f;

@@ -72,13 +72,13 @@ public class DarknessWarlord : MonsterPawn
             if (targetPawn.CurrState == PawnStates.Run || (targetPawn is PlayerPawn && (targetPawn as PlayerPawn).isStorm))
             {
                 PlaySkill("SkillF");
-                bq = 1.0f;
+                attackMoveSpeed = 1.0f;
                 isAttackMove = true;
             }
             else
             {
                 PlaySkill("Skill");
-                bq = 0.0f;
+                attackMoveSpeed = 0.0f;
             }
 
             stamina -= 2.5f;
@@ -95,13 +95,13 @@ public class DarknessWarlord : MonsterPawn
                 if (targetPawn.CurrState == PawnStates.Run || (targetPawn is PlayerPawn && (targetPawn as PlayerPawn).isStorm))
                 {
                     PlayAttack(PawnStates.Attack, "1F");
-                    bq = 1.0f;
+                    attackMoveSpeed = 1.0f;
                     isAttackMove = true;
                 }
                 else
                 {
                     PlayAttack(PawnStates.Attack, "1");
-                    bq = 0.0f;
+                    attackMoveSpeed = 0.0f;
                 }
 
                 stamina -= 2.5f;
@@ -111,13 +111,13 @@ public class DarknessWarlord : MonsterPawn
                 if (targetPawn.CurrState == PawnStates.Run || (targetPawn is PlayerPawn && (targetPawn as PlayerPawn).isStorm))
                 {
                     PlayAttack(PawnStates.Attack, "2F");
-                    bq = 1.0f;
+                    attackMoveSpeed = 1.0f;
                     isAttackMove = true;
                 }
                 else
                 {
                     PlayAttack(PawnStates.Attack, "2");
-                    bq = 0.0f;
+                    attackMoveSpeed = 0.0f;
                 }
 
                 stamina -= 1.25f;

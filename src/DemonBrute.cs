@@ -35,13 +35,13 @@ public class DemonBrute : MonsterPawn
             if (targetPawn.CurrState == PawnStates.Run || (targetPawn is PlayerPawn && (targetPawn as PlayerPawn).isStorm))
             {
                 PlaySkill("CriticalF");
-                bq = 1.0f;
+                attackMoveSpeed = 1.0f;
                 isAttackMove = true;
             }
             else
             {
                 PlaySkill("Critical");
-                bq = 0.0f;
+                attackMoveSpeed = 0.0f;
             }
             
             stamina -= 2.5f;
@@ -52,13 +52,13 @@ public class DemonBrute : MonsterPawn
             if (targetPawn.CurrState == PawnStates.Run || (targetPawn is PlayerPawn && (targetPawn as PlayerPawn).isStorm))
             {
                 PlayAttack(PawnStates.Attack, "F");
-                bq = 1.0f;
+                attackMoveSpeed = 1.0f;
                 isAttackMove = true;
             }
             else
             {
                 PlayAttack(PawnStates.Attack, "");
-                bq = 0.0f;
+                attackMoveSpeed = 0.0f;
             }
 
             stamina -= 1.25f;

@@ -79,13 +79,13 @@ public class DemonButcher : MonsterPawn
             if (targetPawn.CurrState == PawnStates.Run || (targetPawn is PlayerPawn && (targetPawn as PlayerPawn).isStorm))
             {
                 PlayAttack(PawnStates.Attack, "1F");
-                bq = 1.0f;
+                attackMoveSpeed = 1.0f;
                 isAttackMove = true;
             }
             else
             {
                 PlayAttack(PawnStates.Attack, "1");
-                bq = 0.0f;
+                attackMoveSpeed = 0.0f;
             }
 
             // Melee costs 1.0 stamina, while ranged and skill cost 1.5 each.
@@ -100,13 +100,13 @@ public class DemonButcher : MonsterPawn
             if (targetPawn.CurrState == PawnStates.Run || (targetPawn is PlayerPawn && (targetPawn as PlayerPawn).isStorm))
             {
                 PlayAttack(PawnStates.Attack, "2F");
-                bq = 1.0f;
+                attackMoveSpeed = 1.0f;
                 isAttackMove = true;
             }
             else
             {
                 PlayAttack(PawnStates.Attack, "2");
-                bq = 0.0f;
+                attackMoveSpeed = 0.0f;
             }
 
             stamina -= 1.5f;

@@ -43,7 +43,7 @@ public class LizardWarrior : MonsterPawn
                 this.transform.rotation = Quaternion.LookRotation(target_dir);
 
                 PlayAttack(PawnStates.Attack, "1");
-                bq = 0.0f;
+                attackMoveSpeed = 0.0f;
                 // Only the longer attack "1" drains stamina.
                 stamina -= 1.25f;
             }

@@ -89,12 +89,12 @@ public class Mastosaurus : MonsterPawn
             {
                 // Against a running target the pawn lunges forward at 1.5 times the base lunge
                 // speed while the skill plays.
-                this.bq = 1.5f;
+                this.attackMoveSpeed = 1.5f;
                 this.isAttackMove = true;
             }
             else
             {
-                this.bq = 0.0f;
+                this.attackMoveSpeed = 0.0f;
             }
 
             this.stamina -= 2.5f;
@@ -115,13 +115,13 @@ public class Mastosaurus : MonsterPawn
             if (targetPawn.CurrState == PawnStates.Run)
             {
                 this.PlayAttack(PawnStates.Attack, "F");
-                this.bq = 1.0f;
+                this.attackMoveSpeed = 1.0f;
                 this.isAttackMove = true;
             }
             else
             {
                 this.PlayAttack(PawnStates.Attack, "");
-                this.bq = 0.0f;
+                this.attackMoveSpeed = 0.0f;
             }
 
             this.stamina -= 1.25f;

@@ -40,13 +40,13 @@ public class Minotaur : MonsterPawn
             if (targetPawn.CurrState == PawnStates.Run || (targetPawn is PlayerPawn && ((PlayerPawn)targetPawn).isStorm))
             {
                 PlaySkill("SkillF");
-                bq = 1.0f;
+                attackMoveSpeed = 1.0f;
                 this.isAttackMove = true;
             }
             else
             {
                 PlaySkill("Skill");
-                bq = 0.0f;
+                attackMoveSpeed = 0.0f;
             }
 
             this.stamina -= 2.5f;
@@ -56,13 +56,13 @@ public class Minotaur : MonsterPawn
             if (targetPawn.CurrState == PawnStates.Run || (targetPawn is PlayerPawn && ((PlayerPawn)targetPawn).isStorm))
             {
                 this.PlayAttack(PawnStates.Attack, "F");
-                this.bq = 1.0f;
+                this.attackMoveSpeed = 1.0f;
                 this.isAttackMove = true;
             }
             else
             {
                 this.PlayAttack(PawnStates.Attack, "");
-                this.bq = 0.0f;
+                this.attackMoveSpeed = 0.0f;
             }
 
             this.stamina -= 1.25f;

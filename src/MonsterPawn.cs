@@ -78,7 +78,7 @@ public class MonsterPawn : GamePawn
     /// Lunge speed factor used during attacks and skills; 0 means no movement, 1 means normal
     /// attack lunge.
     /// </summary>
-    protected float bq;
+    protected float attackMoveSpeed;
     /// <summary>
     /// While true, the lunge speed holds steady; once cleared, it drops toward 0 at breakPower per
     /// second.
@@ -356,7 +356,7 @@ public class MonsterPawn : GamePawn
                 }
             }
 
-            if (bq > 0.0f && CurrState != PawnStates.Death)
+            if (attackMoveSpeed > 0.0f && CurrState != PawnStates.Death)
             {
                 var maxSpeed = 1.0f;
 
@@ -373,15 +373,15 @@ public class MonsterPawn : GamePawn
                 {
                     // After a brake, the lunge speed falls at breakPower per second; for example,
                     // a break value of 2 stops a full lunge in half a second.
-                    bq -= Time.deltaTime * breakPower;
+                    attackMoveSpeed -= Time.deltaTime * breakPower;
 
-                    if(bq < 0.0f)
+                    if(attackMoveSpeed < 0.0f)
                     {
-                        bq = 0.0f;
+                        attackMoveSpeed = 0.0f;
                     }
                 }
 
-                Vector3 velocity = transform.forward * RunSpeed * 0.45f * maxSpeed * bq;
+                Vector3 velocity = transform.forward * RunSpeed * 0.45f * maxSpeed * attackMoveSpeed;
 
                 velocity.y = -9.7f;
 
@@ -579,7 +579,7 @@ public class MonsterPawn : GamePawn
         if (Vector3.Dot(dir.normalized, transform.forward) < 0.6f)
         {
             CurrState = PawnStates.Targetting;
-            bq = 0.0f;
+            attackMoveSpeed = 0.0f;
             isAttackMove = false;
             return;
         }
@@ -605,19 +605,19 @@ public class MonsterPawn : GamePawn
                         if(AttackDist <= 10.0f)
                         {
                             this.PlayAttack(PawnStates.Critical, "F");
-                            bq = 1.0f;
+                            attackMoveSpeed = 1.0f;
                             isAttackMove = true;
                         }
                         else
                         {
                             this.PlayAttack(PawnStates.Critical, "");
-                            bq = 0.0f;
+                            attackMoveSpeed = 0.0f;
                         }
                     }
                     else
                     {
                         this.PlayAttack(PawnStates.Critical, "");
-                        bq = 0.0f;
+                        attackMoveSpeed = 0.0f;
                     }
 
                     stamina -= 2.5f;
@@ -629,19 +629,19 @@ public class MonsterPawn : GamePawn
                         if (AttackDist <= 10.0f)
                         {
                             this.PlayAttack(PawnStates.Attack, "F");
-                            bq = 1.0f;
+                            attackMoveSpeed = 1.0f;
                             isAttackMove = true;
                         }
                         else
                         {
                             this.PlayAttack(PawnStates.Attack, "");
-                            bq = 0.0f;
+                            attackMoveSpeed = 0.0f;
                         }
                     }
                     else
                     {
                         this.PlayAttack(PawnStates.Attack, "");
-                        bq = 0.0f;
+                        attackMoveSpeed = 0.0f;
                     }
 
                     stamina -= 1.25f;
@@ -654,19 +654,19 @@ public class MonsterPawn : GamePawn
                     if (AttackDist <= 10.0f)
                     {
                         this.PlayAttack(PawnStates.Attack, "F");
-                        bq = 1.0f;
+                        attackMoveSpeed = 1.0f;
                         isAttackMove = true;
                     }
                     else
                     {
                         this.PlayAttack(PawnStates.Attack, "");
-                        bq = 0.0f;
+                        attackMoveSpeed = 0.0f;
                     }
                 }
                 else
                 {
                     this.PlayAttack(PawnStates.Attack, "");
-                    bq = 0.0f;
+                    attackMoveSpeed = 0.0f;
                 }
 
                 stamina -= 1.25f;
@@ -735,7 +735,7 @@ public class MonsterPawn : GamePawn
     {
         base.PlayStun();
 
-        this.bq = 0.0f;
+        this.attackMoveSpeed = 0.0f;
         this.isAttackMove = false;
         isSprint = false;
 
@@ -746,7 +746,7 @@ public class MonsterPawn : GamePawn
     {
         base.PlayIdle();
 
-        this.bq = 0.0f;
+        this.attackMoveSpeed = 0.0f;
         this.isAttackMove = false;
         isSprint = false;
     }

@@ -65,13 +65,13 @@ public class Reaper : MonsterPawn
           if (this.targetPawn.CurrState == GameActor.PawnStates.Run || (this.targetPawn is PlayerPawn && (this.targetPawn as PlayerPawn).isStorm))
           {
             this.PlayAttack(GameActor.PawnStates.Attack, "F");
-            this.bq = 1f;
+            this.attackMoveSpeed = 1f;
             this.isAttackMove = true;
           }
           else
           {
             this.PlayAttack(GameActor.PawnStates.Attack, "");
-            this.bq = 0.0f;
+            this.attackMoveSpeed = 0.0f;
           }
           // Melee costs 1.25 stamina and the ranged skill 0.625, so ranged can be used twice as
           // often before stamina runs out.
@@ -83,7 +83,7 @@ public class Reaper : MonsterPawn
           this.transform.rotation = Quaternion.LookRotation(vector3_3);
           this.PlaySkill("Skill");
           this.stamina -= 0.625f;
-          this.bq = 0.0f;
+          this.attackMoveSpeed = 0.0f;
         }
         else
         {

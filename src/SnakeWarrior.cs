@@ -53,7 +53,7 @@ public class SnakeWarrior : MonsterPawn
           Vector3 vector3_2 = new Vector3(this.targetPawn.transform.position.x - this.transform.position.x, 0.0f, this.targetPawn.transform.position.z - this.transform.position.z);
           this.transform.rotation = Quaternion.LookRotation(vector3_2);
           this.PlayAttack(GameActor.PawnStates.Attack, "2");
-          this.bq = 0.0f;
+          this.attackMoveSpeed = 0.0f;
           // Each poison shot uses one charge, so after the last one Attack goes to the base melee
           // behaviour.
           --this.poisonCount;

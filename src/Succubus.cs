@@ -64,13 +64,13 @@ public class Succubus : MonsterPawn
           if (this.targetPawn.CurrState == GameActor.PawnStates.Run || (this.targetPawn is PlayerPawn && (this.targetPawn as PlayerPawn).isStorm))
           {
             this.PlayAttack(GameActor.PawnStates.Attack, "F");
-            this.bq = 1f;
+            this.attackMoveSpeed = 1f;
             this.isAttackMove = true;
           }
           else
           {
             this.PlayAttack(GameActor.PawnStates.Attack, "");
-            this.bq = 0.0f;
+            this.attackMoveSpeed = 0.0f;
           }
           this.stamina -= 1.25f;
         }
@@ -81,7 +81,7 @@ public class Succubus : MonsterPawn
           this.PlaySkill("Skill");
           // The ranged skill costs half of a melee swing (0.625 against 1.25 stamina).
           this.stamina -= 0.625f;
-          this.bq = 0.0f;
+          this.attackMoveSpeed = 0.0f;
         }
         else
         {

@@ -76,14 +76,14 @@ public class Titan : MonsterPawn
         else if (this.targetPawn.CurrState == GameActor.PawnStates.Run || (this.targetPawn is PlayerPawn && (this.targetPawn as PlayerPawn).isStorm))
         {
           this.PlayAttack(GameActor.PawnStates.Attack, "F");
-          this.bq = 1f;
+          this.attackMoveSpeed = 1f;
           this.isAttackMove = true;
           --this.stamina;
         }
         else
         {
           this.PlayAttack(GameActor.PawnStates.Attack, "");
-          this.bq = 0.0f;
+          this.attackMoveSpeed = 0.0f;
           --this.stamina;
         }
       }
