@@ -1120,12 +1120,12 @@ public class GamePawn : GameActor
             return;
         }
 
-        Vector3 TT = this.transform.forward;
+        Vector3 forward = transform.forward;
 
-        float D = Vector3.Dot((targetPawn.transform.position - transform.position).normalized, TT);
+        float facing = Vector3.Dot((targetPawn.transform.position - transform.position).normalized, forward);
         float dist = Vector3.Distance(targetPawn.transform.position, transform.position) - targetPawn.Radius;
 
-        if (D < 0.2f || dist > (GetAttackDist() + 0.25f))
+        if (facing < 0.2f || dist > (GetAttackDist() + 0.25f))
         {
             if (SwingSound != null)
             {
@@ -1241,12 +1241,12 @@ public class GamePawn : GameActor
     public virtual void OnPointProjectile(Vector3 point, int index)
     {
         float spread = AttachEffectInfos[index].SpreadValue;
-        Quaternion q1 = Quaternion.AngleAxis(Random.Range(-spread, spread), transform.right);
-        Quaternion q2 = Quaternion.AngleAxis(Random.Range(-spread, spread), transform.up);
+        Quaternion pitch = Quaternion.AngleAxis(Random.Range(-spread, spread), transform.right);
+        Quaternion yaw = Quaternion.AngleAxis(Random.Range(-spread, spread), transform.up);
 
         Vector3 direction = point - AttachEffectInfos[index].AttachPoint.transform.position;
 
-        GameObject ob = Singleton<EffectManager>.Instance.ActiveEffect(this, AttachEffectInfos[index].EffectName, AttachEffectInfos[index].AttachPoint.position, q1 * q2 * Quaternion.LookRotation(direction, Vector3.up));
+        GameObject ob = Singleton<EffectManager>.Instance.ActiveEffect(this, AttachEffectInfos[index].EffectName, AttachEffectInfos[index].AttachPoint.position, pitch * yaw * Quaternion.LookRotation(direction, Vector3.up));
         if (ob != null)
         {
             GameProjectile projectile = ob.GetComponent<GameProjectile>();
@@ -1269,10 +1269,10 @@ public class GamePawn : GameActor
     public virtual void OnDirectionProjectile(Vector3 dir, int index)
     {
         float spread = AttachEffectInfos[index].SpreadValue;
-        Quaternion q1 = Quaternion.AngleAxis(Random.Range(-spread, spread), transform.right);
-        Quaternion q2 = Quaternion.AngleAxis(Random.Range(-spread, spread), transform.up);
+        Quaternion pitch = Quaternion.AngleAxis(Random.Range(-spread, spread), transform.right);
+        Quaternion yaw = Quaternion.AngleAxis(Random.Range(-spread, spread), transform.up);
 
-        GameObject ob = Singleton<EffectManager>.Instance.ActiveEffect(this, AttachEffectInfos[index].EffectName, AttachEffectInfos[index].AttachPoint.position, q1 * q2 * Quaternion.LookRotation(dir, Vector3.up));
+        GameObject ob = Singleton<EffectManager>.Instance.ActiveEffect(this, AttachEffectInfos[index].EffectName, AttachEffectInfos[index].AttachPoint.position, pitch * yaw * Quaternion.LookRotation(dir, Vector3.up));
         if (ob == null)
         {
             return;
@@ -1312,10 +1312,10 @@ public class GamePawn : GameActor
             dir = transform.forward;
         }
 
-        Quaternion q1 = Quaternion.AngleAxis(range, transform.right);
-        Quaternion q2 = Quaternion.AngleAxis(range, transform.up);
+        Quaternion pitch = Quaternion.AngleAxis(range, transform.right);
+        Quaternion yaw = Quaternion.AngleAxis(range, transform.up);
 
-        GameObject ob = Singleton<EffectManager>.Instance.ActiveEffect(this, AttachEffectInfos[index].EffectName, AttachEffectInfos[index].AttachPoint.position, q1 * q2 * Quaternion.LookRotation(dir, Vector3.up));
+        GameObject ob = Singleton<EffectManager>.Instance.ActiveEffect(this, AttachEffectInfos[index].EffectName, AttachEffectInfos[index].AttachPoint.position, pitch * yaw * Quaternion.LookRotation(dir, Vector3.up));
         if (ob == null)
         {
             return;
@@ -1419,19 +1419,19 @@ public class GamePawn : GameActor
     /// </summary>
     public void AddStatistics(Dictionary<StatisticsKey, float> stats)
     {
-        foreach (KeyValuePair<StatisticsKey, float> pair1 in stats)
+        foreach (KeyValuePair<StatisticsKey, float> pair in stats)
         {
-            if (pair1.Key > StatisticsKey.HealthVampire)
+            if (pair.Key > StatisticsKey.HealthVampire)
             {
                 continue;
             }
 
-            if (Statistics.ContainsKey(pair1.Key) == false)
+            if (Statistics.ContainsKey(pair.Key) == false)
             {
-                Statistics[pair1.Key] = 0f;
+                Statistics[pair.Key] = 0f;
             }
 
-            Statistics[pair1.Key] += pair1.Value;
+            Statistics[pair.Key] += pair.Value;
         }
 
         if (currHP > Statistics[StatisticsKey.Health])
@@ -1448,18 +1448,18 @@ public class GamePawn : GameActor
     public void SubStatistics(Dictionary<StatisticsKey, float> stats)
     {
         Debug.Log("SubStatistics   stats = ");
-        foreach (KeyValuePair<StatisticsKey, float> pair1 in stats)
+        foreach (KeyValuePair<StatisticsKey, float> pair in stats)
         {
-            if (pair1.Key > StatisticsKey.HealthVampire)
+            if (pair.Key > StatisticsKey.HealthVampire)
             {
                 continue;
             }
 
             // Keys the pawn does not already have are skipped, whereas the skill-index overload
             // creates them with a value of 0 and then subtracts.
-            if (Statistics.ContainsKey(pair1.Key) == true)
+            if (Statistics.ContainsKey(pair.Key) == true)
             {
-                Statistics[pair1.Key] -= pair1.Value;
+                Statistics[pair.Key] -= pair.Value;
             }
         }
 
