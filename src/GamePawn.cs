@@ -792,8 +792,8 @@ public class GamePawn : GameActor
             // Mana shield: half the damage is scaled by the ManaShield stat and taken from MP
             // first, and any overflow goes to HP. For example, 100 damage with shield 0.5 costs 75
             // MP.
-            float damageF = (float)damage / 2f;
-            float damageM = (float)damage / 2f;
+            float damageF = damage / 2f;
+            float damageM = damage / 2f;
 
             damageM *= Statistics[StatisticsKey.ManaShield];
 
@@ -988,13 +988,13 @@ public class GamePawn : GameActor
 
             if (target.Statistics[StatisticsKey.DamageReduction] > 0f)
             {
-                damage -= damage * target.Statistics[StatisticsKey.DamageReduction]; ;
+                damage -= damage * target.Statistics[StatisticsKey.DamageReduction];
             }
 
             if (target.Statistics[StatisticsKey.ArmorBreak] > 0f)
             {
                 // ArmorBreak on the target increases the damage it takes.
-                damage += damage * target.Statistics[StatisticsKey.ArmorBreak]; ;
+                damage += damage * target.Statistics[StatisticsKey.ArmorBreak];
             }
 
             float pushPower = Statistics[StatisticsKey.KnockBack_Attack] * (1f - target.Statistics[StatisticsKey.KnockBack_Defense]);
