@@ -2156,7 +2156,7 @@ public class GamePawn : GameActor
                             PlayerPawn pawn = GameInfo.CreateActor((PawnType)GameData.SkillActionInfos[skillIndex].ActionInfos[i].Param2, 
                                 transform.position, Quaternion.Euler(0, Random.Range(0f, 365f), 0)) as PlayerPawn;
 
-                            GameEffect eff = Singleton<EffectManager>.Instance.ActiveEffect(SummonPawn, "Spawn", pawn.transform, 
+                            Singleton<EffectManager>.Instance.ActiveEffect(SummonPawn, "Spawn", pawn.transform, 
                                 Vector3.zero, EffectManager.FollowingType.Follow).GetComponent<GameEffect>();
                         }
                     }
