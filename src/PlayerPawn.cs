@@ -705,7 +705,7 @@ public class PlayerPawn : GamePawn
         this.skillIndex = skillIndex;
         this.skillLevel = 0;
 
-        string effectName = "";
+        string animName = "";
 
         float angle = Vector3.Angle(this.transform.forward, this.moveDirection);
         // Converts the unsigned angle to a full 0–360 range. Directions on the left side map above
@@ -713,22 +713,22 @@ public class PlayerPawn : GamePawn
         angle = Vector3.Angle(this.transform.right, this.moveDirection) > 90.0f ? 360.0f - angle : angle;
         if (angle > 315.0f || angle <= 45.0f)
         {
-            effectName = "Anim_CB_Avoid_Fwd";
+            animName = "Anim_CB_Avoid_Fwd";
         }
         else if (angle > 45.0f && angle <= 135.0f)
         {
-            effectName = "Anim_CB_Avoid_Rt";
+            animName = "Anim_CB_Avoid_Rt";
         }
         else if (angle > 135.0f && angle <= 225.0f)
         {
-            effectName = "Anim_CB_Avoid_Bwd";
+            animName = "Anim_CB_Avoid_Bwd";
         }
         else if (angle > 225.0f && angle <= 315.0f)
         {
-            effectName = "Anim_CB_Avoid_Lt";
+            animName = "Anim_CB_Avoid_Lt";
         }
         this.animator.speed = 1.0f;
-        this.animator.Play(effectName, -1, 0.0f);
+        this.animator.Play(animName, -1, 0.0f);
         this.OnAttachEffect(2);
     }
 
@@ -863,9 +863,9 @@ public class PlayerPawn : GamePawn
 
         float spread = AttachEffectInfos[modIndex].SpreadValue;
 
-        Quaternion angle = Quaternion.AngleAxis(UnityEngine.Random.Range(-spread, spread), this.transform.right) * Quaternion.AngleAxis(UnityEngine.Random.Range(-spread, spread), this.transform.up);
+        Quaternion spreadRotation = Quaternion.AngleAxis(UnityEngine.Random.Range(-spread, spread), this.transform.right) * Quaternion.AngleAxis(UnityEngine.Random.Range(-spread, spread), this.transform.up);
 
-        GameObject effect = Singleton<EffectManager>.Instance.ActiveEffect(this, AttachEffectInfos[modIndex].EffectName, AttachEffectInfos[modIndex].AttachPoint.position, angle * Quaternion.LookRotation(dir, Vector3.up));
+        GameObject effect = Singleton<EffectManager>.Instance.ActiveEffect(this, AttachEffectInfos[modIndex].EffectName, AttachEffectInfos[modIndex].AttachPoint.position, spreadRotation * Quaternion.LookRotation(dir, Vector3.up));
         if (effect == null)
             return;
 
@@ -904,7 +904,7 @@ public class PlayerPawn : GamePawn
         float startAngle = -((5.0f - 1.0f) / 2.0f * magin);
         for (uint i = 0; i < 5; i++)
         {
-            Quaternion angle = Quaternion.AngleAxis(startAngle + i * magin, this.transform.up);
+            Quaternion arrowRotation = Quaternion.AngleAxis(startAngle + i * magin, this.transform.up);
 
             uint skillIndex = 0;
             int modIndex = index;
@@ -975,7 +975,7 @@ public class PlayerPawn : GamePawn
                 effectName += "M";
             }
 
-            GameObject effect = Singleton<EffectManager>.Instance.ActiveEffect(this, effectName, AttachEffectInfos[index].AttachPoint.position, angle * Quaternion.LookRotation(dir, Vector3.up));
+            GameObject effect = Singleton<EffectManager>.Instance.ActiveEffect(this, effectName, AttachEffectInfos[index].AttachPoint.position, arrowRotation * Quaternion.LookRotation(dir, Vector3.up));
             if (effect != null)
             {
                 GameProjectile projectile = effect.GetComponent<GameProjectile>();
@@ -1000,32 +1000,32 @@ public class PlayerPawn : GamePawn
 
     public override void OnProjectile(int index)
     {
-        Vector3 projPos = Vector3.zero;
+        Vector3 dir = Vector3.zero;
         if (this.targetPawn != null)
         {
-            projPos = (this.targetPawn.transform.position + new Vector3(0.0f, this.targetPawn.HalfHeight, 0.0f)) - this.AttachEffectInfos[index].AttachPoint.position;
+            dir = (this.targetPawn.transform.position + new Vector3(0.0f, this.targetPawn.HalfHeight, 0.0f)) - this.AttachEffectInfos[index].AttachPoint.position;
         }
         else
         {
-            projPos = this.transform.forward;
+            dir = this.transform.forward;
         }
 
-        OnDirectionProjectile(projPos, index);
+        OnDirectionProjectile(dir, index);
     }
 
     public void OnMultipleArrosw(int index)
     {
-        Vector3 projPos = Vector3.zero;
+        Vector3 dir = Vector3.zero;
         if (this.targetPawn != null)
         {
-            projPos = (this.targetPawn.transform.position + new Vector3(0.0f, this.targetPawn.HalfHeight, 0.0f)) - this.AttachEffectInfos[index].AttachPoint.position;
+            dir = (this.targetPawn.transform.position + new Vector3(0.0f, this.targetPawn.HalfHeight, 0.0f)) - this.AttachEffectInfos[index].AttachPoint.position;
         }
         else
         {
-            projPos = this.transform.forward;
+            dir = this.transform.forward;
         }
 
-        this.MultipleArrow(index, projPos);
+        this.MultipleArrow(index, dir);
     }
 
     public void OnSound(int index)
