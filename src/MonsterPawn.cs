@@ -242,9 +242,9 @@ public class MonsterPawn : GamePawn
             lookdir = transform.forward;
         }
 
-        Quaternion axis = Quaternion.AngleAxis(offset, transform.right) * Quaternion.AngleAxis(offset, transform.up);
+        Quaternion spreadRotation = Quaternion.AngleAxis(offset, transform.right) * Quaternion.AngleAxis(offset, transform.up);
 
-        GameObject go = Singleton<EffectManager>.Instance.ActiveEffect(this, AttachEffectInfos[index].EffectName, AttachEffectInfos[index].AttachPoint.position, axis * Quaternion.LookRotation(lookdir, Vector3.up));
+        GameObject go = Singleton<EffectManager>.Instance.ActiveEffect(this, AttachEffectInfos[index].EffectName, AttachEffectInfos[index].AttachPoint.position, spreadRotation * Quaternion.LookRotation(lookdir, Vector3.up));
 
         if (go == null)
         {
@@ -515,18 +515,18 @@ public class MonsterPawn : GamePawn
                             randomMoveTimer -= Time.deltaTime;
                             if (randomMoveTimer <= 0.0f)
                             {
-                                float width, weight, angle;
+                                float x, dist, angle;
 
                                 // 몬스터 이동 랜덤화(예상되는 방향도 낮은 확률로 출력)
                                 angle = Random.Range(0.0f, 2.0f) - 1.0f;
-                                weight = Random.Range(1.0f, 6.0f);
+                                dist = Random.Range(1.0f, 6.0f);
 
-                                // The point lies weight away, at angle radians from ahead; for
-                                // example an angle of 0.5 and weight 4 give about 1.9 by 3.5.
-                                width = Mathf.Sin(angle) * weight;
-                                var altitude = Mathf.Cos(angle) * weight;
+                                // The point lies dist away, at angle radians from ahead; for
+                                // example an angle of 0.5 and dist 4 give about 1.9 by 3.5.
+                                x = Mathf.Sin(angle) * dist;
+                                var z = Mathf.Cos(angle) * dist;
 
-                                Vector3 point = this.startPosition + new Vector3(width, 0.5f, altitude);
+                                Vector3 point = this.startPosition + new Vector3(x, 0.5f, z);
 
                                 if (MoveCollisionCalculation(point, out point))
                                 {
