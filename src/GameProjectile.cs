@@ -379,9 +379,9 @@ public class GameProjectile : GameEffect
                             Singleton<EffectManager>.Instance.ActiveEffect(parent, Explosion, target.transform, Vector3.zero, EffectManager.FollowingType.StartPosition);
                         else
                         {
-                            GameObject temp = Singleton<EffectManager>.Instance.ActiveEffect(parent, Explosion, transform, Vector3.zero, EffectManager.FollowingType.StartPosition);
-                            if (temp != null)
-                                temp.transform.rotation = Quaternion.LookRotation(-tf.forward);
+                            GameObject explosion = Singleton<EffectManager>.Instance.ActiveEffect(parent, Explosion, transform, Vector3.zero, EffectManager.FollowingType.StartPosition);
+                            if (explosion != null)
+                                explosion.transform.rotation = Quaternion.LookRotation(-tf.forward);
                         }
                     }
 
@@ -398,14 +398,14 @@ public class GameProjectile : GameEffect
 
                             for (int i = 0; i < actors.Count; ++i)
                             {
-                                bool isTest = true;
+                                bool isNew = true;
                                 for (int j = 0; j < ChainTargets.Count; ++j)
                                 {
                                     if (actors[i].gameObject == ChainTargets[j].gameObject)
-                                        isTest = false;
+                                        isNew = false;
                                 }
 
-                                if (isTest)
+                                if (isNew)
                                 {
                                     mChainTarget = actors[i] as GamePawn;
                                     break;
@@ -657,35 +657,35 @@ public class GameProjectile : GameEffect
                     // 뇌격
                     if (Random.Range(0f, 1f) < statistics[StatisticsKey.LightningStrikeChance])
                     {
-                        GameObject temp = Singleton<EffectManager>.Instance.ActiveEffect(parent, "LightningStrike_Projectile", target.transform.position + new Vector3(Random.Range(0f, 5f), 25f, Random.Range(0f, 5f)), Quaternion.identity);
-                        if (temp != null)
+                        GameObject effect = Singleton<EffectManager>.Instance.ActiveEffect(parent, "LightningStrike_Projectile", target.transform.position + new Vector3(Random.Range(0f, 5f), 25f, Random.Range(0f, 5f)), Quaternion.identity);
+                        if (effect != null)
                         {
-                            GameProjectile temp_projectile = temp.GetComponent<GameProjectile>();
-                            temp_projectile.IsSkill = false;
-                            temp_projectile.Fire(target, (int)(statistics[StatisticsKey.LightningStrikeDamage] * (statistics[StatisticsKey.MagicAttackPower] + 1)));
+                            GameProjectile lightning = effect.GetComponent<GameProjectile>();
+                            lightning.IsSkill = false;
+                            lightning.Fire(target, (int)(statistics[StatisticsKey.LightningStrikeDamage] * (statistics[StatisticsKey.MagicAttackPower] + 1)));
                         }
                     }
 
                     // 연쇄뇌격
                     if (Random.Range(0f, 1f) < statistics[StatisticsKey.ChainLightningChance])
                     {
-                        GameObject temp = Singleton<EffectManager>.Instance.ActiveEffect(parent, "ChainLightning_Projectile", parent.transform.position + new Vector3(0f, 1.5f, 0f), Quaternion.identity);
-                        if (temp != null)
+                        GameObject effect = Singleton<EffectManager>.Instance.ActiveEffect(parent, "ChainLightning_Projectile", parent.transform.position + new Vector3(0f, 1.5f, 0f), Quaternion.identity);
+                        if (effect != null)
                         {
-                            GameProjectile temp_projectile = temp.GetComponent<GameProjectile>();
-                            temp_projectile.IsSkill = false;
-                            temp_projectile.Fire(target, (int)(statistics[StatisticsKey.ChainLightningDamage] * (statistics[StatisticsKey.MagicAttackPower] + 1)));
+                            GameProjectile lightning = effect.GetComponent<GameProjectile>();
+                            lightning.IsSkill = false;
+                            lightning.Fire(target, (int)(statistics[StatisticsKey.ChainLightningDamage] * (statistics[StatisticsKey.MagicAttackPower] + 1)));
                         }
                     }
 
                     // 메테오
                     if (Random.Range(0f, 1f) < statistics[StatisticsKey.PowerMeteorChance])
                     {
-                        GameObject temp = Singleton<EffectManager>.Instance.ActiveEffect(parent, "Power Meteo", target.transform.position, Quaternion.identity);
-                        if (temp != null)
+                        GameObject effect = Singleton<EffectManager>.Instance.ActiveEffect(parent, "Power Meteo", target.transform.position, Quaternion.identity);
+                        if (effect != null)
                         {
-                            PowerMeteor temp_meteor = temp.GetComponent<PowerMeteor>();
-                            temp_meteor.Damage = (int)(statistics[StatisticsKey.PowerMeteorDamage] * (statistics[StatisticsKey.MagicAttackPower] + 1));
+                            PowerMeteor meteor = effect.GetComponent<PowerMeteor>();
+                            meteor.Damage = (int)(statistics[StatisticsKey.PowerMeteorDamage] * (statistics[StatisticsKey.MagicAttackPower] + 1));
                         }
                     }
                 }
