@@ -527,7 +527,7 @@ public class GameProjectile : GameEffect
                 // avoidance misses 25% of the time.
                 if (Random.Range(0f, 1f) >= statistics[StatisticsKey.Accuracy] + 1 - targetAvoidability)
                 {
-                    ((Singleton<GUIController>.Instance.GetOpenWindow(WindowKey.Ingame) as Window_Ingame)).AddMiss(target);
+                    (Singleton<GUIController>.Instance.GetOpenWindow(WindowKey.Ingame) as Window_Ingame).AddMiss(target);
                     continue;
                 }
 
@@ -638,7 +638,7 @@ public class GameProjectile : GameEffect
                         target.HealthHeal((int)damage);
                     else
                     {
-                        ((Singleton<GUIController>.Instance.GetOpenWindow(WindowKey.Ingame) as Window_Ingame)).AddDamage(target, (int)damage, isCritical ? 0 : 1);
+                        (Singleton<GUIController>.Instance.GetOpenWindow(WindowKey.Ingame) as Window_Ingame).AddDamage(target, (int)damage, isCritical ? 0 : 1);
                         target.Hit(parent, (int)damage, knockBackPower);
                     }
                 }
