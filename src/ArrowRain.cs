@@ -32,14 +32,14 @@ public class ArrowRain : GameEffect
 			List<GameActor> list = GameInfo.OverlapActor(base.transform.position, 5f, 512, 0);
 			for (int i = 0; i < list.Count; i++)
 			{
-				float num = magicDamage;
+				float damage = magicDamage;
 				if (list[i].Statistics[StatisticsKey.ArmorBreak] > 0f)
 				{
 					// ArmorBreak adds a fraction of the damage; for example 0.2 turns 150 into
 					// 180.
-					num += num * list[i].Statistics[StatisticsKey.ArmorBreak];
+					damage += damage * list[i].Statistics[StatisticsKey.ArmorBreak];
 				}
-				list[i].Hit(parent, (int)num, 0f);
+				list[i].Hit(parent, (int)damage, 0f);
 			}
 		}
 	}

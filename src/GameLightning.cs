@@ -12,14 +12,14 @@ public class GameLightning : GameEffect
 
 	public void Fire(GameActor target)
 	{
-		Vector3 vector = target.transform.position + new Vector3(0f, target.Height(), 0f);
+		Vector3 targetPoint = target.transform.position + new Vector3(0f, target.Height(), 0f);
 		// The explosion faces back toward this lightning's origin.
-		Singleton<EffectManager>.Instance.ActiveEffect(parent, Explosion, vector, Quaternion.LookRotation(-base.transform.forward));
-		float num = Vector3.Distance(base.transform.position, vector);
+		Singleton<EffectManager>.Instance.ActiveEffect(parent, Explosion, targetPoint, Quaternion.LookRotation(-base.transform.forward));
+		float distance = Vector3.Distance(base.transform.position, targetPoint);
 		Vector3 localScale = base.transform.localScale;
 		// The beam is stretched along z to the target distance, so a mesh of unit length reaches
 		// the target exactly.
-		localScale.z = num;
+		localScale.z = distance;
 		base.transform.localScale = localScale;
 	}
 }
