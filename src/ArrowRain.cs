@@ -29,7 +29,7 @@ public class ArrowRain : GameEffect
 		{
 			attackTimer -= 0.5f;
 			attackCount--;
-			List<GameActor> list = GameInfo.OverlapActor(base.transform.position, 5f, 512, 0);
+			List<GameActor> list = GameInfo.OverlapActor(transform.position, 5f, 512, 0);
 			for (int i = 0; i < list.Count; i++)
 			{
 				float damage = magicDamage;

@@ -18,7 +18,7 @@ public class DropGold : GameEffect
 		if (timer >= 0.1f)
 		{
 			timer -= 0.1f;
-			if (!(Vector3.Distance(Singleton<PlayerInfo>.Instance.Player.transform.position, base.transform.position) > 1f))
+			if (!(Vector3.Distance(Singleton<PlayerInfo>.Instance.Player.transform.position, transform.position) > 1f))
 			{
 				// Once the player is within 1 unit, the lifetime is set to expire, so base
 				// MyUpdate ends the effect on the next frame.

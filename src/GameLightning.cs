@@ -14,12 +14,12 @@ public class GameLightning : GameEffect
 	{
 		Vector3 targetPoint = target.transform.position + new Vector3(0f, target.Height(), 0f);
 		// The explosion faces back toward this lightning's origin.
-		Singleton<EffectManager>.Instance.ActiveEffect(parent, Explosion, targetPoint, Quaternion.LookRotation(-base.transform.forward));
-		float distance = Vector3.Distance(base.transform.position, targetPoint);
-		Vector3 localScale = base.transform.localScale;
+		Singleton<EffectManager>.Instance.ActiveEffect(parent, Explosion, targetPoint, Quaternion.LookRotation(-transform.forward));
+		float distance = Vector3.Distance(transform.position, targetPoint);
+		Vector3 localScale = transform.localScale;
 		// The beam is stretched along z to the target distance, so a mesh of unit length reaches
 		// the target exactly.
 		localScale.z = distance;
-		base.transform.localScale = localScale;
+		transform.localScale = localScale;
 	}
 }
