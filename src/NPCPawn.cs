@@ -101,12 +101,12 @@ public class NPCPawn : GamePawn
                     if (randomMoveTimer <= 0f)
                     {
                         // Values 2 and 3 play nothing, so each animation has a one-in-four chance.
-                        int talkOrDie = UnityEngine.Random.Range(0, 4);
-                        if (talkOrDie == 0)
+                        int idleOrTalk = UnityEngine.Random.Range(0, 4);
+                        if (idleOrTalk == 0)
                         {
                             animator.Play("Idle2", -1, 0);
                         }
-                        else if (talkOrDie == 1)
+                        else if (idleOrTalk == 1)
                         {
                             animator.Play("Talk", -1, 0);
                         }
