@@ -2376,12 +2376,12 @@ public class GamePawn : GameActor
     /// </summary>
     public bool IsObstacle(Vector3 targetPoint, float dist, float height)
     {
-        Vector3 targetPosition = targetPoint - transform.position;
+        Vector3 toTarget = targetPoint - transform.position;
 
         RaycastHit hit;
-        Ray ray = new Ray(transform.position + new Vector3(0f, height, 0f), targetPosition);
+        Ray ray = new Ray(transform.position + new Vector3(0f, height, 0f), toTarget);
 
-        if (Physics.Raycast(ray, out hit, targetPosition.magnitude, 16384, QueryTriggerInteraction.Ignore))
+        if (Physics.Raycast(ray, out hit, toTarget.magnitude, 16384, QueryTriggerInteraction.Ignore))
         {
             return true;
         }
