@@ -39,7 +39,7 @@ public class Reaper : MonsterPawn
 
   public override void Attack()
   {
-    if ((UnityEngine.Object) this.targetPawn == (UnityEngine.Object) null)
+    if (this.targetPawn == null)
     {
       this.PlayIdle();
     }
@@ -121,7 +121,7 @@ public class Reaper : MonsterPawn
       if (index1 > 0)
         effect += "M";
       GameObject gameObject = Singleton<EffectManager>.Instance.ActiveEffect(this, effect, this.AttachEffectInfos[index].AttachPoint.position, quaternion1 * quaternion2 * Quaternion.LookRotation(forward, Vector3.up));
-      if ((UnityEngine.Object) gameObject != (UnityEngine.Object) null)
+      if (gameObject != null)
       {
         GameProjectile component = gameObject.GetComponent<GameProjectile>();
         component.IsSkill = false;

@@ -31,7 +31,7 @@ public class SnakeWarrior : MonsterPawn
     }
     else
     {
-      if ((UnityEngine.Object) this.targetPawn == (UnityEngine.Object) null)
+      if (this.targetPawn == null)
       {
         this.PlayIdle();
       }

@@ -38,7 +38,7 @@ public class Succubus : MonsterPawn
 
   public override void Attack()
   {
-    if ((UnityEngine.Object) this.targetPawn == (UnityEngine.Object) null)
+    if (this.targetPawn == null)
     {
       this.PlayIdle();
     }

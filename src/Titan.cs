@@ -37,7 +37,7 @@ public class Titan : MonsterPawn
 
   public override void Attack()
   {
-    if ((UnityEngine.Object) this.targetPawn == (UnityEngine.Object) null)
+    if (this.targetPawn == null)
     {
       this.PlayIdle();
     }
@@ -104,7 +104,7 @@ public class Titan : MonsterPawn
 
   public void OnAttackRange1(int index)
   {
-    if ((UnityEngine.Object) this.targetPawn == (UnityEngine.Object) null)
+    if (this.targetPawn == null)
       return;
     // The index is range-checked only for the effect; the distance check below still reads
     // AttachEffectInfos[index] without a check.
@@ -122,7 +122,7 @@ public class Titan : MonsterPawn
 
   public void OnAttackRange2(int index)
   {
-    if ((UnityEngine.Object) this.targetPawn == (UnityEngine.Object) null)
+    if (this.targetPawn == null)
       return;
     if (index < this.AttachEffectInfos.Count && index > -1)
       Singleton<EffectManager>.Instance.ActiveEffect((GameActor) this, this.AttachEffectInfos[index].EffectName, this.AttachEffectInfos[index].AttachPoint, Vector3.zero, EffectManager.FollowingType.StartTransform);
