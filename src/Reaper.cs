@@ -125,7 +125,7 @@ public class Reaper : MonsterPawn
       {
         GameProjectile component = gameObject.GetComponent<GameProjectile>();
         component.IsSkill = false;
-        component.Fire((GameActor) null);
+        component.Fire(null);
       }
     }
   }

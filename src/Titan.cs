@@ -109,14 +109,14 @@ public class Titan : MonsterPawn
     // The index is range-checked only for the effect; the distance check below still reads
     // AttachEffectInfos[index] without a check.
     if (index < this.AttachEffectInfos.Count && index > -1)
-      Singleton<EffectManager>.Instance.ActiveEffect((GameActor) this, this.AttachEffectInfos[index].EffectName, this.AttachEffectInfos[index].AttachPoint, Vector3.zero, EffectManager.FollowingType.StartTransform);
+      Singleton<EffectManager>.Instance.ActiveEffect(this, this.AttachEffectInfos[index].EffectName, this.AttachEffectInfos[index].AttachPoint, Vector3.zero, EffectManager.FollowingType.StartTransform);
     // The reach is measured to the target's edge, so a target whose centre is 5 units away with
     // radius 1.5 is still hit (3.5 is within 4).
     if ((double) Vector3.Distance(this.targetPawn.transform.position, this.AttachEffectInfos[index].AttachPoint.position) - (double) this.targetPawn.Radius > 4.0)
       return;
     this.CalculateDamage(new GameActor[1]
     {
-      (GameActor) this.targetPawn
+      this.targetPawn
     });
   }
 
@@ -125,13 +125,13 @@ public class Titan : MonsterPawn
     if (this.targetPawn == null)
       return;
     if (index < this.AttachEffectInfos.Count && index > -1)
-      Singleton<EffectManager>.Instance.ActiveEffect((GameActor) this, this.AttachEffectInfos[index].EffectName, this.AttachEffectInfos[index].AttachPoint, Vector3.zero, EffectManager.FollowingType.StartTransform);
+      Singleton<EffectManager>.Instance.ActiveEffect(this, this.AttachEffectInfos[index].EffectName, this.AttachEffectInfos[index].AttachPoint, Vector3.zero, EffectManager.FollowingType.StartTransform);
     // Same edge-distance check as OnAttackRange1 but with an 8-unit reach.
     if ((double) Vector3.Distance(this.targetPawn.transform.position, this.AttachEffectInfos[index].AttachPoint.position) - (double) this.targetPawn.Radius > 8.0)
       return;
     this.CalculateDamage(new GameActor[1]
     {
-      (GameActor) this.targetPawn
+      this.targetPawn
     });
   }
 }

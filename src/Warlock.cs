@@ -18,7 +18,7 @@ public class Warlock : NPCPawn
     // kills exactly equal the goal.
     if (Singleton<PlayerInfo>.Instance.ingameData.QuestIndex + 1 >= GameData.Quests.Count || Singleton<PlayerInfo>.Instance.ingameData.QuestKills != GameData.Quests[questIndex].KillCount)
       return;
-    this.powerup = Singleton<EffectManager>.Instance.ActiveEffect((GameActor) this, "Powerup", this.transform, new Vector3(0.0f, this.StunHeight, 0.0f), EffectManager.FollowingType.Follow).GetComponent<GameEffect>();
+    this.powerup = Singleton<EffectManager>.Instance.ActiveEffect(this, "Powerup", this.transform, new Vector3(0.0f, this.StunHeight, 0.0f), EffectManager.FollowingType.Follow).GetComponent<GameEffect>();
   }
 
   public override void MyUpdate()
@@ -32,6 +32,6 @@ public class Warlock : NPCPawn
     // Clearing the effect makes this trigger once per NPCInit, because MyUpdate does nothing while
     // powerup is null.
     this.powerup.DeleteEffect();
-    this.powerup = (GameEffect) null;
+    this.powerup = null;
   }
 }
