@@ -20,14 +20,14 @@ public class Reaper : MonsterPawn
     base.MyUpdate();
     // Out of stamina forces melee and holds the timer at 3 seconds, so the random mode roll only
     // resumes once stamina is above zero again.
-    if ((double) this.stamina <= 0.0)
+    if (this.stamina <= 0.0f)
     {
       this.isRangedAttack = false;
       this.attackModeChangeTime = 3f;
       return;
     }
     this.attackModeChangeTime -= Time.deltaTime;
-    if ((double) this.attackModeChangeTime > 0.0)
+    if (this.attackModeChangeTime > 0.0f)
       return;
     // Next roll comes 1 to 3 seconds later; 70 of 100 outcomes pick ranged.
     this.attackModeChangeTime = UnityEngine.Random.Range(1f, 3f);

@@ -20,14 +20,14 @@ public class Succubus : MonsterPawn
     base.MyUpdate();
     // Holding the timer at 3 seconds while out of stamina delays the next mode roll until stamina
     // has come back.
-    if ((double) this.stamina <= 0.0)
+    if (this.stamina <= 0.0f)
     {
       this.isRangedAttack = false;
       this.attackModeChangeTime = 3f;
       return;
     }
     this.attackModeChangeTime -= Time.deltaTime;
-    if ((double) this.attackModeChangeTime > 0.0)
+    if (this.attackModeChangeTime > 0.0f)
       return;
     this.attackModeChangeTime = UnityEngine.Random.Range(1f, 3f);
     if (UnityEngine.Random.Range(0, 100) < 70)

@@ -18,14 +18,14 @@ public class Titan : MonsterPawn
   public override void MyUpdate()
   {
     base.MyUpdate();
-    if ((double) this.stamina <= 0.0)
+    if (this.stamina <= 0.0f)
     {
       this.isRangedAttack = false;
       this.attackModeChangeTime = 3f;
       return;
     }
     this.attackModeChangeTime -= Time.deltaTime;
-    if ((double) this.attackModeChangeTime > 0.0)
+    if (this.attackModeChangeTime > 0.0f)
       return;
     this.attackModeChangeTime = UnityEngine.Random.Range(1f, 3f);
     // Only 20 of 100 rolls choose melee, which is the opposite bias to the Reaper and Succubus.

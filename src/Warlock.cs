@@ -26,7 +26,7 @@ public class Warlock : NPCPawn
     base.MyUpdate();
     // sqrMagnitude is compared to radius without squaring it, so the default 4 triggers at a
     // distance of 2 units.
-    if (this.powerup == null || (double) (Singleton<PlayerInfo>.Instance.Player.transform.position - this.transform.position).sqrMagnitude >= (double) this.radius)
+    if (this.powerup == null || (Singleton<PlayerInfo>.Instance.Player.transform.position - this.transform.position).sqrMagnitude >= this.radius)
       return;
     (Singleton<GUIController>.Instance.GetOpenWindow(WindowKey.Quest) as Window_Quest).OpenDialogues(0);
     // Clearing the effect makes this trigger once per NPCInit, because MyUpdate does nothing while
