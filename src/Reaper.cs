@@ -51,7 +51,7 @@ public class Reaper : MonsterPawn
       vector3_1.y = 0.0f;
       // 0.6 is the cosine of about 53 degrees, so a target outside roughly a 106-degree front cone
       // makes the pawn turn first instead of attacking.
-      if ((double) Vector3.Dot(vector3_1.normalized, this.transform.forward) < 0.600000023841858)
+      if (Vector3.Dot(vector3_1.normalized, this.transform.forward) < 0.6f)
       {
         this.CurrState = GameActor.PawnStates.Targetting;
       }

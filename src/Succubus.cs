@@ -50,7 +50,7 @@ public class Succubus : MonsterPawn
       vector3_1.y = 0.0f;
       // A dot product below 0.6 puts the target outside roughly 53 degrees of forward, so the pawn
       // goes back to targeting instead of attacking.
-      if ((double) Vector3.Dot(vector3_1.normalized, this.transform.forward) < 0.600000023841858)
+      if (Vector3.Dot(vector3_1.normalized, this.transform.forward) < 0.6f)
       {
         this.CurrState = GameActor.PawnStates.Targetting;
       }

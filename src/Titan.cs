@@ -47,7 +47,7 @@ public class Titan : MonsterPawn
       Vector3 position2 = this.transform.position;
       Vector3 vector3_1 = position1 - position2;
       vector3_1.y = 0.0f;
-      if ((double) Vector3.Dot(vector3_1.normalized, this.transform.forward) < 0.600000023841858)
+      if (Vector3.Dot(vector3_1.normalized, this.transform.forward) < 0.6f)
       {
         this.CurrState = GameActor.PawnStates.Targetting;
       }
