@@ -45,13 +45,11 @@ public class Reaper : MonsterPawn
     }
     else
     {
-      Vector3 position1 = this.targetPawn.transform.position;
-      Vector3 position2 = this.transform.position;
-      Vector3 vector3_1 = position1 - position2;
-      vector3_1.y = 0.0f;
+      Vector3 dir = this.targetPawn.transform.position - this.transform.position;
+      dir.y = 0.0f;
       // 0.6 is the cosine of about 53 degrees, so a target outside roughly a 106-degree front cone
       // makes the pawn turn first instead of attacking.
-      if (Vector3.Dot(vector3_1.normalized, this.transform.forward) < 0.6f)
+      if (Vector3.Dot(dir.normalized, this.transform.forward) < 0.6f)
       {
         this.CurrState = GameActor.PawnStates.Targetting;
       }
@@ -59,8 +57,8 @@ public class Reaper : MonsterPawn
       {
         if (!this.isRangedAttack)
         {
-          Vector3 vector3_2 = new Vector3(this.targetPawn.transform.position.x - this.transform.position.x, 0.0f, this.targetPawn.transform.position.z - this.transform.position.z);
-          this.transform.rotation = Quaternion.LookRotation(vector3_2);
+          Vector3 newDir = new Vector3(this.targetPawn.transform.position.x - this.transform.position.x, 0.0f, this.targetPawn.transform.position.z - this.transform.position.z);
+          this.transform.rotation = Quaternion.LookRotation(newDir);
           // Only a player can be storming; any other target counts only when it runs.
           if (this.targetPawn.CurrState == GameActor.PawnStates.Run || (this.targetPawn is PlayerPawn && (this.targetPawn as PlayerPawn).isStorm))
           {
@@ -79,8 +77,8 @@ public class Reaper : MonsterPawn
         }
         else if (!this.IsObstacle(this.targetPawn.transform.position, this.GetAttackDist(), this.targetPawn.HalfHeight))
         {
-          Vector3 vector3_3 = new Vector3(this.targetPawn.transform.position.x - this.transform.position.x, 0.0f, this.targetPawn.transform.position.z - this.transform.position.z);
-          this.transform.rotation = Quaternion.LookRotation(vector3_3);
+          Vector3 newDir = new Vector3(this.targetPawn.transform.position.x - this.transform.position.x, 0.0f, this.targetPawn.transform.position.z - this.transform.position.z);
+          this.transform.rotation = Quaternion.LookRotation(newDir);
           this.PlaySkill("Skill");
           this.stamina -= 0.625f;
           this.attackMoveSpeed = 0.0f;

@@ -41,17 +41,15 @@ public class SnakeWarrior : MonsterPawn
         // blocked target is chased without turning.
         if (!this.IsObstacle(this.targetPawn.transform.position, this.GetAttackDist(), this.targetPawn.HalfHeight))
         {
-          Vector3 position1 = this.targetPawn.transform.position;
-          Vector3 position2 = this.transform.position;
-          Vector3 vector3_1 = position1 - position2;
-          vector3_1.y = 0.0f;
-          if (Vector3.Dot(vector3_1.normalized, this.transform.forward) < 0.6f)
+          Vector3 dir = this.targetPawn.transform.position - this.transform.position;
+          dir.y = 0.0f;
+          if (Vector3.Dot(dir.normalized, this.transform.forward) < 0.6f)
           {
             this.CurrState = GameActor.PawnStates.Targetting;
             return;
           }
-          Vector3 vector3_2 = new Vector3(this.targetPawn.transform.position.x - this.transform.position.x, 0.0f, this.targetPawn.transform.position.z - this.transform.position.z);
-          this.transform.rotation = Quaternion.LookRotation(vector3_2);
+          Vector3 newDir = new Vector3(this.targetPawn.transform.position.x - this.transform.position.x, 0.0f, this.targetPawn.transform.position.z - this.transform.position.z);
+          this.transform.rotation = Quaternion.LookRotation(newDir);
           this.PlayAttack(GameActor.PawnStates.Attack, "2");
           this.attackMoveSpeed = 0.0f;
           // Each poison shot uses one charge, so after the last one Attack goes to the base melee

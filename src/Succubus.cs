@@ -44,13 +44,11 @@ public class Succubus : MonsterPawn
     }
     else
     {
-      Vector3 position1 = this.targetPawn.transform.position;
-      Vector3 position2 = this.transform.position;
-      Vector3 vector3_1 = position1 - position2;
-      vector3_1.y = 0.0f;
+      Vector3 dir = this.targetPawn.transform.position - this.transform.position;
+      dir.y = 0.0f;
       // A dot product below 0.6 puts the target outside roughly 53 degrees of forward, so the pawn
       // goes back to targeting instead of attacking.
-      if (Vector3.Dot(vector3_1.normalized, this.transform.forward) < 0.6f)
+      if (Vector3.Dot(dir.normalized, this.transform.forward) < 0.6f)
       {
         this.CurrState = GameActor.PawnStates.Targetting;
       }
@@ -58,8 +56,8 @@ public class Succubus : MonsterPawn
       {
         if (!this.isRangedAttack)
         {
-          Vector3 vector3_2 = new Vector3(this.targetPawn.transform.position.x - this.transform.position.x, 0.0f, this.targetPawn.transform.position.z - this.transform.position.z);
-          this.transform.rotation = Quaternion.LookRotation(vector3_2);
+          Vector3 newDir = new Vector3(this.targetPawn.transform.position.x - this.transform.position.x, 0.0f, this.targetPawn.transform.position.z - this.transform.position.z);
+          this.transform.rotation = Quaternion.LookRotation(newDir);
           // A running target, or a storming player, gets the forward-moving "F" attack.
           if (this.targetPawn.CurrState == GameActor.PawnStates.Run || (this.targetPawn is PlayerPawn && (this.targetPawn as PlayerPawn).isStorm))
           {
@@ -76,8 +74,8 @@ public class Succubus : MonsterPawn
         }
         else if (!this.IsObstacle(this.targetPawn.transform.position, this.GetAttackDist(), this.targetPawn.HalfHeight))
         {
-          Vector3 vector3_3 = new Vector3(this.targetPawn.transform.position.x - this.transform.position.x, 0.0f, this.targetPawn.transform.position.z - this.transform.position.z);
-          this.transform.rotation = Quaternion.LookRotation(vector3_3);
+          Vector3 newDir = new Vector3(this.targetPawn.transform.position.x - this.transform.position.x, 0.0f, this.targetPawn.transform.position.z - this.transform.position.z);
+          this.transform.rotation = Quaternion.LookRotation(newDir);
           this.PlaySkill("Skill");
           // The ranged skill costs half of a melee swing (0.625 against 1.25 stamina).
           this.stamina -= 0.625f;

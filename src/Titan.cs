@@ -43,18 +43,16 @@ public class Titan : MonsterPawn
     }
     else
     {
-      Vector3 position1 = this.targetPawn.transform.position;
-      Vector3 position2 = this.transform.position;
-      Vector3 vector3_1 = position1 - position2;
-      vector3_1.y = 0.0f;
-      if (Vector3.Dot(vector3_1.normalized, this.transform.forward) < 0.6f)
+      Vector3 dir = this.targetPawn.transform.position - this.transform.position;
+      dir.y = 0.0f;
+      if (Vector3.Dot(dir.normalized, this.transform.forward) < 0.6f)
       {
         this.CurrState = GameActor.PawnStates.Targetting;
       }
       else
       {
-        Vector3 vector3_2 = new Vector3(this.targetPawn.transform.position.x - this.transform.position.x, 0.0f, this.targetPawn.transform.position.z - this.transform.position.z);
-        this.transform.rotation = Quaternion.LookRotation(vector3_2);
+        Vector3 newDir = new Vector3(this.targetPawn.transform.position.x - this.transform.position.x, 0.0f, this.targetPawn.transform.position.z - this.transform.position.z);
+        this.transform.rotation = Quaternion.LookRotation(newDir);
         if (this.isRangedAttack)
         {
           // skillIndex 0 marks the stat bonus as applied; OnSkillAnimEnd removes it only once,
