@@ -100,30 +100,30 @@ public class Reaper : MonsterPawn
     float spreadValue = this.AttachEffectInfos[index].SpreadValue;
     // One random pitch and yaw offset of up to the spread value in either direction is shared by
     // the whole volley, so all 8 arrows keep their fan shape.
-    Quaternion quaternion1 = Quaternion.AngleAxis(UnityEngine.Random.Range(-spreadValue, spreadValue), this.transform.right) * Quaternion.AngleAxis(UnityEngine.Random.Range(-spreadValue, spreadValue), this.transform.up);
+    Quaternion spreadQuat = Quaternion.AngleAxis(UnityEngine.Random.Range(-spreadValue, spreadValue), this.transform.right) * Quaternion.AngleAxis(UnityEngine.Random.Range(-spreadValue, spreadValue), this.transform.up);
     Vector3 forward = this.transform.forward;
     // Only the vertical part of the direction comes from aiming at the target's mid-height; the
     // horizontal heading stays the pawn's own forward.
     forward.y = (this.targetPawn.transform.position + new Vector3(0.0f, this.targetPawn.HalfHeight, 0.0f) - this.AttachEffectInfos[index].AttachPoint.position).normalized.y;
     forward.Normalize();
-    float num1 = 4f;
+    float interval = 4f;
     // With 4 degrees between arrows, the fan yaws from -10 to +18 degrees (8 arrows), so it leans
     // toward the pawn's right side.
-    float num2 = (float) -(5.0 * ((double) num1 / 2.0));
-    for (int index1 = 0; index1 < 8; ++index1)
+    float startAngle = -(5 * (interval / 2));
+    for (int i = 0; i < 8; ++i)
     {
-      Quaternion quaternion2 = Quaternion.AngleAxis(num2 + (float) index1 * num1, this.transform.up);
+      Quaternion fanQuat = Quaternion.AngleAxis(startAngle + i * interval, this.transform.up);
       string effect = this.AttachEffectInfos[index].EffectName;
       // Only the first arrow uses the plain effect name; the others use the name with an "M"
       // suffix.
-      if (index1 > 0)
+      if (i > 0)
         effect += "M";
-      GameObject gameObject = Singleton<EffectManager>.Instance.ActiveEffect(this, effect, this.AttachEffectInfos[index].AttachPoint.position, quaternion1 * quaternion2 * Quaternion.LookRotation(forward, Vector3.up));
-      if (gameObject != null)
+      GameObject obj = Singleton<EffectManager>.Instance.ActiveEffect(this, effect, this.AttachEffectInfos[index].AttachPoint.position, spreadQuat * fanQuat * Quaternion.LookRotation(forward, Vector3.up));
+      if (obj != null)
       {
-        GameProjectile component = gameObject.GetComponent<GameProjectile>();
-        component.IsSkill = false;
-        component.Fire(null);
+        GameProjectile projectile = obj.GetComponent<GameProjectile>();
+        projectile.IsSkill = false;
+        projectile.Fire(null);
       }
     }
   }
