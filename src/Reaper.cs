@@ -51,7 +51,7 @@ public class Reaper : MonsterPawn
       // makes the pawn turn first instead of attacking.
       if (Vector3.Dot(dir.normalized, this.transform.forward) < 0.6f)
       {
-        this.CurrState = GameActor.PawnStates.Targetting;
+        this.CurrState = PawnStates.Targetting;
       }
       else
       {
@@ -60,15 +60,15 @@ public class Reaper : MonsterPawn
           Vector3 newDir = new Vector3(this.targetPawn.transform.position.x - this.transform.position.x, 0.0f, this.targetPawn.transform.position.z - this.transform.position.z);
           this.transform.rotation = Quaternion.LookRotation(newDir);
           // Only a player can be storming; any other target counts only when it runs.
-          if (this.targetPawn.CurrState == GameActor.PawnStates.Run || (this.targetPawn is PlayerPawn && (this.targetPawn as PlayerPawn).isStorm))
+          if (this.targetPawn.CurrState == PawnStates.Run || (this.targetPawn is PlayerPawn && (this.targetPawn as PlayerPawn).isStorm))
           {
-            this.PlayAttack(GameActor.PawnStates.Attack, "F");
+            this.PlayAttack(PawnStates.Attack, "F");
             this.attackMoveSpeed = 1f;
             this.isAttackMove = true;
           }
           else
           {
-            this.PlayAttack(GameActor.PawnStates.Attack, "");
+            this.PlayAttack(PawnStates.Attack, "");
             this.attackMoveSpeed = 0.0f;
           }
           // Melee costs 1.25 stamina and the ranged skill 0.625, so ranged can be used twice as
@@ -87,7 +87,7 @@ public class Reaper : MonsterPawn
         {
           // Skipping PlayRun while already running avoids restarting the run every time Attack is
           // called.
-          if (this.CurrState == GameActor.PawnStates.Run)
+          if (this.CurrState == PawnStates.Run)
             return;
           this.PlayRun(this.targetPawn.transform.position);
         }

@@ -45,12 +45,12 @@ public class SnakeWarrior : MonsterPawn
           dir.y = 0.0f;
           if (Vector3.Dot(dir.normalized, this.transform.forward) < 0.6f)
           {
-            this.CurrState = GameActor.PawnStates.Targetting;
+            this.CurrState = PawnStates.Targetting;
             return;
           }
           Vector3 newDir = new Vector3(this.targetPawn.transform.position.x - this.transform.position.x, 0.0f, this.targetPawn.transform.position.z - this.transform.position.z);
           this.transform.rotation = Quaternion.LookRotation(newDir);
-          this.PlayAttack(GameActor.PawnStates.Attack, "2");
+          this.PlayAttack(PawnStates.Attack, "2");
           this.attackMoveSpeed = 0.0f;
           // Each poison shot uses one charge, so after the last one Attack goes to the base melee
           // behaviour.
@@ -58,7 +58,7 @@ public class SnakeWarrior : MonsterPawn
           this.stamina -= 1.25f;
           return;
         }
-        if (this.CurrState == GameActor.PawnStates.Run)
+        if (this.CurrState == PawnStates.Run)
           return;
         this.PlayRun(this.targetPawn.transform.position);
       }

@@ -50,7 +50,7 @@ public class Succubus : MonsterPawn
       // goes back to targeting instead of attacking.
       if (Vector3.Dot(dir.normalized, this.transform.forward) < 0.6f)
       {
-        this.CurrState = GameActor.PawnStates.Targetting;
+        this.CurrState = PawnStates.Targetting;
       }
       else
       {
@@ -59,15 +59,15 @@ public class Succubus : MonsterPawn
           Vector3 newDir = new Vector3(this.targetPawn.transform.position.x - this.transform.position.x, 0.0f, this.targetPawn.transform.position.z - this.transform.position.z);
           this.transform.rotation = Quaternion.LookRotation(newDir);
           // A running target, or a storming player, gets the forward-moving "F" attack.
-          if (this.targetPawn.CurrState == GameActor.PawnStates.Run || (this.targetPawn is PlayerPawn && (this.targetPawn as PlayerPawn).isStorm))
+          if (this.targetPawn.CurrState == PawnStates.Run || (this.targetPawn is PlayerPawn && (this.targetPawn as PlayerPawn).isStorm))
           {
-            this.PlayAttack(GameActor.PawnStates.Attack, "F");
+            this.PlayAttack(PawnStates.Attack, "F");
             this.attackMoveSpeed = 1f;
             this.isAttackMove = true;
           }
           else
           {
-            this.PlayAttack(GameActor.PawnStates.Attack, "");
+            this.PlayAttack(PawnStates.Attack, "");
             this.attackMoveSpeed = 0.0f;
           }
           this.stamina -= 1.25f;
@@ -85,7 +85,7 @@ public class Succubus : MonsterPawn
         {
           // If the ranged line is blocked or too far, the pawn closes in, but does not restart a
           // run that is already going.
-          if (this.CurrState == GameActor.PawnStates.Run)
+          if (this.CurrState == PawnStates.Run)
             return;
           this.PlayRun(this.targetPawn.transform.position);
         }

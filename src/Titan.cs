@@ -47,7 +47,7 @@ public class Titan : MonsterPawn
       dir.y = 0.0f;
       if (Vector3.Dot(dir.normalized, this.transform.forward) < 0.6f)
       {
-        this.CurrState = GameActor.PawnStates.Targetting;
+        this.CurrState = PawnStates.Targetting;
       }
       else
       {
@@ -71,16 +71,16 @@ public class Titan : MonsterPawn
           // A skill costs 2 stamina and a melee swing costs 1.
           this.stamina -= 2f;
         }
-        else if (this.targetPawn.CurrState == GameActor.PawnStates.Run || (this.targetPawn is PlayerPawn && (this.targetPawn as PlayerPawn).isStorm))
+        else if (this.targetPawn.CurrState == PawnStates.Run || (this.targetPawn is PlayerPawn && (this.targetPawn as PlayerPawn).isStorm))
         {
-          this.PlayAttack(GameActor.PawnStates.Attack, "F");
+          this.PlayAttack(PawnStates.Attack, "F");
           this.attackMoveSpeed = 1f;
           this.isAttackMove = true;
           --this.stamina;
         }
         else
         {
-          this.PlayAttack(GameActor.PawnStates.Attack, "");
+          this.PlayAttack(PawnStates.Attack, "");
           this.attackMoveSpeed = 0.0f;
           --this.stamina;
         }
