@@ -56,7 +56,7 @@ public class Titan : MonsterPawn
         {
           // skillIndex 0 marks the stat bonus as applied; OnSkillAnimEnd removes it only once,
           // while skillIndex is not uint.MaxValue.
-          this.skillIndex = 0U;
+          this.skillIndex = 0;
           // These bonuses last for the skill animation and must match the amounts taken away in
           // OnSkillAnimEnd, or the stats drift with each cast.
           this.Statistics[StatisticsKey.AttackPower] += 6f;
@@ -111,7 +111,7 @@ public class Titan : MonsterPawn
     // radius 1.5 is still hit (3.5 is within 4).
     if ((double) Vector3.Distance(this.targetPawn.transform.position, this.AttachEffectInfos[index].AttachPoint.position) - (double) this.targetPawn.Radius > 4.0)
       return;
-    this.CalculateDamage(new GameActor[1]
+    this.CalculateDamage(new GameActor[]
     {
       this.targetPawn
     });
@@ -126,7 +126,7 @@ public class Titan : MonsterPawn
     // Same edge-distance check as OnAttackRange1 but with an 8-unit reach.
     if ((double) Vector3.Distance(this.targetPawn.transform.position, this.AttachEffectInfos[index].AttachPoint.position) - (double) this.targetPawn.Radius > 8.0)
       return;
-    this.CalculateDamage(new GameActor[1]
+    this.CalculateDamage(new GameActor[]
     {
       this.targetPawn
     });
