@@ -202,7 +202,7 @@ public class Gorgon : MonsterPawn
         float startAngle = -(interval * (interval / 2));
         for (uint i = 0; i < 5; i++)
         {
-            Quaternion spreadQuat = Quaternion.AngleAxis(startAngle + ((float)i) * interval, this.transform.up);
+            Quaternion spreadQuat = Quaternion.AngleAxis(startAngle + i * interval, this.transform.up);
 
             string effectName = AttachEffectInfos[index].EffectName;
             if (i > 0)
