@@ -33,7 +33,6 @@ public class Mastosaurus : MonsterPawn
         {
             isRangedAttack = false;
             attackModeChangeTime = 2.0f;
-            isRangedAttack = false;
             return;
         }
 
