@@ -193,7 +193,7 @@ public class Gorgon : MonsterPawn
         }
         else
         {
-            dir = this.transform.forward;
+            dir = transform.forward;
         }
 
         // Fires 5 arrows 4 degrees apart. The start is -(4 * 2) = -8, giving -8, -4, 0, 4 and 8
@@ -202,7 +202,7 @@ public class Gorgon : MonsterPawn
         float startAngle = -(interval * (interval / 2));
         for (uint i = 0; i < 5; i++)
         {
-            Quaternion spreadQuat = Quaternion.AngleAxis(startAngle + i * interval, this.transform.up);
+            Quaternion spreadQuat = Quaternion.AngleAxis(startAngle + i * interval, transform.up);
 
             string effectName = AttachEffectInfos[index].EffectName;
             if (i > 0)

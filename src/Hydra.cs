@@ -105,8 +105,8 @@ public class Hydra : MonsterPawn
     {
         float spreadValue = AttachEffectInfos[index].SpreadValue;
         // Random pitch and yaw spread of up to the effect's SpreadValue degrees each way.
-        Quaternion spreadQuat = Quaternion.AngleAxis(UnityEngine.Random.Range(-spreadValue, spreadValue), this.transform.right);
-        spreadQuat = spreadQuat * Quaternion.AngleAxis(UnityEngine.Random.Range(-spreadValue, spreadValue), this.transform.up);
+        Quaternion spreadQuat = Quaternion.AngleAxis(UnityEngine.Random.Range(-spreadValue, spreadValue), transform.right);
+        spreadQuat = spreadQuat * Quaternion.AngleAxis(UnityEngine.Random.Range(-spreadValue, spreadValue), transform.up);
 
         GameObject obj = EffectManager.Instance.ActiveEffect(
             this,

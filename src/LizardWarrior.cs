@@ -11,7 +11,7 @@ public class LizardWarrior : MonsterPawn
         // Without a target there is nothing to swing at, so the pawn falls back to idle.
         if(targetPawn == null)
         {
-            this.PlayIdle();
+            PlayIdle();
             return;
         }
 
@@ -25,7 +25,7 @@ public class LizardWarrior : MonsterPawn
         // no stamina.
         if (dist <= 2.5f)
         {
-            this.PlayAttack(PawnStates.Attack, "2");
+            PlayAttack(PawnStates.Attack, "2");
         }
         else
         {
@@ -39,8 +39,8 @@ public class LizardWarrior : MonsterPawn
                     return;
                 }
 
-                Vector3 target_dir = new Vector3(targetPawn.transform.position.x - this.transform.position.x, 0.0f, targetPawn.transform.position.z - this.transform.position.z);
-                this.transform.rotation = Quaternion.LookRotation(target_dir);
+                Vector3 target_dir = new Vector3(targetPawn.transform.position.x - transform.position.x, 0.0f, targetPawn.transform.position.z - transform.position.z);
+                transform.rotation = Quaternion.LookRotation(target_dir);
 
                 PlayAttack(PawnStates.Attack, "1");
                 attackMoveSpeed = 0.0f;

@@ -63,11 +63,11 @@ public class Mastosaurus : MonsterPawn
             return;
         }
 
-        Vector3 target_dir = new Vector3(targetPawn.transform.position.x - this.transform.position.x, 0.0f, targetPawn.transform.position.z - this.transform.position.z);
+        Vector3 target_dir = new Vector3(targetPawn.transform.position.x - transform.position.x, 0.0f, targetPawn.transform.position.z - transform.position.z);
         // Facing is snapped flat to the target before either branch, so the skill always fires
         // straight ahead; melee checks the facing from before the snap.
-        Quaternion facing = this.transform.rotation;
-        this.transform.rotation = Quaternion.LookRotation(target_dir);
+        Quaternion facing = transform.rotation;
+        transform.rotation = Quaternion.LookRotation(target_dir);
 
         if (isRangedAttack)
         {
@@ -88,15 +88,15 @@ public class Mastosaurus : MonsterPawn
             {
                 // Against a running target the pawn lunges forward at 1.5 times the base lunge
                 // speed while the skill plays.
-                this.attackMoveSpeed = 1.5f;
-                this.isAttackMove = true;
+                attackMoveSpeed = 1.5f;
+                isAttackMove = true;
             }
             else
             {
-                this.attackMoveSpeed = 0.0f;
+                attackMoveSpeed = 0.0f;
             }
 
-            this.stamina -= 2.5f;
+            stamina -= 2.5f;
         }
         else
         {
@@ -106,24 +106,24 @@ public class Mastosaurus : MonsterPawn
             // The turn check is applied only to melee; a turn starts from the old facing.
             if (Vector3.Dot(dir.normalized, facing * Vector3.forward) < 0.6f)
             {
-                this.transform.rotation = facing;
+                transform.rotation = facing;
                 CurrState = PawnStates.Targetting;
                 return;
             }
 
             if (targetPawn.CurrState == PawnStates.Run)
             {
-                this.PlayAttack(PawnStates.Attack, "F");
-                this.attackMoveSpeed = 1.0f;
-                this.isAttackMove = true;
+                PlayAttack(PawnStates.Attack, "F");
+                attackMoveSpeed = 1.0f;
+                isAttackMove = true;
             }
             else
             {
-                this.PlayAttack(PawnStates.Attack, "");
-                this.attackMoveSpeed = 0.0f;
+                PlayAttack(PawnStates.Attack, "");
+                attackMoveSpeed = 0.0f;
             }
 
-            this.stamina -= 1.25f;
+            stamina -= 1.25f;
         }
     }
 
@@ -151,7 +151,7 @@ public class Mastosaurus : MonsterPawn
             return;
         }
 
-        Vector3 forward = this.transform.forward;
+        Vector3 forward = transform.forward;
         float dot = Vector3.Dot((targetPawn.transform.position - transform.position).normalized, forward);
 
         float dist = Vector3.Distance(targetPawn.transform.position, transform.position) - targetPawn.Radius;
@@ -175,7 +175,7 @@ public class Mastosaurus : MonsterPawn
             return;
         }
 
-        Vector3 forward = this.transform.forward;
+        Vector3 forward = transform.forward;
         float dot = Vector3.Dot((targetPawn.transform.position - transform.position).normalized, forward);
 
         float dist = Vector3.Distance(targetPawn.transform.position, transform.position) - targetPawn.Radius;

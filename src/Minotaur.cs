@@ -10,7 +10,7 @@ public class Minotaur : MonsterPawn
     {
         if(targetPawn == null)
         {
-            this.PlayIdle();
+            PlayIdle();
             return;
         }
 
@@ -24,24 +24,24 @@ public class Minotaur : MonsterPawn
             return;
         }
 
-        Vector3 target_dir = new Vector3(targetPawn.transform.position.x - this.transform.position.x, 0.0f, targetPawn.transform.position.z - this.transform.position.z);
-        this.transform.rotation = Quaternion.LookRotation(target_dir);
+        Vector3 target_dir = new Vector3(targetPawn.transform.position.x - transform.position.x, 0.0f, targetPawn.transform.position.z - transform.position.z);
+        transform.rotation = Quaternion.LookRotation(target_dir);
 
         // About a 30 percent chance per attack to use the skill instead of a normal swing.
         if (Random.Range(0, 100) < 30)
         {
             // skillIndex 0 lets OnSkillAnimEnd remove exactly the bonuses added below.
             skillIndex = 0;
-            this.Statistics[StatisticsKey.AttackPower] += 5.0f;
-            this.Statistics[StatisticsKey.Hit_Defense] += 10.0f;
-            this.Statistics[StatisticsKey.KnockBack_Defense] += 10.0f;
+            Statistics[StatisticsKey.AttackPower] += 5.0f;
+            Statistics[StatisticsKey.Hit_Defense] += 10.0f;
+            Statistics[StatisticsKey.KnockBack_Defense] += 10.0f;
 
             // Only a player can be storming; any other target counts only when it runs.
             if (targetPawn.CurrState == PawnStates.Run || (targetPawn is PlayerPawn && ((PlayerPawn)targetPawn).isStorm))
             {
                 PlaySkill("SkillF");
                 attackMoveSpeed = 1.0f;
-                this.isAttackMove = true;
+                isAttackMove = true;
             }
             else
             {
@@ -49,23 +49,23 @@ public class Minotaur : MonsterPawn
                 attackMoveSpeed = 0.0f;
             }
 
-            this.stamina -= 2.5f;
+            stamina -= 2.5f;
         }
         else
         {
             if (targetPawn.CurrState == PawnStates.Run || (targetPawn is PlayerPawn && ((PlayerPawn)targetPawn).isStorm))
             {
-                this.PlayAttack(PawnStates.Attack, "F");
-                this.attackMoveSpeed = 1.0f;
-                this.isAttackMove = true;
+                PlayAttack(PawnStates.Attack, "F");
+                attackMoveSpeed = 1.0f;
+                isAttackMove = true;
             }
             else
             {
-                this.PlayAttack(PawnStates.Attack, "");
-                this.attackMoveSpeed = 0.0f;
+                PlayAttack(PawnStates.Attack, "");
+                attackMoveSpeed = 0.0f;
             }
 
-            this.stamina -= 1.25f;
+            stamina -= 1.25f;
         }
     }
 
@@ -79,9 +79,9 @@ public class Minotaur : MonsterPawn
         // Clear the mark before subtracting, so a second animation-end call cannot remove the
         // bonus twice.
         skillIndex = uint.MaxValue;
-        this.Statistics[StatisticsKey.AttackPower] -= 5.0f;
-        this.Statistics[StatisticsKey.Hit_Defense] -= 10.0f;
-        this.Statistics[StatisticsKey.KnockBack_Defense] -= 10.0f;
+        Statistics[StatisticsKey.AttackPower] -= 5.0f;
+        Statistics[StatisticsKey.Hit_Defense] -= 10.0f;
+        Statistics[StatisticsKey.KnockBack_Defense] -= 10.0f;
     }
 
     public void OnAttackSkill(int index)
@@ -91,7 +91,7 @@ public class Minotaur : MonsterPawn
             return;
         }
 
-        Vector3 forward = this.transform.forward;
+        Vector3 forward = transform.forward;
         float dot = Vector3.Dot((targetPawn.transform.position - transform.position).normalized, forward);
 
         float dist = Vector3.Distance(targetPawn.transform.position, transform.position) - targetPawn.Radius;
