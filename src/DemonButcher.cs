@@ -157,11 +157,11 @@ public class DemonButcher : MonsterPawn
         // at -12, -6, 0, 6 and 12 degrees.
         int projectileCount = Random.Range(0, 3) + 3;
         float rotOffset = 6.0f;
-        float startX = -((projectileCount - 1) * (rotOffset / 2.0f));
+        float startAngle = -((projectileCount - 1) * (rotOffset / 2.0f));
 
         for (uint i = 0; i < projectileCount; i++)
         {
-            Quaternion rotation = Quaternion.AngleAxis(startX + i * rotOffset, transform.up);
+            Quaternion rotation = Quaternion.AngleAxis(startAngle + i * rotOffset, transform.up);
             string effectName = AttachEffectInfos[index].EffectName;
             // The first projectile uses the base effect and the rest use the "M" variant.
             if (i > 0) effectName += "M";
